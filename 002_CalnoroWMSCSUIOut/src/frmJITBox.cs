@@ -1213,14 +1213,14 @@ namespace Calnoro.WMS.CS.UI.Out
                     head = "JITOutOrderTip";
                     detail = "JITOutOrderDetail";
                 }
-                int detailCopies;
+                int detailCopies = 1;
 
                 // Print type "2" is used for box and order documents. Waybills use "1" (or "9" for
                 // the CN web printer).
-                string detailCode = Configure.GetTemplateCode(Variable.LocalTemplate, detail, "2", out detailCopies);
+                string detailCode = Configure.GetTemplateCode(Variable.LocalTemplate, detail, "2", ref detailCopies);
 
-                int headCopies;
-                string headCode = Configure.GetTemplateCode(Variable.LocalTemplate, head, "2", out headCopies);
+                int headCopies = 1;
+                string headCode = Configure.GetTemplateCode(Variable.LocalTemplate, head, "2", ref headCopies);
 
 
                 Dictionary<string, string> param = new Dictionary<string, string>();
@@ -1651,8 +1651,8 @@ namespace Calnoro.WMS.CS.UI.Out
                         {
                             head = "JITOutOrderTip";
                         }
-                        int headCopies;
-                        string headCode = Configure.GetTemplateCode(Variable.LocalTemplate, head, "2", out headCopies);
+                        int headCopies = 1;
+                        string headCode = Configure.GetTemplateCode(Variable.LocalTemplate, head, "2", ref headCopies);
 
                         Dictionary<string, string> param = new Dictionary<string, string>();
                         string headprintName = Configure.GetPrintername(head, "2");
@@ -1706,9 +1706,9 @@ namespace Calnoro.WMS.CS.UI.Out
                         {
                             detail = "JITOutOrderDetail";
                         }
-                        int detailCopies;
+                        int detailCopies = 1;
 
-                        string detailCode = Configure.GetTemplateCode(Variable.LocalTemplate, detail, "2", out detailCopies);
+                        string detailCode = Configure.GetTemplateCode(Variable.LocalTemplate, detail, "2", ref detailCopies);
 
                         Dictionary<string, string> param = new Dictionary<string, string>();
                         string detailprintName = Configure.GetPrintername(detail, "2");
@@ -1768,7 +1768,7 @@ namespace Calnoro.WMS.CS.UI.Out
                 // A template with no configured copies prints with whatever copy count
                 // GetTemplateCode returns.
                 int copies = 1;
-                string pritncode = Configure.GetTemplateCode(Variable.LocalTemplate, tempcode, "2", out copies);
+                string pritncode = Configure.GetTemplateCode(Variable.LocalTemplate, tempcode, "2", ref copies);
                 printName = Configure.GetPrintername(tempcode, "2");
                 param.Add("@biid", baco);
                 param.Add("@usid", usercode);
@@ -2079,7 +2079,7 @@ namespace Calnoro.WMS.CS.UI.Out
                 int copies = 1;
                 // printName and templateCode are stored in fields for PrintUnpacket, so this check
                 // must run first within the same packing.
-                this.templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, sourceCode, "1", out copies);
+                this.templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, sourceCode, "1", ref copies);
 
                 if (string.IsNullOrEmpty(this.templateCode))
                 {

@@ -688,9 +688,9 @@ namespace Calnoro.WMS.CS.UI.Out
                     detail = "JITOutOrderDetail";
                 }
                 int detailcount = 0;
-                string detailCode = Configure.GetTemplateCode(Variable.LocalTemplate, detail, "2", out detailcount);
+                string detailCode = Configure.GetTemplateCode(Variable.LocalTemplate, detail, "2", ref detailcount);
                 int tipcount = 0;
-                string tipCode = Configure.GetTemplateCode(Variable.LocalTemplate, tip, "2", out tipcount);
+                string tipCode = Configure.GetTemplateCode(Variable.LocalTemplate, tip, "2", ref tipcount);
                 Dictionary<string, string> dict = new Dictionary<string, string>();
                 string tipPrinter = Configure.GetPrintername(tip, "2");
                 string detailPrinter = Configure.GetPrintername(detail, "2");
@@ -1139,7 +1139,7 @@ namespace Calnoro.WMS.CS.UI.Out
                 if (this.rbtInvoice.Checked == true)
                 {
                     int num = 1;
-                    string _modelName = Configure.GetTemplateCode(Variable.LocalTemplate, "StockOutInvoice", "2", out num);
+                    string _modelName = Configure.GetTemplateCode(Variable.LocalTemplate, "StockOutInvoice", "2", ref num);
 
                     profileName = Configure.GetPrintername("StockOutInvoice", "2");
                     dict.Add("@biid", baco);
@@ -1151,7 +1151,7 @@ namespace Calnoro.WMS.CS.UI.Out
                 if (this.rbtJiaojie.Checked == true)
                 {
                     int num = 1;
-                    string _modelName = Configure.GetTemplateCode(Variable.LocalTemplate, "StockOutTransfer", "2", out num);
+                    string _modelName = Configure.GetTemplateCode(Variable.LocalTemplate, "StockOutTransfer", "2", ref num);
 
                     dict.Clear();
                     profileName = Configure.GetPrintername("StockOutTransfer", "2");

@@ -250,7 +250,7 @@ namespace Calnoro.WMS.CS.UI.Out
                     bool brfo = false;
                     // This stops the print when the selected rows do not all share one stock plan.
                     // Because of this check, every later step can use just the first plan number.
-                    if (DataGridViewDefault.NotMatchingSelectRowCellValueUnity(this.dgvDetail, "dgvtxtsoco", "dgvtxtbiid", out eroo))
+                    if (DataGridViewDefault.NotMatchingSelectRowCellValueUnity(this.dgvDetail, "dgvtxtsoco", "dgvtxtbiid", ref eroo))
                     {
                         brfo = true;   //计划不满足一个订单
                     }
@@ -275,7 +275,7 @@ namespace Calnoro.WMS.CS.UI.Out
                     {
                         // With per-shop notes on, this is true when the selected rows mix shops.
                         // Otherwise _fsid holds the single shared shop, or "" when no shop is set.
-                        _StoreFlag = DataGridViewDefault.NotMatchingSelectRowCellValueUnity(this.dgvDetail, "dgvtxtfsid", "dgvtxtfsid", out _fsid);
+                        _StoreFlag = DataGridViewDefault.NotMatchingSelectRowCellValueUnity(this.dgvDetail, "dgvtxtfsid", "dgvtxtfsid", ref _fsid);
                     }
                     List<String> iOut = DataGridViewDefault.GetSelectCellRowsValue(this.dgvDetail, "dgvtxtbiid");//选择行的订单集合
                     // The selected order numbers are joined into one string, which is passed as
@@ -372,7 +372,7 @@ namespace Calnoro.WMS.CS.UI.Out
                 int Count = 1;
                 // The template code depends on the local template set, the document type and the
                 // print type. Count comes back as the number of copies to print.
-                var templet = Configure.GetTemplateCode(Variable.LocalTemplate, exco, tpty, out Count);
+                var templet = Configure.GetTemplateCode(Variable.LocalTemplate, exco, tpty, ref Count);
                 if (!string.IsNullOrEmpty(templet))
                 {
                     try

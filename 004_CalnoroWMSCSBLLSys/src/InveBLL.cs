@@ -362,6 +362,27 @@ namespace Calnoro.WMS.CS.BLL.Sys
                 throw new Exception(ex.Message);
             }
         }
+
+        /// <summary>
+        /// 【负库存控制检查】
+        /// </summary>
+        /// <param name="inwh">仓库</param>
+        /// <param name="inco">商品编码</param>
+        /// <returns>小于等于0时不允许复核</returns>
+        public int IsNegative(string inwh, string inco)
+        {
+            try
+            {
+                string str = MothedParameter.Build(
+                    new string[] { "CS", Variable.LocalMacAddress, ((Dictionary<string, object>)Variable.UserInfo)["usid"].ToReplaceString(), inwh, inco },
+                    new string[] { "clientCategory", "terminalMark", "usid", "inwh", "inco" });
+                return objClient.IsNegative(str);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
     }
 
 }

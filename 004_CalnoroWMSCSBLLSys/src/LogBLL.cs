@@ -1,4 +1,5 @@
 using System;
+using Calnoro.Framework.Utils;
 using Calnoro.WMS.CS.UI.Utils;
 
 namespace Calnoro.WMS.CS.BLL.Sys

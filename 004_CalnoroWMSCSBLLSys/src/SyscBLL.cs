@@ -22,7 +22,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
         /// <param name="onlybaco"></param>
         ///  <param name="moid">订单类型</param>
         /// <returns></returns>
-        public System.Data.DataTable GetSKUByIDCode(string inco, string cotl, ref string onlybaco, string moid)
+        public System.Data.DataTable GetSKUByIDCode(string inco, string cotl, ref string onlybaco, string moid = "")
         {
             try
             {
@@ -50,6 +50,16 @@ namespace Calnoro.WMS.CS.BLL.Sys
             }
         }
 
+
+        /// <summary>
+        /// 根据唯一编码获取SKU基本信息
+        /// </summary>
+        /// <param name="isOnlycode">是否按唯一码录入，否则不传订单类型</param>
+        public System.Data.DataTable GetSKUByIDCode(string inco, string cotl, bool isOnlycode, string moid, out string onlybaco)
+        {
+            onlybaco = string.Empty;
+            return this.GetSKUByIDCode(inco, cotl, ref onlybaco, isOnlycode ? moid : string.Empty);
+        }
 
         /// <summary>
         /// 是否录入唯一码

@@ -50,9 +50,7 @@ namespace Calnoro.Framework.Log
                 File.WriteAllText(strFileNameCfg, strInfoEmbed);
             }
             loginfo = LogManager.GetLogger("loginfo");
-            // Configure reads the application's own configuration, not the log4net.config file
-            // just written.
-            XmlConfigurator.Configure();
+            XmlConfigurator.Configure(new FileInfo(strFileNameCfg));
         }
 
         //读log4net配置

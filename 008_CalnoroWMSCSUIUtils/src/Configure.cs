@@ -43,10 +43,10 @@ namespace Calnoro.WMS.CS.UI.Utils
         /// <param name="tpltp">模板类型</param>
         /// <param name="prlt">打印数量</param>
         /// <returns>模板编码</returns>
-        public static string GetTemplateCode(DataTable dtTemplate, string lpco, string tpltp, out int prlt)
+        public static string GetTemplateCode(DataTable dtTemplate, string lpco, string tpltp, ref int prlt)
         {
             string result = "";
-            // prlt is set before the try so the out value is 1 on every failure or miss.
+            // prlt is set before the try so it is 1 on every failure or miss.
             prlt = 1;
             try
             {

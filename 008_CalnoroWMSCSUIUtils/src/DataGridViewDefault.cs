@@ -240,7 +240,7 @@ namespace Calnoro.WMS.CS.UI.Utils
         /// <param name="outcolumnName">输出列名</param>
         /// <param name="outcellValue">输出列值</param>
         /// <returns></returns>
-        public static bool MatchingCellValue(DataGridView objDataGridView, string columnName, string cellValue, string outcolumnName, out string outcellValue)
+        public static bool MatchingCellValue(DataGridView objDataGridView, string columnName, string cellValue, string outcolumnName, ref string outcellValue)
         {
             bool blMatchingValue = false;
             // outcellValue stays "" when no row matches.
@@ -289,7 +289,7 @@ namespace Calnoro.WMS.CS.UI.Utils
         /// <param name="outcolumnName"></param>
         /// <param name="outcellValue"></param>
         /// <returns></returns>
-        public static bool MatchingSelectRowCellValue(DataGridView objDataGridView, string columnName, string cellValue, string outcolumnName, out string outcellValue)
+        public static bool MatchingSelectRowCellValue(DataGridView objDataGridView, string columnName, string cellValue, string outcolumnName, ref string outcellValue)
         {
             bool blMatchingValue = false;
             outcellValue = "";
@@ -374,7 +374,7 @@ namespace Calnoro.WMS.CS.UI.Utils
         /// <param name="outcolumnName">返回列</param>
         /// <param name="outcellValue">返回值</param>
         /// <returns></returns>
-        public static bool NotMatchingSelectRowCellValueUnity(DataGridView objDataGridView, string columnName, string outcolumnName, out string outcellValue)
+        public static bool NotMatchingSelectRowCellValueUnity(DataGridView objDataGridView, string columnName, string outcolumnName, ref string outcellValue)
         {
             // The first checked row sets the reference value, and the first later checked row that
             // differs is returned and made current. If none differs, the method returns false, but

@@ -255,6 +255,11 @@ namespace Calnoro.WMS.CS.UI.Utils
         /// 商品重量阈值， 大于该值需要录入用户信息 1启用 0不启用
         /// </summary>
         public static string weightNeedUsid { get;set;}
+
+        /// <summary>
+        /// 打印唯一码 1启用 0不启用
+        /// </summary>
+        public static int PrintCodeUnique { get; set; }
         #endregion
     }
 

@@ -742,7 +742,7 @@ namespace Calnoro.WMS.CS.UI.Plan
                 int templenateid = 0;
                 // Template lookup for the "TranIn" table with print type "2"; a template id of 0
                 // means none is set up, and nothing is printed or reported.
-                string reportname = Configure.GetTemplateCode(Variable.LocalTemplate, table_name, "2", out templenateid);
+                string reportname = Configure.GetTemplateCode(Variable.LocalTemplate, table_name, "2", ref templenateid);
                 Dictionary<string, string> dwparam = new Dictionary<string, string>();
                 string printname = Configure.GetPrintername(table_name,"2");
                 if (templenateid > 0)

@@ -671,5 +671,24 @@ namespace Calnoro.WMS.CS.BLL.Stock
             }
         }
 
+        /// <summary>
+        /// 复核时通过订单号反查入库仓库
+        /// </summary>
+        /// <param name="cotl">周转箱码</param>
+        /// <param name="orderNo">订单号</param>
+        /// <returns>入库仓库</returns>
+        public string GetInwh_JIT(string cotl, string orderNo)
+        {
+            try
+            {
+                string param = Calnoro.Framework.Utils.MothedParameter.Build(new string[] { "CS", UI.Utils.Variable.LocalMacAddress, UI.Utils.Variable.UserInfo["usid"].ToTrimString(), cotl, orderNo }, new string[] { "clientCategory", "terminalMark", "usid", "cotl", "orderNo" });
+                return this.objClient.GetInwh_JIT(param);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+
     }
 }

@@ -5,7 +5,6 @@ using System.IO;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Threading;
-using TopSdk.Request;
 using Calnoro.Framework.Utils;
 
 namespace Calnoro.Framework.CaiNiao

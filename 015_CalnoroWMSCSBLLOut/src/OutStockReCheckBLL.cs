@@ -24,7 +24,7 @@ namespace Calnoro.WMS.CS.BLL.Out
         /// <param name="numb"></param>
         /// <param name="errMessage"></param>
         /// <returns></returns>
-        public bool ApproveReCheckOrder(string reCheckNo, string orderNo, string isCons, string packingCode, string numb, out string errMessage)
+        public bool ApproveReCheckOrder(string reCheckNo, string orderNo, string isCons, string packingCode, string numb, ref string errMessage)
         {
             errMessage = string.Empty;
             bool result = false;

@@ -451,7 +451,7 @@ namespace Calnoro.WMS.CS.BLL.Out
         /// <param name="sn">输入序列号</param>
         /// <param name="onlybaco">唯一码</param>
         /// <param name="errMessage">错误信息</param>
-        public bool ApproveSingleOrder(string ltid, string biid, string inco, string isCons, string baco, string qty, string sn, string onlybaco, out string errMessage)
+        public bool ApproveSingleOrder(string ltid, string biid, string inco, string isCons, string baco, string qty, string sn, string onlybaco, ref string errMessage)
         {
             // errMessage is always assigned, empty on success, so callers can read it even when
             // the call throws.

@@ -518,7 +518,7 @@ namespace Calnoro.WMS.CS.BLL.In
         /// is set to empty before the call, so on success the caller always gets an empty string
         /// rather than an unassigned value.
         /// </summary>
-        public bool GetBiidPrint(string biid,out string errMessage) {
+        public bool GetBiidPrint(string biid,ref string errMessage) {
             errMessage = string.Empty;
             try {
                 // The service call returns nothing, so reaching the next line is what counts as

@@ -227,7 +227,7 @@ namespace Calnoro.WMS.CS.BLL.In
         /// <summary>
         /// 选中的数据中是否存在快递单号记录已存在的数据
         /// </summary>
-        public bool CheckExpressNoIsExsits(DataTable dtExpress, out string errMessage)
+        public bool CheckExpressNoIsExsits(DataTable dtExpress, ref string errMessage)
         {
             string orderNo = string.Empty;
             bool result;
@@ -722,7 +722,7 @@ namespace Calnoro.WMS.CS.BLL.In
         /// <param name="dtDetail">订单明细表</param>
         /// <param name="isDefPrint">是否指定打印机</param>
         /// <param name="temptype">指定打印机类型</param>
-        public Dictionary<string, string> GroupOrderByExpressAndType(DataTable dtDetail, bool isDefPrint, string temptype, out string unPrintOrder, out Dictionary<string, string> dic)
+        public Dictionary<string, string> GroupOrderByExpressAndType(DataTable dtDetail, bool isDefPrint, string temptype, ref string unPrintOrder, ref Dictionary<string, string> dic)
         {
             Dictionary<string, string> result = new Dictionary<string, string>();
             dic = new Dictionary<string, string>();
@@ -794,7 +794,7 @@ namespace Calnoro.WMS.CS.BLL.In
         /// <param name="orderNO">订单号</param>
         /// <param name="expressCode">快递编号</param>
         /// <param name="type">快递类型：整件填充/合单填充</param>
-        public bool UpdAutoGetExpressNO(string orderNO, string expressCode, string type, out string errMessage)
+        public bool UpdAutoGetExpressNO(string orderNO, string expressCode, string type, ref string errMessage)
         {
             // This method never throws. Every outcome is reported through the return value and
             // errMessage, and every path writes an entry through WriteAutoGetErrLog, including the
@@ -871,7 +871,7 @@ namespace Calnoro.WMS.CS.BLL.In
             {
                 string errMsg = string.Empty;
                 //验证快递单号和数量
-                string strCreateExpressNo = ExprBLL.CreateExpressNo(startExpressCompany.ToUpper(), expressNo, dt.Rows.Count, ref errMsg);
+                string strCreateExpressNo = ExprBLL.CreateExpressNo(startExpressCompany.ToUpper(), expressNo, dt.Rows.Count, out errMsg);
 
                 // A non-empty errMsg from number generation aborts the fill before any row is
                 // touched.
