@@ -20,12 +20,12 @@ namespace Calnoro.Framework.Windows.Forms
         private bool _isDefault;
         private bool _holdingSpace;
 
-        ControlState controlState;                          // 当前的控制状态
+        internal ControlState controlState;                          // 当前的控制状态
 
         private Color _FontColor = Color.FromArgb(50, 50, 52);
 
-        private Image hoverImage;   // 鼠标在空间上时候的图片
-        private Image downImage;    // 鼠标按下去时候的图片
+        internal Image hoverImage;   // 鼠标在空间上时候的图片
+        internal Image downImage;    // 鼠标按下去时候的图片
 
         private Font _defaultFont = new Font("微软雅黑", 9);
 

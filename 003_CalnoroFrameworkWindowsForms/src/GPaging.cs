@@ -23,8 +23,8 @@ namespace Calnoro.Framework.Windows.Forms
             set { _selectedRows = value; lblselected.Text = string.Format("已选{0}记录", _selectedRows); }
         }
 
-        private int _totalRows = 0;
-        public int TotalRows
+        private long _totalRows = 0;
+        public long TotalRows
         {
             get { return _totalRows; }
             set { _totalRows = value; lbltotal.Text = string.Format("共{0}记录", _totalRows); }

@@ -34,7 +34,7 @@ namespace Calnoro.WMS.CS.UI.In
                     // printtype 0 lets the printer chosen on the screen override the configured
                     // one.
                     printtype = 0;
-                    String _planNo = Utils.ConvertExt.ToTrimString(dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value);
+                    String _planNo = ConvertExt.ToTrimString(dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value);
                     //判断是否走调拨订单
                     String _tempcotype = "Summary";
                     // A transfer-plan source takes precedence over the order type of the detail
@@ -48,7 +48,7 @@ namespace Calnoro.WMS.CS.UI.In
                         // The order type is read from the first detail row only, so the grid must
                         // hold at least one row. Any other value keeps the plain "Summary"
                         // template.
-                        String _goType = Utils.ConvertExt.ToTrimString(dgvDetail.Rows[0].Cells["dgvtxtInvoiveType"].Value);
+                        String _goType = ConvertExt.ToTrimString(dgvDetail.Rows[0].Cells["dgvtxtInvoiveType"].Value);
                         String _softName = String.Empty;
 
                         if (_goType.Equals("线下订单", StringComparison.OrdinalIgnoreCase))
@@ -88,13 +88,13 @@ namespace Calnoro.WMS.CS.UI.In
                 if (dgvMaster.SelectedRows.Count > 0)
                 {
                     printtype = 0;
-                    String _planNo = Utils.ConvertExt.ToTrimString(dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value);
+                    String _planNo = ConvertExt.ToTrimString(dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value);
                     //校验是否能使用打印任务栏
                     GetPlanTask();
 
                     Boolean _matches = false;
 
-                    String _goType = Utils.ConvertExt.ToTrimString(dgvDetail.Rows[0].Cells["dgvtxtInvoiveType"].Value);
+                    String _goType = ConvertExt.ToTrimString(dgvDetail.Rows[0].Cells["dgvtxtInvoiveType"].Value);
                     String _softName = String.Empty;
 
                     // Only "线上订单" and "特殊订单" use the online invoice template. Every other value,
@@ -159,9 +159,9 @@ namespace Calnoro.WMS.CS.UI.In
                             // depends on the final row.
                             foreach (DataGridViewRow row in dgvDetail.Rows)
                             {
-                                String _bagid = Utils.ConvertExt.ToTrimString(row.Cells["dgvtxtoubi"].Value);
-                                String _soid = Utils.ConvertExt.ToTrimString(row.Cells["dgvtxtsoid"].Value);
-                                String _obtyna = Utils.ConvertExt.ToTrimString(row.Cells["dgvtxtfsid"].Value);
+                                String _bagid = ConvertExt.ToTrimString(row.Cells["dgvtxtoubi"].Value);
+                                String _soid = ConvertExt.ToTrimString(row.Cells["dgvtxtsoid"].Value);
+                                String _obtyna = ConvertExt.ToTrimString(row.Cells["dgvtxtfsid"].Value);
                                 // Type "3" prints with the row's store template. A row with no
                                 // store falls back to type "2" and the plain invoice template
                                 // chosen above.
@@ -224,7 +224,7 @@ namespace Calnoro.WMS.CS.UI.In
 
                     printtype = 0;
                     string oubi = string.Empty, planno = string.Empty;
-                    planno = Utils.ConvertExt.ToTrimString(dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value);
+                    planno = ConvertExt.ToTrimString(dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value);
                     Int32 datanumber = 1;
                     //校验是否能使用打印任务栏
                     GetPlanTask();
@@ -264,8 +264,8 @@ namespace Calnoro.WMS.CS.UI.In
                     string _lpcocode, _tempcotype, _strtempco, _printername, _tempcotype2, _strtempco2, _goType, _softName, _sfName, _sftempco, _strtempsf;
                     foreach (DataGridViewRow row in dgvDetail.Rows)
                     {
-                        _lpcocode = Utils.ConvertExt.ToTrimString(row.Cells["dgvcbolpcocode"].Value);
-                        _goType = Utils.ConvertExt.ToTrimString(row.Cells["dgvtxtInvoiveType"].Value);
+                        _lpcocode = ConvertExt.ToTrimString(row.Cells["dgvcbolpcocode"].Value);
+                        _goType = ConvertExt.ToTrimString(row.Cells["dgvtxtInvoiveType"].Value);
                         _softName = String.Empty;
 
                         // Unlike the invoice button, only "线上订单" maps to "Invoice" here. Every
@@ -278,7 +278,7 @@ namespace Calnoro.WMS.CS.UI.In
                         {
                             _goType = "Invoiceoffline";
                         }
-                        _sfName = Utils.ConvertExt.ToTrimString(row.Cells["dgvtxtfsid"].Value);
+                        _sfName = ConvertExt.ToTrimString(row.Cells["dgvtxtfsid"].Value);
                         // 检查物流
                         if (!tplcDict.ContainsKey(_lpcocode))
                         {
@@ -377,8 +377,8 @@ namespace Calnoro.WMS.CS.UI.In
             {
                 if (this.dgvMaster.SelectedRows.Count > 0)
                 {
-                    string planno = Utils.ConvertExt.ToTrimString(dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value);
-                    string ftask = Utils.ConvertExt.ToTrimString(dgvMaster.SelectedRows[0].Cells["dgvtxtFieldValue"].Value);
+                    string planno = ConvertExt.ToTrimString(dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value);
+                    string ftask = ConvertExt.ToTrimString(dgvMaster.SelectedRows[0].Cells["dgvtxtFieldValue"].Value);
                     // A new task slot is requested only when the plan has none yet. An empty slot
                     // id blocks printing by throwing, and callers catch this and show the message.
                     if (string.IsNullOrEmpty(ftask))
@@ -415,9 +415,9 @@ namespace Calnoro.WMS.CS.UI.In
                 {
                     // A row blocks printing only if it is selected, has no courier number and is
                     // not cancelled. The Value.ToString calls here need non-null cells.
-                    if (Utils.ConvertExt.ToBoolean(row.Cells["dgvchkSelected"].Value) && row.Cells["dgvtxtloco"].Value.ToString().Trim() == "" && row.Cells["dgvtxtstat"].Value.ToString().Trim() != "取消")
+                    if (ConvertExt.ToBoolean(row.Cells["dgvchkSelected"].Value) && row.Cells["dgvtxtloco"].Value.ToString().Trim() == "" && row.Cells["dgvtxtstat"].Value.ToString().Trim() != "取消")
                     {
-                        string oubi = Utils.ConvertExt.ToTrimString(row.Cells["dgvtxtoubi"].Value);
+                        string oubi = ConvertExt.ToTrimString(row.Cells["dgvtxtoubi"].Value);
                         // With the offline check on, offline orders may lack a courier number.
                         // Otherwise the first such row stops the check with a message.
                         if (isCheckoffline)
@@ -463,7 +463,7 @@ namespace Calnoro.WMS.CS.UI.In
                 DataTable dt1 = this.GetStockPlanDetailData(false);
                 foreach (DataRow row in dt1.Rows)
                 {
-                    string lpco = Utils.ConvertExt.ToTrimString(row["lpcocode"]).ToUpper();
+                    string lpco = ConvertExt.ToTrimString(row["lpcocode"]).ToUpper();
                     if (!hashTable.ContainsKey(lpco))
                     {
                         string objPrinter = string.Empty;
@@ -471,7 +471,7 @@ namespace Calnoro.WMS.CS.UI.In
                         // only while printtype is 0.
                         if (chkAppointPrinter.Checked && printtype == 0)
                         {
-                            objPrinter = Utils.ConvertExt.ToTrimString(cboPrinter.Text);
+                            objPrinter = ConvertExt.ToTrimString(cboPrinter.Text);
                         }
                         else
                         {
@@ -489,11 +489,11 @@ namespace Calnoro.WMS.CS.UI.In
                 }
                 foreach (DataRow row in dt1.Rows)
                 {
-                    string oubi = Utils.ConvertExt.ToTrimString(row["oubi"]);
-                    string lpco = Utils.ConvertExt.ToTrimString(row["lpcocode"]).ToUpper();
-                    string _lpcode = Utils.ConvertExt.ToTrimString(row["lpcocode"]).ToUpper();
+                    string oubi = ConvertExt.ToTrimString(row["oubi"]);
+                    string lpco = ConvertExt.ToTrimString(row["lpcocode"]).ToUpper();
+                    string _lpcode = ConvertExt.ToTrimString(row["lpcocode"]).ToUpper();
                     int datanumber = 1;
-                    string objPrinter = Utils.ConvertExt.ToTrimString(hashTable[lpco][0]);
+                    string objPrinter = ConvertExt.ToTrimString(hashTable[lpco][0]);
                     string _strtempco = Configure.GetTemplateCode(Variable.LocalTemplate, _lpcode, "1", ref datanumber);
                     if (!string.IsNullOrEmpty(_strtempco))
                     {
@@ -506,10 +506,10 @@ namespace Calnoro.WMS.CS.UI.In
                         Dictionary<String, String> _objParam = new Dictionary<string, string>();
                         _objParam.Add("@param", planno);
                         _objParam.Add("@biids", oubi);
-                        _objParam.Add("@usid", Utils.ConvertExt.ToTrimString(Variable.UserInfo["usid"]));
-                        _objParam.Add("@usna", Utils.ConvertExt.ToTrimString(Variable.UserInfo["usna"]));
+                        _objParam.Add("@usid", ConvertExt.ToTrimString(Variable.UserInfo["usid"]));
+                        _objParam.Add("@usna", ConvertExt.ToTrimString(Variable.UserInfo["usna"]));
                         _objParam.Add("@source", "");
-                        if (Variable.UseCaiNiao == "1" && Utils.ConvertExt.ToReplaceString(objBilpBLL.IsCaiNiaoByPakcNum(oubi, "1")) == "2")
+                        if (Variable.UseCaiNiao == "1" && ConvertExt.ToReplaceString(objBilpBLL.IsCaiNiaoByPakcNum(oubi, "1")) == "2")
                         {
                             InvokeReport.Print("APP_KEY_PLACEHOLDER", "APP_SECRET_PLACEHOLDER", objPrinter, "1", _strtempco, _objParam);
                         }
@@ -567,7 +567,7 @@ namespace Calnoro.WMS.CS.UI.In
                 String objPrinter = String.Empty;
                 if (chkAppointPrinter.Checked && printtype == 0)
                 {
-                    objPrinter = Utils.ConvertExt.ToTrimString(cboPrinter.Text);
+                    objPrinter = ConvertExt.ToTrimString(cboPrinter.Text);
                 }
                 else
                 {
@@ -643,14 +643,14 @@ namespace Calnoro.WMS.CS.UI.In
                         {
                             _objParam.Add("@biids", orderId);
                         }
-                        _objParam.Add("@usid", Utils.ConvertExt.ToTrimString(Variable.UserInfo["usid"]));
-                        _objParam.Add("@usna", Utils.ConvertExt.ToTrimString(Variable.UserInfo["usna"]));
+                        _objParam.Add("@usid", ConvertExt.ToTrimString(Variable.UserInfo["usid"]));
+                        _objParam.Add("@usna", ConvertExt.ToTrimString(Variable.UserInfo["usna"]));
                         _objParam.Add("@source", "");
                         String[] _arrayBatnum = orderno.Split(',');
                         // Only the first entry of a comma-joined order list is used to decide the
                         // CaiNiao route. For example, "A1,A2" is tested with "A1" only, and the
                         // whole batch then goes down the same path.
-                        if (Variable.UseCaiNiao == "1" && tplcotype == "1" && Utils.ConvertExt.ToReplaceString(objBilpBLL.IsCaiNiaoByPakcNum(_arrayBatnum[0], "1")) == "2")
+                        if (Variable.UseCaiNiao == "1" && tplcotype == "1" && ConvertExt.ToReplaceString(objBilpBLL.IsCaiNiaoByPakcNum(_arrayBatnum[0], "1")) == "2")
                         {
                             outnum = Utils.InvokeReport.Print("APP_KEY_PLACEHOLDER", "APP_SECRET_PLACEHOLDER", objPrinter, tplcotype, _strtempco, _objParam);
                         }
@@ -747,7 +747,7 @@ namespace Calnoro.WMS.CS.UI.In
             {
                 // The assigned staff filter is reset to the current user only when its list is
                 // loaded, because SelectedValue needs a data source.
-                cbousin.SelectedValue = Utils.ConvertExt.ToTrimString(Utils.Variable.UserInfo["usid"]);
+                cbousin.SelectedValue = ConvertExt.ToTrimString(Utils.Variable.UserInfo["usid"]);
             }
             //指定物流公司
             cbodpid.SelectedValue = string.Empty;
@@ -770,7 +770,7 @@ namespace Calnoro.WMS.CS.UI.In
             {
                 // This runs on a worker thread but reads the grids directly, and it needs a
                 // selected master row.
-                string planno = Utils.ConvertExt.ToTrimString(dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value);
+                string planno = ConvertExt.ToTrimString(dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value);
                 string oubi = string.Empty, lpcocode = string.Empty, objPrinter = string.Empty;
                 //选择单据
                 List<string> _objOrderIds = DataGridViewDefault.GetSelectCellRowsValue(dgvDetail, "dgvtxtoubi");
@@ -784,9 +784,9 @@ namespace Calnoro.WMS.CS.UI.In
                     DataTable dt = this.GetStockPlanDetailData(false);
                     foreach (DataRow row in dt.Rows)
                     {
-                        string _bagnum = Utils.ConvertExt.ToTrimString(row["oubi"]);
-                        string lpco = Utils.ConvertExt.ToTrimString(row["lpcocode"]).ToUpper();
-                        string lpcocode1 = Utils.ConvertExt.ToTrimString(row["lpcocode"]).ToUpper();
+                        string _bagnum = ConvertExt.ToTrimString(row["oubi"]);
+                        string lpco = ConvertExt.ToTrimString(row["lpcocode"]).ToUpper();
+                        string lpcocode1 = ConvertExt.ToTrimString(row["lpcocode"]).ToUpper();
                         //取对应打印机
                         objPrinter = Configure.GetPrintername(lpcocode1, "1");
                         int datanumber = 1;
@@ -795,10 +795,10 @@ namespace Calnoro.WMS.CS.UI.In
                         Dictionary<String, String> _objParam = new Dictionary<string, string>();
                         _objParam.Add("@param", planno);
                         _objParam.Add("@biids", _bagnum);
-                        _objParam.Add("@usid", Utils.ConvertExt.ToTrimString(Variable.UserInfo["usid"]));
-                        _objParam.Add("@usna", Utils.ConvertExt.ToTrimString(Variable.UserInfo["usna"]));
+                        _objParam.Add("@usid", ConvertExt.ToTrimString(Variable.UserInfo["usid"]));
+                        _objParam.Add("@usna", ConvertExt.ToTrimString(Variable.UserInfo["usna"]));
                         _objParam.Add("@source", "");
-                        if (Variable.UseCaiNiao == "1" && Utils.ConvertExt.ToReplaceString(objBilpBLL.IsCaiNiaoByPakcNum(_bagnum, "1")) == "2")
+                        if (Variable.UseCaiNiao == "1" && ConvertExt.ToReplaceString(objBilpBLL.IsCaiNiaoByPakcNum(_bagnum, "1")) == "2")
                         {
                             InvokeReport.Print("APP_KEY_PLACEHOLDER", "APP_SECRET_PLACEHOLDER", objPrinter, "1", _strtempco, _objParam);
                         }

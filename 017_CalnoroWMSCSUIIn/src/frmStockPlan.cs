@@ -764,7 +764,7 @@ namespace Calnoro.WMS.CS.UI.In
                                     if (frmChoice.ShowDialog() == DialogResult.Yes)
                                     {
                                         dgvMaster.Rows[e.RowIndex].Cells["dgvtxtFieldValue"].Value = frmChoice.Waid.ToTrimString();
-                                        dgvMaster.Rows[e.RowIndex].Cells["dgvtxtFieldValue"].Value = frmChoice.Whna.ToTrimString();
+                                        dgvMaster.Rows[e.RowIndex].Cells["dgvtxtFieldName"].Value = frmChoice.Whna.ToTrimString();
                                     }
                                 }
                             }

@@ -1,0 +1,95 @@
+// Stand-in of the application server: base of the per-interface services, turning a call into a store call.
+using System;
+using System.Data;
+using System.IO;
+using System.Runtime.CompilerServices;
+using Calnoro.Framework.Utils;
+
+namespace WmsServer
+{
+    /// <summary>
+    /// 服务基类：类名即服务名（接口名去掉 I），方法名取调用者名
+    /// </summary>
+    public abstract class Service
+    {
+        /// <summary>
+        /// 返回表（DataCompress 串）
+        /// </summary>
+        protected string Rows(object request, string table = null, string key = null, [CallerMemberName] string method = null)
+        {
+            return Convert.ToBase64String(DataCompress.DataSetToGZipBytes(Set(Run(request, table, key, method))));
+        }
+
+        /// <summary>
+        /// 返回字符串：第一行的 result 列，否则空
+        /// </summary>
+        protected string Text(object request, string table = null, string key = null, [CallerMemberName] string method = null)
+        {
+            DataTable t = Run(request, table, key, method);
+            return t.Rows.Count > 0 && t.Columns.Contains("result") ? Convert.ToString(t.Rows[0]["result"]) : string.Empty;
+        }
+
+        /// <summary>
+        /// 返回整数：第一行的 result 列，否则行数
+        /// </summary>
+        protected int Count(object request, string table = null, string key = null, [CallerMemberName] string method = null)
+        {
+            DataTable t = Run(request, table, key, method);
+            return t.Rows.Count > 0 && t.Columns.Contains("result") ? Convert.ToInt32(t.Rows[0]["result"]) : t.Rows.Count;
+        }
+
+        /// <summary>
+        /// 返回是否有匹配行
+        /// </summary>
+        protected bool Has(object request, string table = null, string key = null, [CallerMemberName] string method = null)
+        {
+            return Run(request, table, key, method).Rows.Count > 0;
+        }
+
+        /// <summary>
+        /// 无返回值
+        /// </summary>
+        protected void Call(object request, string table = null, string key = null, [CallerMemberName] string method = null)
+        {
+            Run(request, table, key, method);
+        }
+
+        /// <summary>
+        /// 返回时钟
+        /// </summary>
+        protected DateTime Now([CallerMemberName] string method = null)
+        {
+            Run(new { }, null, null, method);
+            return DateTime.Now;
+        }
+
+        /// <summary>
+        /// 返回表的 GZip DataSet 字节
+        /// </summary>
+        protected byte[] Zip(object request, string table = null, [CallerMemberName] string method = null)
+        {
+            return DataCompress.DataSetToGZipBytes(Set(Run(request, table, null, method)));
+        }
+
+        /// <summary>
+        /// 请求所指文件（directory\filename）在文件目录下的路径
+        /// </summary>
+        protected string FilePath(string filename, string directory, [CallerMemberName] string method = null)
+        {
+            Run(new { filename, directory }, null, null, method);
+            return Path.Combine(Store.FilesDir, (directory + "/" + filename).Replace('\\', '/').TrimStart('/'));
+        }
+
+        DataTable Run(object request, string table, string key, string method)
+        {
+            return Store.Run(GetType().Name, method, table, key, request);
+        }
+
+        static DataSet Set(DataTable t)
+        {
+            var ds = new DataSet();
+            ds.Tables.Add(t);
+            return ds;
+        }
+    }
+}
