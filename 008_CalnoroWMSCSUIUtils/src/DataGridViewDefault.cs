@@ -12,7 +12,7 @@ namespace Calnoro.WMS.CS.UI.Utils
     /// treat cell 0 of every row as the selection checkbox. Cells are looked up by column name, and
     /// an unknown name throws.
     /// </summary>
-    public class DataGridViewDefault
+    public static class DataGridViewDefault
     {
         #region 字段绑定全部设置为不排序
 
@@ -185,7 +185,7 @@ namespace Calnoro.WMS.CS.UI.Utils
         /// Single selection: only the row with Index == rowIndex is checked and all others are
         /// cleared. Returns 1, or 0 if no row has that index. The rowChecked argument is not read.
         /// </summary>
-        public static int SelectRowChecked(DataGridView objDataGridView, bool rowChecked, int rowIndex)
+        public static int SelectRowChecked(this DataGridView objDataGridView, bool rowChecked, int rowIndex)
         {
             int selectedCount = 0;
             foreach (DataGridViewRow dr in objDataGridView.Rows)
@@ -216,7 +216,7 @@ namespace Calnoro.WMS.CS.UI.Utils
         /// <param name="columnName">判断列</param>
         /// <param name="cellValue">行单元格值</param>
         /// <returns></returns>
-        public static bool MatchingCellValue(DataGridView objDataGridView, string columnName, string cellValue)
+        public static bool MatchingCellValue(this DataGridView objDataGridView, string columnName, string cellValue)
         {
             bool blMatchingValue = false;
             foreach (DataGridViewRow dr in objDataGridView.Rows)
@@ -535,7 +535,7 @@ namespace Calnoro.WMS.CS.UI.Utils
         /// <param name="colname"></param>
         /// <param name="cellValue"></param>
         /// <returns></returns>
-        public static int GetCellValueInRowIndex(DataGridView objDataGridView, string colname, string cellValue)
+        public static int GetCellValueInRowIndex(this DataGridView objDataGridView, string colname, string cellValue)
         {
             // Returns 0 both when the value is not found and when cellValue is empty, so the
             // caller cannot tell those apart from a match on row 0.
@@ -556,7 +556,7 @@ namespace Calnoro.WMS.CS.UI.Utils
         /// <summary>
         ///  固定DataGridView的指定行
         /// </summary>
-        public static void FixedPosition(System.Windows.Forms.DataGridView objDataGridView, int rIndex)
+        public static void FixedPosition(this System.Windows.Forms.DataGridView objDataGridView, int rIndex)
         {
             try
             {

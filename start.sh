@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Starts the stand-ins (application server, print component) from bin/, then the program;
+# stops the stand-ins when the program ends.
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+[ -f bin/Gwallwmscs.exe ] || dotnet build Calnoro.WMS.sln || exit 1
+mono bin/WmsServer.exe 8733 & server=$!
+mono bin/CaiNiaoPrint.exe & print=$!
+trap 'kill $server $print 2>/dev/null' EXIT
+sleep 3
+mono bin/Gwallwmscs.exe "$@"
