@@ -15,7 +15,6 @@ namespace Calnoro.WMS.CS.UI.In
         #region 声明变量
 
         private WahoBLL objWahoBLL = new WahoBLL();
-        private LtdeBLL objLtdeBLL = new LtdeBLL();
 
         /// <summary>
         /// 备货计划单号
@@ -79,8 +78,6 @@ namespace Calnoro.WMS.CS.UI.In
                 {
                     Waid = ConvertExt.ToTrimString(dgvWaid.Rows[e.RowIndex].Cells["dgvtxtwaid"].Value);
                     Whna = ConvertExt.ToTrimString(dgvWaid.Rows[e.RowIndex].Cells["dgvtxtwhna"].Value);
-                    //把选中的任务栏写入备货计划
-                    objLtdeBLL.UpdateStockPlanTaskWaid(Biid, Waid);
                     DialogResult = DialogResult.Yes;
                 }
             }
