@@ -373,6 +373,13 @@ namespace Calnoro.WMS.CS.UI.Main
         /// </summary>
         private void InitializeMenuBar()
         {
+            // Menu windows have to be created on the UI thread (under Mono a drop-down made on the
+            // worker thread never shows), so the asynchronous call hands the build over to it.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new AsyncMenuInitializationDataHandler(InitializeMenuBar));
+                return;
+            }
             try
             {
                 if (isTopmenu)
@@ -460,6 +467,12 @@ namespace Calnoro.WMS.CS.UI.Main
         /// </summary>
         private void InitializeMenu()
         {
+            // Built on the UI thread, as InitializeMenuBar.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new AsyncMenuInitializationDataHandler(InitializeMenu));
+                return;
+            }
             try
             {
                 if (!isTopmenu)

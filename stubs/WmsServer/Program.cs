@@ -1,10 +1,11 @@
 // Stand-in of the application server: a console program hosting every service contract at
 // http://127.0.0.1:<port>/<Area>/<Name>/ over BasicHttpBinding, answered from the shared store.
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
 using System.Threading;
 using System.Xml;
 
@@ -15,7 +16,7 @@ namespace WmsServer
     /// </summary>
     public static class Program
     {
-        static readonly List<ServiceHost> hosts = new List<ServiceHost>();
+        static ServiceHost host;
 
         static void Main(string[] args)
         {
@@ -29,22 +30,25 @@ namespace WmsServer
         public static void Start(int port)
         {
             Store.Load();
+            var root = new Uri(string.Format("http://127.0.0.1:{0}/", port));
             var binding = new BasicHttpBinding
             {
                 MaxReceivedMessageSize = int.MaxValue,
                 MaxBufferSize = int.MaxValue,
                 ReaderQuotas = XmlDictionaryReaderQuotas.Max
             };
+            // 一个 ServiceHost，各端点共用根地址上的一个监听：Mono 的 WCF 每个监听占住线程池线程，而线程池增长很慢。
+            // 基地址 Sys/Module/ 上是帮助页（frmWcfConfig 保存地址前 GET 它），IModule 因此单独监听在那里
+            host = new ServiceHost(typeof(Service), new Uri(root, "Sys/Module/"));
+            host.Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
             foreach (Type type in typeof(Program).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Service))))
             {
                 Type contract = type.GetInterfaces().Single();
-                var host = new ServiceHost(type, new Uri(string.Format("http://127.0.0.1:{0}/{1}/{2}/", port, contract.Namespace.Split('.').Last(), type.Name)));
-                host.AddServiceEndpoint(contract, binding, "");
-                host.Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
-                host.Open();
-                hosts.Add(host);
+                var address = new Uri(root, contract.Namespace.Split('.').Last() + "/" + type.Name + "/");
+                host.AddServiceEndpoint(contract, binding, address, type == typeof(Module) ? address : root).Behaviors.Add(new Instances(type));
             }
-            Console.WriteLine("WmsServer: {0} services on http://127.0.0.1:{1}/", hosts.Count, port);
+            host.Open();
+            Console.WriteLine("WmsServer: {0} services on {1}", host.Description.Endpoints.Count, root);
         }
 
         /// <summary>
@@ -52,8 +56,32 @@ namespace WmsServer
         /// </summary>
         public static void Stop()
         {
-            hosts.ForEach(h => h.Close());
-            hosts.Clear();
+            host.Close();
+        }
+
+        /// <summary>
+        /// 端点的服务实例：每次调用新建该接口的服务类
+        /// </summary>
+        class Instances : IEndpointBehavior, IInstanceProvider
+        {
+            readonly Type type;
+
+            public Instances(Type type)
+            {
+                this.type = type;
+            }
+
+            public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher dispatcher)
+            {
+                dispatcher.DispatchRuntime.InstanceProvider = this;
+            }
+
+            public object GetInstance(InstanceContext context) => Activator.CreateInstance(type);
+            public object GetInstance(InstanceContext context, Message message) => Activator.CreateInstance(type);
+            public void ReleaseInstance(InstanceContext context, object instance) { }
+            public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection parameters) { }
+            public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime runtime) { }
+            public void Validate(ServiceEndpoint endpoint) { }
         }
     }
 }
