@@ -7,5 +7,6 @@ export MONO_IOMAP=all
 mono bin/WmsServer.exe 8733 & server=$!
 mono bin/CaiNiaoPrint.exe & print=$!
 trap 'kill $server $print 2>/dev/null' EXIT
-sleep 3
+# wait until the server answers (at most 60 s)
+for i in $(seq 1 120); do curl -s -m 2 -o /dev/null http://127.0.0.1:8733/Sys/Module/ && break; sleep 0.5; done
 mono bin/Gwallwmscs.exe "$@"

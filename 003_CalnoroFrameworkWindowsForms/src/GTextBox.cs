@@ -11,6 +11,12 @@ namespace Calnoro.Framework.Windows.Forms
     {
         private string _waterText = string.Empty;
 
+        public GTextBox()
+        {
+            // 设计器会把背景设为透明（如 frmSystemUseInfo）
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         /// <summary>
         /// 水印文字
         /// </summary>
