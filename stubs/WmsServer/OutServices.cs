@@ -1,5 +1,8 @@
 // Stand-in of the application server: the Out services, each method handed to the store.
+using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using Calnoro.WMS.CS.WCF.Contract.Out;
 
 namespace WmsServer
@@ -12,17 +15,32 @@ namespace WmsServer
         public void UpdOrderWeight(string jsonData) => Call(jsonData);
         public void BatchUpdOrderWeight(string jsonData) => Call(jsonData);
         public void CheckOrderWeight(string jsonData) => Call(jsonData);
-        public string GetMaxPacketInfo(string jsonData) => Rows(jsonData);
+        /// <summary>
+        /// 订单包裹号最大的包裹（无包裹时无行）
+        /// </summary>
+        public string GetMaxPacketInfo(string jsonData) => Change(jsonData, "Bilp.GetPackNumbInfo", (f, t) =>
+            Pack(t, r => r == t.Select().Where(x => Is(x["biid"], f["orderNo"])).OrderByDescending(x => (int)x["numb"]).FirstOrDefault()));
         public int InsertInfo(string jsonData) => Count(jsonData);
-        public string ExpressNoIsExists(string jsonData) => Rows(jsonData);
-        public string MatchOrderNo(string jsonData) => Text(jsonData);
+        public string ExpressNoIsExists(string jsonData) => Rows(jsonData, "Bilp.GetPackNumbInfo");
+        /// <summary>
+        /// 扫描的客户单号、快递单号等换成订单号；不认识的号码原样返回（当作订单号）
+        /// </summary>
+        public string MatchOrderNo(string jsonData) => Change(jsonData, "Bilp.MatchOrderNo", (f, t) => t.Select().Where(r => Is(r["biid"], f["biid"])).Select(r => (string)r["result"]).FirstOrDefault() ?? f["biid"]);
         public string IsCaiNiaoByPakcNum(string jsonData) => Text(jsonData);
         public string IsCaiNiaoByExpressNo(string jsonData) => Text(jsonData);
-        public int ClearExpressNo(string clientCategory, string terminalMark, string usid, List<string> oubilist) => Count(new { clientCategory, terminalMark, usid, oubilist });
+        public int ClearExpressNo(string clientCategory, string terminalMark, string usid, List<string> oubilist) => Change(new { clientCategory, terminalMark, usid, oubilist }, StockUp.Orders, (f, t) => StockUp.SetLoco(string.Join(",", oubilist), ""));
         public void Pack(string jsonData) => Call(jsonData);
-        public string GetExpressNoByRule(string jsonData) => Text(jsonData);
-        public string GetPackNumbInfo(string jsonData) => Rows(jsonData);
-        public void QuickUnPack(string jsonData) => Call(jsonData);
+        public string GetExpressNoByRule(string jsonData) => Change(jsonData, StockUp.Orders, StockUp.NextNumbers);
+        /// <summary>
+        /// 订单（按订单号或快递单号）的包裹
+        /// </summary>
+        public string GetPackNumbInfo(string jsonData) => Change(jsonData, "Bilp.GetPackNumbInfo", (f, t) => Pack(t, r => Is(r["biid"], f["biid"]) || Is(r["lpid"], f["biid"])));
+
+        /// <summary>
+        /// 快捷拆包：订单加一个包裹（包裹号接着最大的）
+        /// </summary>
+        public void QuickUnPack(string jsonData) => Change(jsonData, "Bilp.GetPackNumbInfo", (f, t) =>
+            t.Rows.Add(f["biid"], f["lpco"], f["loco"], t.Select().Where(r => Is(r["biid"], f["biid"])).Select(r => (int)r["numb"]).DefaultIfEmpty().Max() + 1));
     }
 
     /// <summary>
@@ -41,7 +59,17 @@ namespace WmsServer
     {
         public string GetTranferBiid(string jsonData) => Text(jsonData);
         public string GetWaitOrder(string jsonData) => Rows(jsonData);
-        public string GetFulfilOrder(string jsonData) => Rows(jsonData);
+
+        /// <summary>
+        /// 装车单已装订单数（装车单表中该单的行数）
+        /// </summary>
+        public string GetFulfilOrder(string jsonData) => Change(jsonData, "Loma", (f, t) =>
+        {
+            DataTable total = new DataTable("Loma.GetFulfilOrder");
+            total.Columns.Add("qty", typeof(int));
+            total.Rows.Add(t.Select().Count(r => Is(r["biid"], f["biid"])));
+            return Pack(total);
+        });
         public string VerificationExpressAndOrderBill(string jsonData) => Rows(jsonData);
         public string AddTruckOrderOptBill(string jsonData) => Rows(jsonData);
         public string AddTruckOrderOptDetail(string jsonData) => Rows(jsonData);
@@ -57,7 +85,20 @@ namespace WmsServer
         public string GetPackData(string jsonData) => Rows(jsonData);
         public string GetWaitPackData(string jsonData) => Rows(jsonData);
         public void PackAction(string jsonData) => Call(jsonData);
-        public void AddPackDetail(string jsonData) => Call(jsonData);
+        /// <summary>
+        /// 拆一件到新包裹：原包裹该商品待拆数够的行减，新快递单的已拆明细加
+        /// </summary>
+        public void AddPackDetail(string jsonData) => Change(jsonData, "Oltm.GetPackData", (f, t) =>
+        {
+            int qty = int.Parse(f["qty"]);
+            DataRow line = Store.Data.Tables["Oltm.GetWaitPackData"].Select().FirstOrDefault(r => Is(r["biid"], f["biid"]) && Is(r["numb"], f["numb"]) && (Is(r["inco"], f["baco"]) || Is(r["inba"], f["baco"])) && (int)r["qty"] >= qty);
+            if (line == null) throw new Exception("商品【" + f["baco"] + "】不在包裹中或数量不够。");
+            line["qty"] = (int)line["qty"] - qty;
+            DataRow item = t.Select().FirstOrDefault(r => Is(r["loco"], f["loco"]) && Is(r["inco"], (string)line["inco"]))
+                ?? t.Rows.Add(f["biid"], f["loco"], line["inco"], line["inna"], line["colo"], line["inse"], 0);
+            item["qty"] = (int)item["qty"] + qty;
+            return 0;
+        });
         public void RePack(string jsonData) => Call(jsonData);
     }
 
@@ -85,8 +126,8 @@ namespace WmsServer
     public class Ppde : Service, IPpde
     {
         public string GetJITReCheckData(string jsonData) => Rows(jsonData);
-        public string GetJITReCheckData_Other(string jsonData) => Rows(jsonData);
-        public string GetJITRechekInfo(string jsonData) => Rows(jsonData);
+        public string GetJITReCheckData_Other(string jsonData) => Rows(jsonData, "Ppde.GetJITReCheckData");
+        public string GetJITRechekInfo(string jsonData) => Rows(jsonData, "Ppde.GetJITReCheckData");
         public string GetForwarderInfo(string jsonData) => Rows(jsonData);
     }
 
@@ -101,15 +142,48 @@ namespace WmsServer
         public string GetWaitReCheckData(string jsonData) => Rows(jsonData);
         public string GetReCheckedDataInfo(string jsonData) => Rows(jsonData);
         public int ApproveReCheckOrder(string jsonData) => Count(jsonData);
-        public int AddReCheckOrderDetail(string jsonData) => Count(jsonData);
+        /// <summary>
+        /// 复核一件：复核单上条码（商品编码或条码）相符且待复核数量够的第一行，待复核数减、已复核数加；没有这样的行为 -1
+        /// </summary>
+        public int AddReCheckOrderDetail(string jsonData) => Change(jsonData, "Rema.GetReCheckedDataInfo", (f, t) =>
+        {
+            int qty = int.Parse(f["qty"]);
+            DataRow line = t.Select().FirstOrDefault(r => Is(r["reCheckNo"], f["reCheckNo"]) && (Is(r["inco"], f["baco"]) || Is(r["inba"], f["baco"])) && (int)r["qty"] >= qty);
+            if (line == null) return -1;
+            line["qty"] = (int)line["qty"] - qty;
+            line["fqty"] = (int)line["fqty"] + qty;
+            return 1;
+        });
         public string GetOrderDetailData(string jsonData) => Rows(jsonData);
         public string GetReCheckInfo(string jsonData) => Rows(jsonData);
         public int AddReCheckBill(string jsonData) => Count(jsonData);
         public void AddReCheckBillOther(string jsonData) => Call(jsonData);
         public int BatchApproveReCheck(string jsonData) => Count(jsonData);
         public void QuickReCheck(string jsonData) => Call(jsonData);
-        public int ApproveSingleOrder(string jsonData) => Count(jsonData);
-        public string AddReCheckByorder(string jsonData) => Rows(jsonData);
+        /// <summary>
+        /// 一单一货复核：订单的各行从备货任务的待复核移到已复核；任务中没有该订单为 -1
+        /// </summary>
+        public int ApproveSingleOrder(string jsonData) => Change(jsonData, "Ltde.GetPlanWaitReCheckedData", (f, t) =>
+        {
+            var rows = t.Select().Where(r => Is(r["biid"], f["ltid"]) && Is(r["oubi"], f["biid"])).ToList();
+            rows.ForEach(r => { Store.Data.Tables["Ltde.GetPlanReCheckedData"].ImportRow(r); t.Rows.Remove(r); });
+            return rows.Count > 0 ? 1 : -1;
+        });
+
+        /// <summary>
+        /// 以货找单：取含此商品（承运商为空时不限）的第一张待复核订单，复核后移出
+        /// </summary>
+        public string AddReCheckByorder(string jsonData) => Change(jsonData, "Rema.AddReCheckByorder", (f, t) =>
+        {
+            DataTable result = t.Clone();
+            DataRow order = t.Select().FirstOrDefault(r => Is(r["inco"], f["inco"]) && (f["lpco"] == "" || Is(r["lpco"], f["lpco"])));
+            if (order != null)
+            {
+                result.ImportRow(order);
+                t.Rows.Remove(order);
+            }
+            return Pack(result);
+        });
         public string GetOrderDetail(string jsonData) => Rows(jsonData);
         public string GetPickUser(string jsonData) => Rows(jsonData);
         public string GetOrderRecheckDetail(string jsonData) => Rows(jsonData);

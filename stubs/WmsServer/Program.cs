@@ -48,6 +48,7 @@ namespace WmsServer
                 host.AddServiceEndpoint(contract, binding, address, type == typeof(Module) ? address : root).Behaviors.Add(new Instances(type));
             }
             host.Open();
+            Express.Start(root);
             Console.WriteLine("WmsServer: {0} services on {1}", host.Description.Endpoints.Count, root);
         }
 
@@ -57,6 +58,7 @@ namespace WmsServer
         public static void Stop()
         {
             host.Close();
+            Express.Stop();
         }
 
         /// <summary>

@@ -8,6 +8,6 @@ namespace WmsServer
     /// </summary>
     public class Rsma : Service, IRsma
     {
-        public void OnUpdateRsmaRema(string jsonData) => Call(jsonData);
+        public void OnUpdateRsmaRema(string jsonData) => Call(jsonData, "Psma");
     }
 }

@@ -1,7 +1,9 @@
 // Stand-in of the application server: base of the per-interface services, turning a call into a store call.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using Calnoro.Framework.Utils;
 
@@ -17,7 +19,41 @@ namespace WmsServer
         /// </summary>
         protected string Rows(object request, string table = null, string key = null, [CallerMemberName] string method = null)
         {
-            return Convert.ToBase64String(DataCompress.DataSetToGZipBytes(Set(Run(request, table, key, method))));
+            return Pack(Run(request, table, key, method));
+        }
+
+        /// <summary>
+        /// 表的 DataCompress 串
+        /// </summary>
+        protected static string Pack(DataTable t)
+        {
+            return Convert.ToBase64String(DataCompress.DataSetToGZipBytes(Set(t)));
+        }
+
+        /// <summary>
+        /// 表中满足条件的行（DataCompress 串）
+        /// </summary>
+        protected static string Pack(DataTable t, Func<DataRow, bool> where)
+        {
+            DataTable result = t.Clone();
+            foreach (DataRow r in t.Select().Where(where)) result.ImportRow(r);
+            return Pack(result);
+        }
+
+        /// <summary>
+        /// 按业务改表（见 Store.Change）
+        /// </summary>
+        protected T Change<T>(object request, string table, Func<Dictionary<string, string>, DataTable, T> change, [CallerMemberName] string method = null)
+        {
+            return Store.Change(GetType().Name, method, table, request, change);
+        }
+
+        /// <summary>
+        /// 单元格是否等于值（不分大小写）
+        /// </summary>
+        protected static bool Is(object cell, string value)
+        {
+            return string.Equals(Convert.ToString(cell), value, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>

@@ -28,6 +28,11 @@ namespace WmsServer
         /// </summary>
         public static string FilesDir => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WmsServerFiles");
 
+        /// <summary>
+        /// 调用记录："服务.方法 请求JSON"（测试读它）
+        /// </summary>
+        public static readonly List<string> Calls = new List<string>();
+
         static readonly string[] Standard = { "clientCategory", "terminalMark", "usid" };
 
         /// <summary>
@@ -50,16 +55,7 @@ namespace WmsServer
         /// <param name="request">jsonData 字符串或参数对象</param>
         public static DataTable Run(string service, string method, string table, string key, object request)
         {
-            JObject json = request is string s
-                ? JsonConvert.DeserializeObject<JObject>(s, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None })
-                : JObject.FromObject(request);
-            string text = json.ToString(Formatting.None);
-            Console.WriteLine("{0:HH:mm:ss} {1}.{2} {3}", DateTime.Now, service, method, text.Length > 2000 ? text.Substring(0, 2000) + "…" : text);
-            var fields = new Dictionary<string, string>();
-            foreach (var p in json.Properties().SelectMany(p => p.Value is JObject o ? o.Properties() : new[] { p }))
-            {
-                fields[p.Name] = p.Value is JValue v ? Convert.ToString(v.Value) : p.Value.ToString(Formatting.None);
-            }
+            var fields = Log(service, method, request);
             string op = Regex.Match(method, "^(?:On)?(Add|Save|Upd|Del)").Groups[1].Value;
             string name = table ?? (op == "" ? service + "." + method : service);
             lock (Data)
@@ -92,14 +88,57 @@ namespace WmsServer
                 DataTable result = t.Clone();
                 rows.ForEach(r => result.ImportRow(r));
                 if (op == "Del") rows.ForEach(r => t.Rows.Remove(r));
-                return result;
+                return op == "" ? Page(result, fields) : result;
             }
+        }
+
+        /// <summary>
+        /// 记录一次调用，在锁内把请求字段和表（无则 null）交给 change：按业务改数据、不合上面规则的方法用它
+        /// </summary>
+        public static T Change<T>(string service, string method, string table, object request, Func<Dictionary<string, string>, DataTable, T> change)
+        {
+            var fields = Log(service, method, request);
+            lock (Data) return change(fields, Data.Tables[table]);
+        }
+
+        /// <summary>
+        /// 打印并记下调用，返回请求的字段（嵌套对象展开）
+        /// </summary>
+        static Dictionary<string, string> Log(string service, string method, object request)
+        {
+            JObject json = request is string s
+                ? JsonConvert.DeserializeObject<JObject>(s, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None })
+                : JObject.FromObject(request);
+            string text = json.ToString(Formatting.None);
+            Console.WriteLine("{0:HH:mm:ss} {1}.{2} {3}", DateTime.Now, service, method, text.Length > 2000 ? text.Substring(0, 2000) + "…" : text);
+            lock (Calls) Calls.Add(service + "." + method + " " + text);
+            var fields = new Dictionary<string, string>();
+            foreach (var p in json.Properties().SelectMany(p => p.Value is JObject o ? o.Properties() : new[] { p }))
+            {
+                fields[p.Name] = p.Value is JValue v ? Convert.ToString(v.Value) : p.Value.ToString(Formatting.None);
+            }
+            return fields;
+        }
+
+        /// <summary>
+        /// 请求带 pageSize、showPage 时只留该页的行，并加上总行数 __records、总页数 __pages（分页控件读它们）
+        /// </summary>
+        public static DataTable Page(DataTable t, Dictionary<string, string> fields)
+        {
+            string size, page;
+            int n;
+            if (!fields.TryGetValue("pageSize", out size) || !fields.TryGetValue("showPage", out page) || !int.TryParse(size, out n) || n <= 0) return t;
+            DataTable result = t.Clone();
+            result.Columns.Add("__records", typeof(int)).DefaultValue = t.Rows.Count;
+            result.Columns.Add("__pages", typeof(int)).DefaultValue = Math.Max(1, (t.Rows.Count + n - 1) / n);
+            foreach (DataRow r in t.Select().Skip((int.Parse(page) - 1) * n).Take(n)) result.Rows.Add(r.ItemArray);
+            return result;
         }
 
         /// <summary>
         /// 各列等于同名字段的行；写操作无可比字段时不匹配任何行
         /// </summary>
-        static List<DataRow> Match(DataTable t, IEnumerable<KeyValuePair<string, string>> fields, bool write)
+        public static List<DataRow> Match(DataTable t, IEnumerable<KeyValuePair<string, string>> fields, bool write)
         {
             var used = fields.Where(f => t.Columns.Contains(f.Key) && !string.IsNullOrEmpty(f.Value)).ToList();
             if (write && used.Count == 0) return new List<DataRow>();

@@ -1,7 +1,9 @@
 // Stand-in of the application server: the Sys services, each method handed to the store.
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
+using System.Linq;
 using Calnoro.WMS.CS.WCF.Contract.Sys;
 
 namespace WmsServer
@@ -12,7 +14,18 @@ namespace WmsServer
     public class Cons : Service, ICons
     {
         public string GetPackCons(string jsonData) => Rows(jsonData);
-        public void AddCons(string jsonData) => Call(jsonData);
+
+        /// <summary>
+        /// 记一件包材：名称和类别（B 包装、C 耗材）取自包材档案，同单同包的同一包材数量加一
+        /// </summary>
+        public void AddCons(string jsonData) => Change(jsonData, "Cons.GetPackCons", (f, t) =>
+        {
+            DataRow m = Store.Data.Tables["Inve.GetPackingMaterialInfo"].Select().FirstOrDefault(r => Is(r["inco"], f["inco"]));
+            DataRow row = t.Select().FirstOrDefault(r => Is(r["biid"], f["biid"]) && Is(r["numb"], f["numb"]) && Is(r["inco"], f["inco"]))
+                ?? t.Rows.Add(f["biid"], f["numb"], f["inco"], m?["inna"], Is(m?["inpr"], "B") ? "包装" : "耗材", 0);
+            row["qty"] = (int)row["qty"] + 1;
+            return 0;
+        });
         public string GetNwcoList(string jsonData) => Rows(jsonData);
     }
 
@@ -173,7 +186,7 @@ namespace WmsServer
     /// </summary>
     public class Prct : Service, IPrct
     {
-        public string GetLastPrintTimeUser(string jsonData) => Rows(jsonData);
+        public string GetLastPrintTimeUser(string jsonData) => Change(jsonData, "Prct", (f, t) => Pack(StockUp.LastPrint(f, t)));
     }
 
     /// <summary>
@@ -182,20 +195,20 @@ namespace WmsServer
     public class Procedure : Service, IProcedure
     {
         public string GetPlanListByMoid(string jsonData) => Rows(jsonData);
-        public string AddPlanBill(string jsonData) => Rows(jsonData);
-        public string CreateBox(string jsonData) => Text(jsonData);
-        public void AddPlanBoxDetail(string jsonData) => Call(jsonData);
-        public void DelPlanBoxDetail(string jsonData) => Call(jsonData);
-        public void AddPlanBox(string jsonData) => Call(jsonData);
-        public void DelPlanBox(string jsonData) => Call(jsonData);
-        public void RePacketBox(string jsonData) => Call(jsonData);
-        public void ApproveBill(string jsonData) => Call(jsonData);
-        public int GetPlanReviewedQty(string jsonData) => Count(jsonData);
-        public string AddTranInBox(string jsonData) => Text(jsonData);
-        public void DelJITBox(string jsonData) => Call(jsonData);
+        public string AddPlanBill(string jsonData) => Pack(Change(jsonData, "Psma", Receiving.AddPlanBill));
+        public string CreateBox(string jsonData) => Change(jsonData, "Pvma.GetPvmaInfo", Receiving.CreateBox);
+        public void AddPlanBoxDetail(string jsonData) => Change(jsonData, "Pvma.GetBocoDetail", Receiving.Scan);
+        public void DelPlanBoxDetail(string jsonData) => Change(jsonData, "Pvma.GetBocoDetail", Receiving.Unscan);
+        public void AddPlanBox(string jsonData) => Change(jsonData, "Pvma.GetPvmaInfo", Receiving.Close);
+        public void DelPlanBox(string jsonData) => Change(jsonData, "Pvma.GetPvmaInfo", Receiving.Remove);
+        public void RePacketBox(string jsonData) => Change(jsonData, "Pvma.GetBocoDetail", Receiving.Repack);
+        public void ApproveBill(string jsonData) => Change(jsonData, "Psma", Receiving.Approve);
+        public int GetPlanReviewedQty(string jsonData) => Change(jsonData, "Psma", (f, t) => Receiving.Reviewed(f["biid"]));
+        public string AddTranInBox(string jsonData) => Change(jsonData, "Pvma.GetPvmaInfo", Receiving.BoxScanned);
+        public void DelJITBox(string jsonData) => Call(jsonData, "Pvma.GetBocoPackDetail");
         public void CheckIncoInPlan(string jsonData) => Call(jsonData);
         public string GetWeightOrderInfo(string jsonData) => Rows(jsonData);
-        public string CheckHandBoxCode(string jsonData) => Text(jsonData);
+        public string CheckHandBoxCode(string jsonData) => Change(jsonData, "Pvma.GetPvmaInfo", Receiving.CheckBox);
         public string GetPackTheoryWeight(string jsonData) => Text(jsonData);
     }
 
@@ -214,7 +227,14 @@ namespace WmsServer
     {
         public void AddNew(string jsonData) => Call(jsonData);
         public string GetRexmInfo(string jsonData) => Rows(jsonData, "Rexm");
-        public void Releasewaid(string jsonData) => Call(jsonData);
+        /// <summary>
+        /// 解除锁定：所选订单的异常记为已打印
+        /// </summary>
+        public void Releasewaid(string jsonData) => Change(jsonData, "Rexm", (f, t) =>
+        {
+            foreach (DataRow r in t.Select().Where(r => f["biids"].Split(',').Any(b => Is(r["biid"], b)))) r["prnt"] = "1";
+            return 0;
+        });
     }
 
     /// <summary>
@@ -264,7 +284,7 @@ namespace WmsServer
         public string GetServiceBaseBy(string jsonData) => Rows(jsonData);
         public string GetSupplierInfo(string jsonData) => Rows(jsonData);
         public string GetSupplierBrand(string jsonData) => Rows(jsonData);
-        public string GetPlanNoInfor(string jsonData) => Rows(jsonData);
+        public string GetPlanNoInfor(string jsonData) => Change(jsonData, "PlanDetail", (f, t) => Pack(Receiving.Progress(f["PlanNo"], true)));
         public string IncoGetTSwhid(string jsonData) => Rows(jsonData);
         public void CheckBarcode(string jsonData) => Call(jsonData);
     }
@@ -289,7 +309,11 @@ namespace WmsServer
         public bool IsFileExist(string jsonData) => Has(jsonData);
         public void CopyTemplate(string jsonData) => Call(jsonData);
         public int UpdateTemplate(string jsonData) => Count(jsonData);
-        public byte[] GetTemplatePrintData(string clientCategory, string terminalMark, string usid, bool isStoreproc, string sqlCommandText, Dictionary<string, string> parms) => Zip(new { clientCategory, terminalMark, usid, isStoreproc, sqlCommandText, parms });
+        /// <summary>
+        /// 打印数据：该语句的行，其参数列等于参数值（以逗号分隔的多个值时等于其一）
+        /// </summary>
+        public byte[] GetTemplatePrintData(string clientCategory, string terminalMark, string usid, bool isStoreproc, string sqlCommandText, Dictionary<string, string> parms) => Change(new { clientCategory, terminalMark, usid, isStoreproc, sqlCommandText, parms }, "Tplin.GetTemplatePrintData", (f, t) =>
+            Convert.FromBase64String(Pack(t, r => Is(r["sqlCommandText"], sqlCommandText) && parms.All(p => !t.Columns.Contains(p.Key) || p.Value == "" || p.Value.Split(',').Any(v => Is(r[p.Key], v))))));
         public string GetReductionTemplateFile(string jsonData) => Rows(jsonData);
         public void CopyReductionTemplateFile(string jsonData) => Call(jsonData);
         public int SetTemplateFileStat(string jsonData) => Count(jsonData);
@@ -325,11 +349,11 @@ namespace WmsServer
     public class Waho : Service, IWaho
     {
         public string GetTaskList(string jsonData) => Rows(jsonData);
-        public string GetTaskWaid(string jsonData) => Rows(jsonData);
+        public string GetTaskWaid(string jsonData) => Change(jsonData, "Waho.GetTaskWaid", (f, t) => Pack(StockUp.FreeSlots(t)));
         public bool IsExists(string jsonData) => Has(jsonData);
-        public string GetTask(string jsonData) => Text(jsonData);
+        public string GetTask(string jsonData) => Change(jsonData, "Waho.GetTaskWaid", StockUp.GetTask);
         public void AllotExpessNo(string jsonData) => Call(jsonData);
-        public void AutoSetLoco(string jsonData) => Call(jsonData);
+        public void AutoSetLoco(string jsonData) => Change(jsonData, StockUp.Orders, StockUp.AutoSetLoco);
         public string GetMoveWhidByUser(string jsonData) => Rows(jsonData);
         public string GetWhcoInfo(string jsonData) => Rows(jsonData);
         public string GetWhidByWhidOrWhidcode(string jsonData) => Rows(jsonData);
@@ -342,7 +366,7 @@ namespace WmsServer
     /// </summary>
     public class Wema : Service, IWema
     {
-        public void WeightBoco(string jsonData) => Call(jsonData);
+        public void WeightBoco(string jsonData) => Change(jsonData, "Wema.GetWemaSoco", Receiving.Weigh);
         public string GetWemaSoco(string jsonData) => Rows(jsonData);
     }
 
