@@ -9,4 +9,5 @@ mono bin/CaiNiaoPrint.exe & print=$!
 trap 'kill $server $print 2>/dev/null' EXIT
 # wait until the server answers (at most 60 s)
 for i in $(seq 1 120); do curl -s -m 2 -o /dev/null http://127.0.0.1:8733/Sys/Module/ && break; sleep 0.5; done
-mono bin/Gwallwmscs.exe "$@"
+# piped, so the script also waits for the program that 登出 restarts (it inherits the pipe)
+mono bin/Gwallwmscs.exe "$@" | cat

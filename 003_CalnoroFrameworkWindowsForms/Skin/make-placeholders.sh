@@ -14,7 +14,7 @@ box() { img "$1" "$2" "$3" -fill none -stroke "$4" -draw "rectangle 0,0 $(( ${2%
 glyph='-fill none -stroke #505050 -strokewidth 1.5'
 # Form frame, caption and caption buttons (28x22: normal, hover, down).
 box form.fringe.png 20x20 none '#a0a8b0'
-img form.cpbg.png 20x23 '#e6eaef'
+img form.cpbg.png 20x23 '#3c78b4'
 img form.bg.png 20x20 '#f0f0f0'
 for s in normal:#e6eaef hover:#cfd8e2 down:#b3c0ce; do
   st=${s%%:*}; c=${s#*:}

@@ -125,7 +125,7 @@ namespace Calnoro.Framework.Windows.Forms
             cbopagrows.ValueMember = "value";
             // PageSize is read back from the combo below, so the stored size matches the selected
             // entry.
-            cbopagrows.SelectedValue = this.PageSize;
+            cbopagrows.SelectedValue = this.PageSize.ToString();
             this.CurrentPage = 1;
             this.TotalRows = 0;
             this.TotalPages = 1;

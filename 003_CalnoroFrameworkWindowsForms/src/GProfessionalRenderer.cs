@@ -7,5 +7,13 @@ namespace Calnoro.Framework.Windows.Forms
     /// </summary>
     public class GProfessionalRenderer : ToolStripProfessionalRenderer
     {
+        /// <summary>
+        /// 菜单栏以标题栏皮肤为底色
+        /// </summary>
+        protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
+        {
+            if (e.ToolStrip is MenuStrip) e.Graphics.DrawImage(ResourceExt.GetImage("form.cpbg.png"), e.AffectedBounds);
+            else base.OnRenderToolStripBackground(e);
+        }
     }
 }

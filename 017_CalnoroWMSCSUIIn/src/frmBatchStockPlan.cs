@@ -239,7 +239,7 @@ namespace Calnoro.WMS.CS.UI.In
                 }
                 else
                 {
-                    this.cboPrinter.DataSource = "";
+                    this.cboPrinter.DataSource = null;
                 }
             }
             catch (Exception ex)

@@ -15,6 +15,7 @@ namespace Calnoro.WMS.CS.UI.In
         #region 声明变量
 
         private WahoBLL objWahoBLL = new WahoBLL();
+        private LtdeBLL objLtdeBLL = new LtdeBLL();
 
         /// <summary>
         /// 备货计划单号
@@ -78,6 +79,8 @@ namespace Calnoro.WMS.CS.UI.In
                 {
                     Waid = ConvertExt.ToTrimString(dgvWaid.Rows[e.RowIndex].Cells["dgvtxtwaid"].Value);
                     Whna = ConvertExt.ToTrimString(dgvWaid.Rows[e.RowIndex].Cells["dgvtxtwhna"].Value);
+                    //计划占用该任务栏
+                    objLtdeBLL.UpdateStockPlanTaskWaid(Biid, Waid);
                     DialogResult = DialogResult.Yes;
                 }
             }

@@ -128,7 +128,7 @@ namespace WmsServer
         /// </summary>
         public void FillUpExpressNo(string clientCategory, string terminalMark, string usid, string planNo, string operateType, byte[] zipbufferExpress, bool isUpdStat) => Change(new { clientCategory, terminalMark, usid, planNo, operateType, zipbufferExpress, isUpdStat }, StockUp.Orders, (f, t) =>
             DataCompress.GZipBytesToDataSet(zipbufferExpress).Tables[0].Select().Sum(r => StockUp.SetLoco((string)r["biid"], (string)r["loco"])));
-        public void UpdExpress(string jsonData) => Change(jsonData, StockUp.Orders, (f, t) => t.Select().Where(r => Is(r["oubi"], f["orderNo"])).Sum(r => { r["lpco"] = f["newExpressCode"]; return 0; }));
+        public void UpdExpress(string jsonData) => Change(jsonData, StockUp.Orders, (f, t) => StockUp.Set(t.Select().Where(r => Is(r["oubi"], f["orderNo"])), "lpco", f["newExpressCode"]));
         public void UpdPrintDate(string jsonData) => Call(jsonData);
         public void UpdPrintTimes(string jsonData) => Call(jsonData);
         public string GetSetType(string jsonData) => Text(jsonData);
@@ -168,7 +168,10 @@ namespace WmsServer
         /// 生成补货任务：所列订单不再是跳过的订单
         /// </summary>
         public void CreateOtherOrderTask(string jsonData) => Change(jsonData, "Obma.GetOtherOrderDt", (f, t) =>
-            t.Select().Where(r => f["orderNoStrArry"].Split(',').Any(o => Is(r["biid"], o))).Sum(r => { t.Rows.Remove(r); return 1; }));
+        {
+            t.Select().Where(r => f["orderNoStrArry"].Split(',').Any(o => Is(r["biid"], o))).ToList().ForEach(t.Rows.Remove);
+            return 0;
+        });
     }
 
     /// <summary>

@@ -108,7 +108,10 @@ namespace WmsServer
     public class Pcde : Service, IPcde
     {
         public string AddPackingOptDetail(string jsonData) => Rows(jsonData);
-        public string GetPackageInfoOrder(string jsonData) => Rows(jsonData);
+        /// <summary>
+        /// 订单号或快递单号所指的包裹
+        /// </summary>
+        public string GetPackageInfoOrder(string jsonData) => Change(jsonData, "Pcde.GetPackageInfoOrder", (f, t) => Pack(t, r => Is(r["biid"], f["biid"]) || Is(r["lpid"], f["biid"])));
         public string GetPackageDataDetailInfo(string jsonData) => Rows(jsonData);
     }
 

@@ -113,7 +113,15 @@ namespace WmsServer
         protected string FilePath(string filename, string directory, [CallerMemberName] string method = null)
         {
             Run(new { filename, directory }, null, null, method);
-            return Path.Combine(Store.FilesDir, (directory + "/" + filename).Replace('\\', '/').TrimStart('/'));
+            return ServerFile(directory, filename);
+        }
+
+        /// <summary>
+        /// 服务端目录（directory）下文件的路径
+        /// </summary>
+        protected static string ServerFile(string directory, string filename = "")
+        {
+            return Path.Combine(Store.FilesDir, (directory + "/" + filename).Replace('\\', '/').Trim('/'));
         }
 
         DataTable Run(object request, string table, string key, string method)

@@ -111,6 +111,6 @@ namespace WmsServer
             result.Rows.Add((kinds.Contains(kind) ? kinds.IndexOf(kind) + 1 : kinds.Count + 1) + " 号格：" + kind);
             return Pack(result);
         });
-        public void ThmaOptApprove(string jsonData) => Change(jsonData, "Thma", (f, t) => t.Select().Where(r => Is(r["biid"], f["biid"])).Sum(r => { r["stat"] = "1"; return 0; }));
+        public void ThmaOptApprove(string jsonData) => Change(jsonData, "Thma", (f, t) => StockUp.Set(t.Select().Where(r => Is(r["biid"], f["biid"])), "stat", "1"));
     }
 }

@@ -23,7 +23,9 @@ namespace WmsServer
 
         static bool Eq(object cell, string value) => string.IsNullOrEmpty(value) || Is(cell, value);
 
-        static IEnumerable<DataRow> PlanRows(string plan) => PlanTables.SelectMany(n => Store.Data.Tables[n].Select()).Where(r => plan == null || Is(r["biid"], plan));
+        static IEnumerable<DataRow> PlanRows(string plan) => PlanTables.SelectMany(n => Store.Data.Tables[n].Select()).Where(r => Is(r["biid"], plan));
+
+        static IEnumerable<DataRow> StockPlans => Store.Data.Tables[PlanTables[0]].Select();
 
         static IEnumerable<DataRow> OrdersOf(string list) => Store.Data.Tables[Orders].Select().Where(r => list.Split(',').Any(o => Is(r["oubi"], o)));
 
@@ -50,11 +52,11 @@ namespace WmsServer
         }
 
         /// <summary>
-        /// 计划状态只进不退
+        /// 计划状态只进不退（空的状态不改）
         /// </summary>
         public static int SetStat(string plan, string stat)
         {
-            foreach (DataRow r in PlanRows(plan).Where(r => int.Parse(stat) > Convert.ToInt32(r["sType"])))
+            foreach (DataRow r in PlanRows(plan).Where(r => Flags.ContainsKey(stat) && int.Parse(stat) > Convert.ToInt32(r["sType"])))
             {
                 r["sType"] = stat;
                 r["flag"] = Flags[stat];
@@ -87,16 +89,16 @@ namespace WmsServer
         #region 任务栏
 
         /// <summary>
-        /// 空闲任务栏：没有计划占用的
+        /// 空闲任务栏：没有备货计划占用的
         /// </summary>
-        public static DataTable FreeSlots(DataTable slots) => Pick(slots, s => !PlanRows(null).Any(p => Is(p["FieldValue"], (string)s["waid"])));
+        public static DataTable FreeSlots(DataTable slots) => Pick(slots, s => !StockPlans.Any(p => Is(p["FieldValue"], (string)s["waid"])));
 
         /// <summary>
-        /// 计划占用任务栏，返回其编码
+        /// 备货计划占用任务栏，返回其编码
         /// </summary>
         public static string TakeSlot(string plan, DataRow slot)
         {
-            foreach (DataRow r in PlanRows(plan))
+            foreach (DataRow r in StockPlans.Where(r => Is(r["biid"], plan)))
             {
                 r["FieldValue"] = slot["waid"];
                 r["FieldName"] = slot["whna"];
@@ -110,7 +112,7 @@ namespace WmsServer
         public static string GetTask(Dictionary<string, string> f, DataTable slots)
         {
             DataRow free = FreeSlots(slots).Select().FirstOrDefault();
-            return PlanRows(f["planNo"]).Select(r => Convert.ToString(r["FieldValue"])).FirstOrDefault(v => v != "")
+            return StockPlans.Where(r => Is(r["biid"], f["planNo"])).Select(r => Convert.ToString(r["FieldValue"])).FirstOrDefault(v => v != "")
                 ?? (free == null ? "" : TakeSlot(f["planNo"], free));
         }
 
@@ -135,13 +137,19 @@ namespace WmsServer
         }
 
         /// <summary>
+        /// 给这些行的列赋值，返回行数
+        /// </summary>
+        public static int Set(IEnumerable<DataRow> rows, string column, object value)
+        {
+            var list = rows.ToList();
+            foreach (DataRow r in list) r[column] = value;
+            return list.Count;
+        }
+
+        /// <summary>
         /// 写订单的快递单号
         /// </summary>
-        public static int SetLoco(string orders, string loco)
-        {
-            foreach (DataRow r in OrdersOf(orders)) r["loco"] = loco;
-            return 0;
-        }
+        public static int SetLoco(string orders, string loco) => Set(OrdersOf(orders), "loco", loco);
 
         /// <summary>
         /// 打印次数加一

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Calnoro.WMS.CS.WCF.Contract.Sys;
 
 namespace WmsServer
@@ -50,10 +51,28 @@ namespace WmsServer
     /// </summary>
     public class Dtso : Service, IDtso
     {
-        public string GetGoodsDetailed(string jsonData) => Rows(jsonData);
-        public int UpdateGoodsDetailed(string jsonData) => Count(jsonData);
+        /// <summary>
+        /// 商品明细项，按编号（orde）排序
+        /// </summary>
+        public string GetGoodsDetailed(string jsonData) => Change(jsonData, "Dtso.GetGoodsDetailed", (f, t) => Pack(t.Select("", "orde").CopyToDataTable()));
+        /// <summary>
+        /// 所列项（strId，逗号分隔）的状态设为 type，其余设为 0，返回所列项数
+        /// </summary>
+        public int UpdateGoodsDetailed(string jsonData) => Change(jsonData, "Dtso.GetGoodsDetailed", (f, t) =>
+        {
+            string[] ids = f["strId"].Split(',');
+            foreach (DataRow r in t.Rows) r["stat"] = ids.Contains(Convert.ToString(r["id"])) ? f["type"] : "0";
+            return t.Select().Count(r => ids.Contains(Convert.ToString(r["id"])));
+        });
         public string GetGoodsCodeInfor(string jsonData) => Rows(jsonData);
-        public void UpdateGoodsDetailedOrde(string jsonData) => Call(jsonData);
+        /// <summary>
+        /// 两项（id、changeID）互换编号
+        /// </summary>
+        public void UpdateGoodsDetailedOrde(string jsonData) => Change(jsonData, "Dtso.GetGoodsDetailed", (f, t) =>
+        {
+            foreach (DataRow r in t.Rows) r["orde"] = Is(r["id"], f["id"]) ? f["changeOrde"] : Is(r["id"], f["changeID"]) ? f["orde"] : r["orde"];
+            return 0;
+        });
     }
 
     /// <summary>
@@ -108,15 +127,28 @@ namespace WmsServer
     /// </summary>
     public class Lpin : Service, ILpin
     {
-        public string GetExpressTemplateDataByPaging(string jsonData) => Rows(jsonData);
+        /// <summary>
+        /// 某类模板（templateType）的物流商/单据模板设置，可按编码（expressCode）筛选
+        /// </summary>
+        public string GetExpressTemplateDataByPaging(string jsonData) => Change(jsonData, "Lpin.GetTemplateSetting", (f, t) =>
+            Pack(t, r => Is(r["rpty"], f["templateType"]) && (f["expressCode"] == "" || Is(r["lpco"], f["expressCode"]))));
         public string GetTemplateSetting(string jsonData) => Rows(jsonData);
-        public void OnUpdateTemplate(string jsonData) => Call(jsonData);
+        public void OnUpdateTemplate(string jsonData) => SetTemplate(jsonData, "addr", "tplco");
         public string GetExpressName(string jsonData) => Text(jsonData);
         public string GetExpressData(string jsonData) => Rows(jsonData);
         public string GetExpessNo(string jsonData) => Text(jsonData);
-        public void OnUpdatePrintCopies(string jsonData) => Call(jsonData);
+        public void OnUpdatePrintCopies(string jsonData) => SetTemplate(jsonData, "prlt", "prlt");
         public string GetExpressInfoData(string jsonData) => Rows(jsonData);
         public string GetExpressInfoNameData(string jsonData) => Rows(jsonData);
+
+        /// <summary>
+        /// 该类型（type）物流商（lpco）的模板设置：列 column 改为请求的 field
+        /// </summary>
+        void SetTemplate(string jsonData, string column, string field, [CallerMemberName] string method = null) => Change(jsonData, "Lpin.GetTemplateSetting", (f, t) =>
+        {
+            foreach (DataRow r in t.Select().Where(r => Is(r["lpco"], f["lpco"]) && Is(r["rpty"], f["type"]))) r[column] = f[field];
+            return 0;
+        }, method);
     }
 
     /// <summary>
@@ -126,8 +158,36 @@ namespace WmsServer
     {
         public void AddMaci(string jsonData) => Call(jsonData);
         public string GetMaicInfo() => Text(new {  });
-        public string GetCpuUer() => Text(new {  });
-        public string GetPhysicalMemoryUse() => Text(new {  });
+        /// <summary>
+        /// 本机 CPU 使用率，如 "37%"：/proc/stat 相隔 100 ms 的两次采样
+        /// </summary>
+        public string GetCpuUer()
+        {
+            Text(new { });
+            long[] a = CpuTimes();
+            System.Threading.Thread.Sleep(100);
+            long[] b = CpuTimes();
+            return (100 - 100 * (b[1] - a[1]) / Math.Max(1, b[0] - a[0])) + "%";
+        }
+
+        /// <summary>
+        /// 本机内存使用率，如 "42%"（/proc/meminfo）
+        /// </summary>
+        public string GetPhysicalMemoryUse()
+        {
+            Text(new { });
+            var kb = File.ReadLines("/proc/meminfo").Select(l => l.Split(':')).ToDictionary(p => p[0], p => long.Parse(p[1].Trim().Split(' ')[0]));
+            return (100 - 100 * kb["MemAvailable"] / kb["MemTotal"]) + "%";
+        }
+
+        /// <summary>
+        /// CPU 总时间与空闲时间（idle + iowait）
+        /// </summary>
+        static long[] CpuTimes()
+        {
+            long[] v = File.ReadLines("/proc/stat").First().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Skip(1).Select(long.Parse).ToArray();
+            return new[] { v.Sum(), v[3] + v[4] };
+        }
         public string GetLockInfo(string jsonData) => Rows(jsonData);
     }
 
@@ -242,10 +302,26 @@ namespace WmsServer
     /// </summary>
     public class Right : Service, IRight
     {
-        public string GetUserRightDt(string jsonData) => Rows(jsonData);
-        public string GetUserNotRightDt(string jsonData) => Rows(jsonData);
-        public int DelUserRight(string clientCategory, string terminalMark, string usid, List<string> rightIdStr) => Count(new { clientCategory, terminalMark, usid, rightIdStr });
-        public int AddUserRight(string clientCategory, string terminalMark, string usid, List<string> rightIdStr) => Count(new { clientCategory, terminalMark, usid, rightIdStr });
+        public string GetUserRightDt(string jsonData) => Rows(jsonData, "Right");
+        /// <summary>
+        /// 用户还没有的岗位
+        /// </summary>
+        public string GetUserNotRightDt(string jsonData) => Change(jsonData, "Right.Post", (f, t) =>
+            Pack(t, p => !Store.Data.Tables["Right"].Select().Any(r => Is(r["usid"], f["usid"]) && Is(r["grid"], (string)p["grid"]))));
+        /// <summary>
+        /// 去掉用户的所选岗位，返回去掉的条数
+        /// </summary>
+        public int DelUserRight(string clientCategory, string terminalMark, string usid, List<string> rightIdStr) => Change(new { clientCategory, terminalMark, usid, rightIdStr }, "Right", (f, t) =>
+        {
+            List<DataRow> rows = t.Select().Where(r => Is(r["usid"], usid) && rightIdStr.Any(g => Is(r["grid"], g))).ToList();
+            rows.ForEach(t.Rows.Remove);
+            return rows.Count;
+        });
+        /// <summary>
+        /// 给用户加上所选岗位（名称取自岗位表），返回加上的条数
+        /// </summary>
+        public int AddUserRight(string clientCategory, string terminalMark, string usid, List<string> rightIdStr) => Change(new { clientCategory, terminalMark, usid, rightIdStr }, "Right", (f, t) =>
+            Store.Data.Tables["Right.Post"].Select().Where(p => rightIdStr.Any(g => Is(p["grid"], g))).Count(p => t.Rows.Add(usid, p["grid"], p["grna"]) != null));
         public string HavaSpecialRight(string jsonData) => Rows(jsonData);
     }
 
@@ -267,12 +343,29 @@ namespace WmsServer
     {
         public string GetSysSetValue(string jsonData) => Text(jsonData);
         public string GetSysSetInfo(string jsonData) => Rows(jsonData);
-        public int UpdSysSet(string jsonData) => Count(jsonData);
+        /// <summary>
+        /// 改一项系统设置（syit 改为 syva）
+        /// </summary>
+        public int UpdSysSet(string jsonData) => Change(jsonData, "Syco.GetSysSetInfo", (f, t) => SetItem(t, f["syit"], f["syva"]));
         public string GetSNSubstrRule(string jsonData) => Rows(jsonData);
         public string GetVersion(string jsonData) => Text(jsonData);
         public string GetRegisterInfo(string jsonData) => Rows(jsonData);
-        public int UpdateWeightSystemSetting(string jsonData) => Count(jsonData);
+        /// <summary>
+        /// 改称重设置：每对 syitX、syvaX 同 UpdSysSet
+        /// </summary>
+        public int UpdateWeightSystemSetting(string jsonData) => Change(jsonData, "Syco.GetSysSetInfo", (f, t) =>
+            f.Keys.Where(k => k.StartsWith("syit")).ToList().Sum(k => SetItem(t, f[k], f["syva" + k.Substring(4)])));
         public string GetWeigthSystemSetting(string jsonData) => Rows(jsonData);
+
+        /// <summary>
+        /// 设置表（GetSysSetInfo，无此项则添上）与取值表（GetSysSetValue）中 syit 项的值改为 syva
+        /// </summary>
+        static int SetItem(DataTable t, string syit, string syva)
+        {
+            (t.Select().FirstOrDefault(r => Is(r["syit"], syit)) ?? t.Rows.Add(syit))["syva"] = syva;
+            foreach (DataRow r in Store.Data.Tables["Syco.GetSysSetValue"].Select().Where(r => Is(r["sysName"], syit))) r["result"] = syva;
+            return 1;
+        }
     }
 
     /// <summary>
@@ -302,22 +395,72 @@ namespace WmsServer
     /// </summary>
     public class Tplin : Service, ITplin
     {
-        public string GetTemplateAllData(string jsonData) => Rows(jsonData);
+        const string Templates = "Tplin.GetTemplateData";
+        public string GetTemplateAllData(string jsonData) => Rows(jsonData, Templates);
         public string GetTemplateData(string jsonData) => Rows(jsonData);
-        public string GetTemplateDataByPaging(string jsonData) => Rows(jsonData);
-        public int AddTemplate(string jsonData) => Count(jsonData);
-        public bool IsFileExist(string jsonData) => Has(jsonData);
-        public void CopyTemplate(string jsonData) => Call(jsonData);
-        public int UpdateTemplate(string jsonData) => Count(jsonData);
+        public string GetTemplateDataByPaging(string jsonData) => Rows(jsonData, Templates);
+        public int AddTemplate(string jsonData) => Change(jsonData, Templates, AddRow);
         /// <summary>
-        /// 打印数据：该语句的行，其参数列等于参数值（以逗号分隔的多个值时等于其一）
+        /// 是否已有模板用此文件名（flna）
+        /// </summary>
+        public bool IsFileExist(string jsonData) => Change(jsonData, Templates, (f, t) => t.Select().Any(r => Is(r["tplfna"], f["flna"])));
+        /// <summary>
+        /// 复制模板：源文件（sourcefna）复制为新文件（tplfna），加上模板行
+        /// </summary>
+        public void CopyTemplate(string jsonData) => Change(jsonData, Templates, (f, t) =>
+        {
+            File.Copy(TemplateFile(f["sourcefna"]), ServerFile(@"Report\Default", f["tplfna"]));
+            return AddRow(f, t);
+        });
+        public int UpdateTemplate(string jsonData) => Count(jsonData, Templates, "tplco");
+        /// <summary>
+        /// 打印数据：该语句的行，其参数列与参数值相符（参数和单元格都可以是以逗号分隔的多个值，有一个相同即可）
         /// </summary>
         public byte[] GetTemplatePrintData(string clientCategory, string terminalMark, string usid, bool isStoreproc, string sqlCommandText, Dictionary<string, string> parms) => Change(new { clientCategory, terminalMark, usid, isStoreproc, sqlCommandText, parms }, "Tplin.GetTemplatePrintData", (f, t) =>
-            Convert.FromBase64String(Pack(t, r => Is(r["sqlCommandText"], sqlCommandText) && parms.All(p => !t.Columns.Contains(p.Key) || p.Value == "" || p.Value.Split(',').Any(v => Is(r[p.Key], v))))));
-        public string GetReductionTemplateFile(string jsonData) => Rows(jsonData);
-        public void CopyReductionTemplateFile(string jsonData) => Call(jsonData);
+            Convert.FromBase64String(Pack(t, r => Is(r["sqlCommandText"], sqlCommandText)
+                && parms.All(p => !t.Columns.Contains(p.Key) || p.Value == "" || p.Value.Split(',').Intersect(Convert.ToString(r[p.Key]).Split(',')).Any(v => v != "")))));
+        /// <summary>
+        /// 备份目录（pathFile）下此模板文件（FileName）的备份：文件名、修改时间，新的在前
+        /// </summary>
+        public string GetReductionTemplateFile(string jsonData) => Change(jsonData, Templates, (f, t) =>
+        {
+            var list = new DataTable();
+            list.Columns.Add("Name");
+            list.Columns.Add("LastWriteTime", typeof(DateTime));
+            var dir = new DirectoryInfo(ServerFile(f["pathFile"]));
+            foreach (FileInfo file in dir.Exists ? dir.GetFiles("*" + f["FileName"]).OrderByDescending(x => x.LastWriteTime) : Enumerable.Empty<FileInfo>()) list.Rows.Add(file.Name, file.LastWriteTime);
+            return Pack(list);
+        });
+        /// <summary>
+        /// 用所选备份（selectFileValues）还原模板文件（sourceFilename）
+        /// </summary>
+        public void CopyReductionTemplateFile(string jsonData) => Change(jsonData, Templates, (f, t) =>
+        {
+            File.Copy(ServerFile(@"Report\Backup\History", f["selectFileValues"]), TemplateFile(f["sourceFilename"]), true);
+            return 0;
+        });
         public int SetTemplateFileStat(string jsonData) => Count(jsonData);
         public int SetTemplateFileSort(string jsonData) => Count(jsonData);
+
+        /// <summary>
+        /// 模板文件：自定义目录有则用之，否则默认目录
+        /// </summary>
+        static string TemplateFile(string fna)
+        {
+            string redefine = ServerFile(@"Report\Redefine", fna);
+            return File.Exists(redefine) ? redefine : ServerFile(@"Report\Default", fna);
+        }
+
+        /// <summary>
+        /// 请求中表里有的列成一行，返回 1
+        /// </summary>
+        static int AddRow(Dictionary<string, string> f, DataTable t)
+        {
+            DataRow row = t.NewRow();
+            foreach (DataColumn c in t.Columns) if (f.ContainsKey(c.ColumnName)) row[c] = f[c.ColumnName];
+            t.Rows.Add(row);
+            return 1;
+        }
     }
 
     /// <summary>

@@ -1,0 +1,392 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Calnoro.Framework.Utils;
+using Calnoro.Framework.Windows.Forms;
+using Calnoro.WMS.CS.BLL.Sys;
+using Calnoro.WMS.CS.UI.Out;
+using Calnoro.WMS.CS.UI.Utils;
+using WmsServer;
+using Xunit;
+
+namespace Calnoro.WMS.Tests
+{
+    /// <summary>
+    /// Step 8 screens of UI.Out (packing, split parcels, reprint, loading) driven through their handlers against the stand-in.
+    /// </summary>
+    public class PackScreenTests
+    {
+        private static readonly string PrintDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print");
+        private readonly int firstCall;
+
+        /// <summary>The calls this test made.</summary>
+        private IEnumerable<string> Calls => StandIn.Calls.Skip(firstCall);
+
+        public PackScreenTests()
+        {
+            StandIn.Start();
+            Store.Load();
+            firstCall = StandIn.Calls.Count;
+            foreach (string[] kv in new[] { new[] { "Sourcetype", "" }, new[] { "TurnoverBox", "false" }, new[] { "GetJitExpressType", "0" }, new[] { "JITAutoPack", "false" } })
+            {
+                AppConfig.UpdateAppSettingsConfig(kv[0], kv[1]);
+            }
+            Variable.PortName = "NOCOM";
+            Variable.ISBNCheck = "0";
+            Variable.SealNo = false;
+            Variable.IsOpenVoice = false;
+            Variable.GetExpressInfoServiceAdress = WcfApiContext.URL + "Express/";
+            Variable.BxflTable = BuiltInDataTable.GetBxflType();
+            Variable.ExpressInfoNameTable = new LpinBLL().GetExpressInfoNameData();
+            Variable.LocalPrinter = BuiltInDataTable.LocalPrinterStruct();
+            Variable.LocalTemplate = BuiltInDataTable.LocalTemplateStruct();
+            foreach (string s in new[] { "JITTip T-JIT801 P8-Box", "JITOutOrderTip T-JIT801 P8-Box", "JITDetail T-JIT802 P8-Box", "JITOutOrderDetail T-JIT802 P8-Box", "StockOutInvoice T-INV801 P8-Invoice", "StockOutOrderInvoice T-INV801 P8-Invoice" })
+            {
+                string[] a = s.Split(' ');
+                Variable.LocalPrinter.Rows.Add(a[0], a[1], "2", a[2]);
+                Variable.LocalTemplate.Rows.Add(a[0], "2", a[1], "1");
+            }
+            Variable.LocalPrinter.Rows.Add("SF", "T-SF701", "1", "P8-Label");
+            Variable.LocalTemplate.Rows.Add("SF", "1", "T-SF701", "1");
+            foreach (string p in new[] { "P8-Box", "P8-Invoice", "P8-Label" }) File.Delete(Path.Combine(PrintDir, p + ".txt"));
+        }
+
+        #region 装箱复核
+
+        [Fact]
+        public void JitBoxPacksAnOrderIntoTwoSealedBoxesAndPrintsTheirLists()
+        {
+            Variable.SealNo = true;
+            Ui.Run(() =>
+            {
+                var f = Open<frmJITBox>();
+                Answer<frmInputSealNo>(d => Enter(d, "txtSN", "S-" + StandIn.Table("Pvma.GetBocoPackDetail").Rows.Count));
+                Enter(f, "txtOrderNo", "JO8001");
+                Enter(f, "txtProductCode", "6908001");
+                Pack(f, "0.8");
+                Enter(f, "txtProductCode", "69080011");
+                Enter(f, "txtProductCode", "6908002");
+                Pack(f, "1.1");
+            });
+            Assert.Equal(new[] { "BX8001 1", "BX8002 2" }, Rows("Pvma.GetBocoPackDetail", "boco", "qty"));
+            Assert.Contains(Calls, c => c.StartsWith("Pvma.AddReCheckBillJIT ") && c.Contains("\"pvmabiid\":\"PV8002\"") && c.Contains("\"weigth\":\"1.1\"") && c.Contains("\"seal\":\"S-1\""));
+            Assert.True(Printed("P8-Box", "sp_GetJITBoxDetail", "BX8001", "6908001"));
+            Assert.True(Printed("P8-Invoice", "sp_GetStockOutBill", "JO8001"));
+        }
+
+        [Fact]
+        public void JitBoxFetchesAParentChildWaybillAndPrintsItsLabel()
+        {
+            Ui.Run(() =>
+            {
+                var f = Open<frmJITBox>();
+                Ui.Get<ComboBox>(f, "cboType").SelectedIndex = 2;
+                Ui.Get<RadioButton>(f, "rbtzmd").Checked = true;
+                Answer<frmZMDCount>(d => Enter(d, "txtCount", "3"));
+                Enter(f, "txtOrderNo", "JT8002");
+                Enter(f, "txtProductCode", "6908001");
+                Enter(f, "txtProductCode", "6908001");
+                Ui.Call(f, "btnPacket_Click", null, EventArgs.Empty);
+            });
+            Assert.Contains(Calls, c => c.StartsWith("Express.subExpressNo ") && c.Contains("\"type\":\"ZMD\"") && c.Contains("\"qty\":\"3\""));
+            string loco = Calls.Last(c => c.StartsWith("Pvma.AddReCheckBillJIT ")).Split(new[] { "\"loco\":\"" }, StringSplitOptions.None)[1].Split('"')[0];
+            Assert.StartsWith("SF", loco);
+            Assert.Contains(Calls, c => c.Contains("sp_GetExpressBillData_Pack") && c.Contains("\"@lpid\":\"" + loco + "\""));
+            Assert.True(Printed("P8-Label", "sp_GetExpressBillData_Pack", "JT8002"));
+        }
+
+        [Fact]
+        public void JitBoxDialogsShowRecheckBoxesAndPickingLocationsAndFinishTheOrder()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmJITBox>();
+                Enter(f, "txtOrderNo", "JO8001");
+                Enter(f, "txtProductCode", "6908001");
+                Pack(f, "0.5");
+                Ui.Call(f, "btnviewpack_Click", null, EventArgs.Empty);
+                var boxes = Application.OpenForms.OfType<frmJITBoxDetail>().Single();
+                Assert.Equal(1, Ui.Get<DataGridView>(boxes, "dgvBoco").Rows.Count);
+                Ui.Call(boxes, "dgvBoco_CellClick", null, new DataGridViewCellEventArgs(Ui.Get<DataGridView>(boxes, "dgvBoco").Columns["dgvbtncheck"].Index, 0));
+                Assert.Equal("6908001", Ui.Get<DataGridView>(Application.OpenForms.OfType<frmJITBoxOthorSelect>().Single(), "dgvbxin").Rows[0].Cells[0].Value);
+                Assert.Equal(new[] { "1", "0" }, Grid(new frmJITSelectDetail { OrderNo = "JO8001", Moid = "OUTORDER" }, "dgvInfo", "dgvtxtfqty"));
+                Assert.Equal(new[] { "A-01-01", "A-02-03" }, Grid(new frmViewPickwhid { Biid = "JO8001", Moid = "JITORDER" }, "dgvInfo", "dgvtxtwhid"));
+                Answer<frmJITSelect>(d => Ui.Call(d, "btnFinish_Click", null, EventArgs.Empty));
+                Ui.Call(f, "btnSelect_Click", null, EventArgs.Empty);
+            }, DialogResult.Yes);
+            Assert.Contains("订单 【JO8001】复核完成。", texts);
+            Assert.Contains(Calls, c => c.StartsWith("Pvma.FinishRechek ") && c.Contains("\"biid\":\"JO8001\""));
+            Assert.True(Printed("P8-Invoice", "sp_GetStockOutBill", "JO8001"));
+        }
+
+        [Fact]
+        public void JitBoxRefusesGoodsNotOnTheOrderAMissingWeightAndACancelledSeal()
+        {
+            Variable.SealNo = true;
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmJITBox>();
+                Answer<frmInputSealNo>(d => d.DialogResult = DialogResult.Cancel);
+                Enter(f, "txtOrderNo", "JO8001");
+                Enter(f, "txtProductCode", "6908009");
+                Enter(f, "txtProductCode", "6908001");
+                Pack(f, "");
+                Pack(f, "0.8");
+            });
+            Assert.Contains("商品【6908009】不在订单【JO8001】中或已复核完。", texts);
+            Assert.Contains("请输入有效的重量", texts);
+            Assert.Equal(new[] { "BX8001 6908001 1" }, Rows("Pvma.GetBocoDetail", "boco", "inco", "qty"));
+            Assert.DoesNotContain(Calls, c => c.StartsWith("Pvma.AddReCheckBillJIT "));
+        }
+
+        [Fact]
+        public void JitBoxOtherPacksATransferPlanIntoATurnoverBoxAndShowsTheBoxContents()
+        {
+            Ui.Run(() =>
+            {
+                var f = Open<frmJITBoxOther>();
+                Ui.Get<ComboBox>(f, "cboType").SelectedValue = "TRANPLAN";
+                Ui.Get<CheckBox>(f, "chktnco").Checked = true;
+                Enter(f, "txtOrderNo", "JT8003");
+                Enter(f, "txttnco", "ZZ8001");
+                Enter(f, "txtProductCode", "6908001");
+                Enter(f, "txtProductCode", "6908002");
+                Enter(f, "txtProductCode", "6908002");
+                Pack(f, "2.5");
+                var packed = Ui.Get<DataGridView>(f, "dgvBoco");
+                Assert.Equal("BX8101", packed.Rows[0].Cells["dgvtxtboco"].Value);
+                Ui.Call(f, "dgvBoco_CellClick", null, new DataGridViewCellEventArgs(packed.Columns["dgvbtncheck"].Index, 0));
+                Assert.Equal(2, Ui.Get<DataGridView>(Application.OpenForms.OfType<frmJITBoxOthorSelect>().Single(), "dgvbxin").Rows.Count);
+            });
+            Assert.Contains(Calls, c => c.StartsWith("Pvma.BocoBindingTnco ") && c.Contains("\"tnco\":\"ZZ8001\"") && c.Contains("\"boco\":\"BX8101\""));
+            Assert.Equal(new[] { "BX8101 3" }, Rows("Pvma.GetBocoPackDetail", "boco", "qty"));
+            Assert.True(Printed("P8-Box", "sp_GetJITBoxTip", "BX8101"));
+        }
+
+        [Fact]
+        public void JitBoxOtherRefusesGoodsUnderNegativeStockControl()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmJITBoxOther>();
+                Ui.Get<ComboBox>(f, "cboType").SelectedValue = "TRANPLAN";
+                Enter(f, "txtOrderNo", "JT8003");
+                Enter(f, "txtProductCode", "6908004");
+            });
+            Assert.Contains("条码【6908004】对应的产品负库存控制，不能复核。", texts);
+            Assert.DoesNotContain(Calls, c => c.StartsWith("Pvma.AddReCheckBillDetailJIT "));
+        }
+
+        #endregion
+
+        #region 折包、快捷折包、拆包补打
+
+        [Fact]
+        public void PackMovesGoodsIntoANewParcelWithANewExpressNumberAndPrintsItsLabel()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmPack>();
+                Enter(f, "txtExpressNo", "SF8300001");
+                Enter(f, "txtProductCode", "6908001");
+                Enter(f, "txtProductCode", "69080021");
+                Enter(f, "txtProductCode", "6908001");
+                Ui.Call(f, "btnFinish_Click", null, EventArgs.Empty);
+            });
+            Assert.Contains("包裹必须保留最少一个商品!", texts);
+            Assert.Equal(new[] { "SF8390001 6908001 1", "SF8390001 6908002 1" }, Rows("Oltm.GetPackData", "loco", "inco", "qty"));
+            Assert.Contains(Calls, c => c.StartsWith("Oltm.PackAction ") && c.Contains("\"loco\":\"SF8390001\""));
+            Assert.True(Printed("P8-Label", "sp_GetExpressBillData_Pack", "SO8301"));
+        }
+
+        [Fact]
+        public void QuickUnpackAddsParcelsWithInterfaceNumbersAndRefusesASplitOrder()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmQuickUnpack>();
+                Ui.Get<RadioButton>(f, "rbtInterface").Checked = true;
+                Enter(f, "txtbiid", "SO8401");
+                Enter(f, "txtQty", "2");
+                Assert.Equal(3, Ui.Get<DataGridView>(f, "dgvexpinfo").Rows.Count);
+                Enter(f, "txtbiid", "SO8402");
+                Enter(f, "txtQty", "1");
+            });
+            Assert.Contains("订单已经拆包，不允许重复拆包！", texts);
+            Assert.Equal(new[] { "SO8401 1", "SO8401 2", "SO8401 3" }, Rows("Bilp.GetPackNumbInfo", "biid", "numb").Where(r => r.StartsWith("SO8401")).ToArray());
+            Assert.Equal(2, Calls.Count(c => c.StartsWith("Express.subExpressNo ") && c.Contains("\"orderCode\":\"SO8401\"")));
+            Assert.Equal(2, File.ReadAllLines(Path.Combine(PrintDir, "P8-Label.txt")).Count(l => l.StartsWith("sp_GetExpressBillData_Pack") && l.Contains("SO8401")));
+        }
+
+        [Fact]
+        public void UnPackRePrintPicksOneOfSeveralParcelsAndReprintsItsLabel()
+        {
+            Ui.Run(() =>
+            {
+                var f = Open<frmUnPackRePrint>();
+                Answer<frmSelectExInfo>(d =>
+                {
+                    DataGridView g = Ui.Get<DataGridView>(d, "dgvInfo");
+                    g.CurrentCell = g.Rows[1].Cells[0];
+                    Ui.Call(d, "SelectData");
+                });
+                Enter(f, "txtExpressNo", "SO8701");
+                Assert.Equal("SF8700002", Ui.Get<TextBox>(f, "txtExpressNo").Text);
+                Ui.Call(f, "btnReport_Click", null, EventArgs.Empty);
+            });
+            Assert.Contains(Calls, c => c.Contains("sp_GetExpressBillData_Pack") && c.Contains("\"@biid\":\"SO8701\",\"@numb\":\"2\""));
+            Assert.Contains(Calls, c => c.StartsWith("Obma.PrintRecord ") && c.Contains("\"biids\":\"SO8701\""));
+            Assert.True(Printed("P8-Label", "sp_GetExpressBillData_Pack", "SO8701"));
+        }
+
+        [Fact]
+        public void UnPackRePrintStopsWhenNoParcelIsChosen()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmUnPackRePrint>();
+                Answer<frmSelectExInfo>(d => d.DialogResult = DialogResult.Cancel);
+                Enter(f, "txtExpressNo", "SO8701");
+                Assert.Equal("", Ui.Get<TextBox>(f, "txtPackNum").Text);
+            });
+            Assert.Contains("未选择快递单号。", texts);
+        }
+
+        #endregion
+
+        #region 打包装、装车交接
+
+        [Fact]
+        public void PackageRegistersPackingMaterialAndRequiresPackaging()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmPackage>();
+                Enter(f, "txtbiid", "SO8602");
+                Enter(f, "txtbiid", "SF8600001");
+                Enter(f, "txtinco", "C701");
+                Enter(f, "txtinco", "B701");
+            });
+            Assert.Contains("[SO8602]存在多条快递信息，请扫描快递单号！", texts);
+            Assert.Contains("包装不能为空，请输入后再打包装！", texts);
+            Assert.Equal(new[] { "SO8601 C701 耗材", "SO8601 B701 包装" }, Rows("Cons.GetPackCons", "biid", "inco", "inpr"));
+            Assert.Equal(new[] { "SF8600001" }, Rows("Pcde", "loco"));
+        }
+
+        [Fact]
+        public void LoadingTransferPutsScannedOrdersOnATruckSpeaksTheCourierAndApproves()
+        {
+            Variable.IsOpenVoice = true;
+            var console = new StringWriter();
+            TextWriter stdout = Console.Out;
+            Console.SetOut(console);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var f = Open<frmLoadingTransfer>();
+                    Enter(f, "txtloco", "SF8500001");
+                    Enter(f, "txtloco", "SF8500002");
+                    Assert.Equal("2", Ui.Get<GInfoBoard>(f, "proInfo").InfoItem["已装车订单数"].Value);
+                    Ui.Call(f, "btnApprove_Click", null, EventArgs.Empty);
+                });
+            }
+            finally
+            {
+                Console.SetOut(stdout);
+            }
+            Assert.Equal(new[] { "TRUCKORDER0001 SO8501", "TRUCKORDER0001 SO8502" }, Rows("Loma", "biid", "srcbiids", "srcbiid"));
+            Assert.Equal(2, console.ToString().Split('\n').Count(l => l.Contains("[speech") && l.Contains("顺丰速运")));
+            Assert.Contains(Calls, c => c.StartsWith("Loma.TruckOrderOptApprove ") && c.Contains("\"biid\":\"TRUCKORDER0001\""));
+        }
+
+        [Fact]
+        public void LoadingTransferIsSilentWithVoiceOffAndRefusesAnUnknownNumber()
+        {
+            var console = new StringWriter();
+            TextWriter stdout = Console.Out;
+            Console.SetOut(console);
+            List<string> texts;
+            try
+            {
+                texts = Ui.Run(() =>
+                {
+                    var f = Open<frmLoadingTransfer>();
+                    Enter(f, "txtloco", "XX9999");
+                    Enter(f, "txtloco", "7385000003");
+                });
+            }
+            finally
+            {
+                Console.SetOut(stdout);
+            }
+            Assert.Contains(texts, t => t.EndsWith("对应的订单不存在！"));
+            Assert.Equal(new[] { "SO8503" }, Rows("Loma", "srcbiids"));
+            Assert.DoesNotContain("[speech", console.ToString());
+        }
+
+        #endregion
+
+        #region 工具
+
+        /// <summary>Opens a screen as the menu does (Show raises its Load).</summary>
+        private static T Open<T>() where T : Form, new()
+        {
+            var f = new T();
+            f.Show();
+            return f;
+        }
+
+        /// <summary>Types text into a box and presses Enter on it.</summary>
+        private static void Enter(Form f, string box, string text)
+        {
+            Ui.Get<TextBox>(f, box).Text = text;
+            Ui.Call(f, box + "_KeyDown", null, new KeyEventArgs(Keys.Return));
+        }
+
+        /// <summary>Keys in a weight and presses the pack button.</summary>
+        private static void Pack(Form f, string weight)
+        {
+            Ui.Get<TextBox>(f, "txtWeight").Text = weight;
+            Ui.Call(f, "btnPacket_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>Answers each dialog of type T that opens (the message loop of modal dialogs runs the timer).</summary>
+        private static void Answer<T>(Action<T> answer) where T : Form
+        {
+            var seen = new HashSet<Form>();
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += delegate
+            {
+                foreach (T d in Application.OpenForms.OfType<T>().Where(d => d.Visible && seen.Add(d)).ToList()) answer(d);
+            };
+            timer.Start();
+        }
+
+        /// <summary>Shows a read-only dialog and returns one column of its grid.</summary>
+        private static string[] Grid(Form dialog, string grid, string column)
+        {
+            dialog.Show();
+            return Ui.Get<DataGridView>(dialog, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+        }
+
+        /// <summary>The rows of a store table as "col1 col2 …".</summary>
+        private static string[] Rows(string table, params string[] columns)
+        {
+            DataTable t = StandIn.Table(table);
+            return t.Rows.Cast<DataRow>().Select(r => string.Join(" ", columns.Where(t.Columns.Contains).Select(c => Convert.ToString(r[c])).Where(v => v != ""))).ToArray();
+        }
+
+        /// <summary>Whether the FastReport stand-in printed a data line with all the parts on a printer.</summary>
+        private static bool Printed(string printer, params string[] parts)
+        {
+            string path = Path.Combine(PrintDir, printer + ".txt");
+            return File.Exists(path) && File.ReadAllLines(path).Any(l => parts.All(l.Contains));
+        }
+
+        #endregion
+    }
+}
