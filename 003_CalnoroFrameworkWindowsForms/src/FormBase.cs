@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -400,6 +401,8 @@ namespace Calnoro.Framework.Windows.Forms
                 // needs the final size.
                 base.OnLoad(e);
                 this.UpdateSystemButtonRect();
+                // Mono 在可见的父窗口里建子窗口时后建的压在先建的上面：按控件顺序重排一次层次（索引 0 在最上）
+                foreach (Control child in this.Controls.Cast<Control>().Reverse().ToList()) child.BringToFront();
             }
             catch { }
         }

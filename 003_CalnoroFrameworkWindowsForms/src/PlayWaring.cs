@@ -24,12 +24,29 @@ namespace Calnoro.Framework.Windows.Forms
                     {
                         for (int i = 0; i < times; i++)
                         {
-                            player.PlaySync();
+                            // Mono 无声卡时 PlaySync 永不返回（占住线程池线程），放完一遍的时长后停下
+                            using (new Timer(delegate { player.Stop(); }, null, Length(path) + 500, Timeout.Infinite))
+                            {
+                                player.PlaySync();
+                            }
                         }
                     }
                 }
                 catch { }
             });
+        }
+
+        /// <summary>
+        /// wav 的时长（毫秒）：数据字节数 / 文件头里的每秒字节数
+        /// </summary>
+        private static int Length(string path)
+        {
+            byte[] head = new byte[44];
+            using (FileStream file = File.OpenRead(path))
+            {
+                file.Read(head, 0, head.Length);
+                return (int)((file.Length - head.Length) * 1000 / BitConverter.ToInt32(head, 28));
+            }
         }
 
         /// <summary>

@@ -524,6 +524,8 @@ namespace Calnoro.WMS.CS.UI.Main
                     Program.context.MainForm = frmmain;
                     frmmain.Show();
                     isSignout = false;
+                    // Mono ignores closing a disabled form.
+                    this.Enabled = true;
                     this.Close();
                 }
                 else if (loginsureesult == "E")//用户名格式问题

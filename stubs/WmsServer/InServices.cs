@@ -99,15 +99,18 @@ namespace WmsServer
         public string GetPlanWaitReCheckedData(string jsonData) => Rows(jsonData);
         public string GetPlanReCheckedData(string jsonData) => Rows(jsonData);
         public string GetPlanAbnormalOrder(string jsonData) => Rows(jsonData);
-        public string GetBillDataBatch(string jsonData) => Rows(jsonData);
-        public string GetCencelBillDataBatch(string jsonData) => Rows(jsonData);
+        /// <summary>
+        /// 计划（请求的 biid）的订单；行的 biid 是订单号，计划号在 ltid
+        /// </summary>
+        public string GetBillDataBatch(string jsonData) => Change(jsonData, "Ltde.GetBillDataBatch", (f, t) => Pack(t, r => Is(r["ltid"], f["biid"])));
+        public string GetCencelBillDataBatch(string jsonData) => Change(jsonData, "Ltde.GetCencelBillDataBatch", (f, t) => Pack(t, r => Is(r["ltid"], f["biid"])));
         public string GetPlanNoByExpressNo(string jsonData) => Rows(jsonData);
         public void SureStat(string jsonData) => Change(jsonData, StockUp.Orders, (f, t) => StockUp.SetStat(f["biid"], "51"));
         public int CountOrderPrint(string jsonData) => Count(jsonData);
         public void UpdateStockPlanTaskWaid(string jsonData) => Change(jsonData, "Waho.GetTaskWaid", (f, t) => StockUp.TakeSlot(f["biid"], t.Select().First(r => Is(r["waid"], f["waid"]))));
         public void GetBiidPrintFlat(string jsonData) => Change(jsonData, StockUp.Orders, StockUp.CheckPrinted);
         public string GetStockBatchPlanDt(string jsonData) => Change(jsonData, "Ltde.GetStockPlanDt", (f, t) => Pack(StockUp.Plans(f, t)));
-        public string GetBatchPalnDatile(string jsonData) => Change(jsonData, StockUp.Orders, (f, t) => Pack(t, r => f["PlanNo"].Split(',').Any(p => Is(r["biid"], p)) && !Is(r["stat"], "取消")));
+        public string GetBatchPalnDatile(string jsonData) => Change(jsonData, StockUp.Orders, (f, t) => Pack(StockUp.BatchOrders(f, t)));
         public string GetNotExpressNoOrders(string jsonData) => Change(jsonData, StockUp.Orders, (f, t) => Pack(t, r => Is(r["biid"], f["PlanNo"]) && !Is(r["stat"], "取消") && Convert.ToString(r["loco"]) == ""));
         public string GetPlanDetailByNo(string jsonData) => Change(jsonData, StockUp.Orders, (f, t) => Pack(StockUp.ScanOrder(f, t)));
         public string GetPrintReCheckedLpco(string jsonData) => Rows(jsonData);

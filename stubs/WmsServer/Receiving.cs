@@ -162,7 +162,7 @@ namespace WmsServer
         /// <summary>
         /// 手工箱码：未用过的可用，否则为空
         /// </summary>
-        public static string CheckBox(Dictionary<string, string> f, DataTable boxes) => boxes.Select().Any(r => Is(r["boco"], f["boco"])) ? "" : f["boco"];
+        public static string HandBox(Dictionary<string, string> f, DataTable boxes) => boxes.Select().Any(r => Is(r["boco"], f["boco"])) ? "" : f["boco"];
 
         /// <summary>
         /// 扫描入箱（箱码为空记为已扫描未装箱）：商品须存在，有计划的作业单商品须在计划内；返回作业单已扫描未装箱的明细

@@ -96,7 +96,7 @@ namespace WmsServer
         public void AddThmaOptBill(string jsonData) => Call(jsonData);
 
         /// <summary>
-        /// 分类扫描一件：按单据的分类方式（1 分款、2 分色、3 分码）取商品的款、色、码为类，同类同格，新类占下一格；返回格号，商品不存在时无行
+        /// 分类扫描一件：按单据的分类方式（1 分款、2 分色、3 分码）取商品的款、色、码为类，同类同格，新类占下一格；返回格号（大字显示），商品不存在时无行
         /// </summary>
         public string AddThmaOptDetail(string jsonData) => Change(jsonData, "Thma.AddThmaOptDetail", (f, t) =>
         {
@@ -108,7 +108,7 @@ namespace WmsServer
             string kind = string.Join(" ", new[] { item["tyco"], item["colo"], item["inse"] }.Take(depth));
             var kinds = t.Select().Where(r => Is(r["biid"], f["biid"])).Select(r => (string)r["kind"]).Distinct().ToList();
             t.Rows.Add(f["biid"], item["inco"], kind);
-            result.Rows.Add((kinds.Contains(kind) ? kinds.IndexOf(kind) + 1 : kinds.Count + 1) + " 号格：" + kind);
+            result.Rows.Add(kinds.Contains(kind) ? kinds.IndexOf(kind) + 1 : kinds.Count + 1);
             return Pack(result);
         });
         public void ThmaOptApprove(string jsonData) => Change(jsonData, "Thma", (f, t) => StockUp.Set(t.Select().Where(r => Is(r["biid"], f["biid"])), "stat", "1"));

@@ -126,6 +126,16 @@ namespace WmsServer
         public static DataTable Search(Dictionary<string, string> f, DataTable t) => Pick(t, r => Eq(r["oubi"], f["orderNo"]) && Eq(r["loco"], f["expressNo"]) && Eq(r["biid"], f["biid"]));
 
         /// <summary>
+        /// 批量打印的订单：所列计划中未取消的，发货单类型换成模板键（线上订单 Invoice，其余 Invoiceoffline）
+        /// </summary>
+        public static DataTable BatchOrders(Dictionary<string, string> f, DataTable t)
+        {
+            DataTable result = Pick(t, r => f["PlanNo"].Split(',').Any(p => Is(r["biid"], p)) && !Is(r["stat"], "取消"));
+            foreach (DataRow r in result.Rows) r["InvoiveType"] = Is(r["InvoiveType"], "线上订单") ? "Invoice" : "Invoiceoffline";
+            return result;
+        }
+
+        /// <summary>
         /// 扫描单号所指订单（btype 为比对的列），快递单号列名 lpid，状态 C 取消、N 正常
         /// </summary>
         public static DataTable ScanOrder(Dictionary<string, string> f, DataTable t)

@@ -268,7 +268,7 @@ namespace WmsServer
         public void DelJITBox(string jsonData) => Call(jsonData, "Pvma.GetBocoPackDetail");
         public void CheckIncoInPlan(string jsonData) => Call(jsonData);
         public string GetWeightOrderInfo(string jsonData) => Rows(jsonData);
-        public string CheckHandBoxCode(string jsonData) => Change(jsonData, "Pvma.GetPvmaInfo", Receiving.CheckBox);
+        public string CheckHandBoxCode(string jsonData) => Change(jsonData, "Pvma.GetPvmaInfo", Receiving.HandBox);
         public string GetPackTheoryWeight(string jsonData) => Text(jsonData);
     }
 
@@ -286,7 +286,10 @@ namespace WmsServer
     public class Rexm : Service, IRexm
     {
         public void AddNew(string jsonData) => Call(jsonData);
-        public string GetRexmInfo(string jsonData) => Rows(jsonData, "Rexm");
+        /// <summary>
+        /// 复核异常：按订单号、打印状态（0 未打印，1 已打印，2 全部；新记的异常未打印）
+        /// </summary>
+        public string GetRexmInfo(string jsonData) => Change(jsonData, "Rexm", (f, t) => Pack(t, r => (f["biid"] == "" || Is(r["biid"], f["biid"])) && (f["stat"] == "2" || (r["prnt"] as string ?? "0") == f["stat"])));
         /// <summary>
         /// 解除锁定：所选订单的异常记为已打印
         /// </summary>

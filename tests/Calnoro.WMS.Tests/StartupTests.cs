@@ -41,7 +41,6 @@ namespace Calnoro.WMS.Tests
                     Ui.Get<TextBox>(login, "txtpwd").Text = typed[1];
                     Ui.Call(login, "btnSubmit_Click", null, EventArgs.Empty);
                 }
-                Console.WriteLine("DBG main=" + context.MainForm + " vis=" + login.Visible + " disp=" + login.IsDisposed);
                 Pump(() => login.IsDisposed);
                 MenuOf(Assert.IsType<frmMain>(context.MainForm));
                 Pump(() => StandIn.Calls.Any(c => c.StartsWith("Syco.GetSysSetInfo ")));
