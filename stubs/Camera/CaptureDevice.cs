@@ -34,7 +34,7 @@ namespace Camera
 
         public void Start()
         {
-            if (timer == null) timer = new Timer(_ => OnFrame(), null, 0, 1000 / FrameRate);
+            if (timer == null) timer = new Timer(_ => OnFrame(), null, 0, Timeout.Infinite);
         }
 
         public void Stop()
@@ -50,6 +50,8 @@ namespace Camera
                 using (Graphics g = Graphics.FromImage(frame)) g.Clear(Color.Black);
                 NewFrame?.Invoke(this, new FrameEventArgs(frame));
             }
+            // the next frame is due only once this one has been handled
+            try { timer?.Change(1000 / FrameRate, Timeout.Infinite); } catch (ObjectDisposedException) { }
         }
     }
 

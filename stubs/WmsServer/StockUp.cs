@@ -136,11 +136,11 @@ namespace WmsServer
         }
 
         /// <summary>
-        /// 扫描单号所指订单（btype 为比对的列），快递单号列名 lpid，状态 C 取消、N 正常
+        /// 扫描的快递单号或单号（btype 为单号的列）所指订单，快递单号列名 lpid，状态 C 取消、N 正常
         /// </summary>
         public static DataTable ScanOrder(Dictionary<string, string> f, DataTable t)
         {
-            DataTable result = Pick(t, r => Is(r[f["btype"]], f["biid"]));
+            DataTable result = Pick(t, r => Is(r["loco"], f["biid"]) || Is(r[f["btype"]], f["biid"]));
             result.Columns["loco"].ColumnName = "lpid";
             foreach (DataRow r in result.Rows) r["stat"] = Is(r["stat"], "取消") ? "C" : "N";
             return result;

@@ -1,0 +1,385 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Calnoro.Framework.Utils;
+using Calnoro.Framework.Windows.Forms;
+using Calnoro.WMS.CS.BLL.Sys;
+using Calnoro.WMS.CS.UI.In;
+using Calnoro.WMS.CS.UI.Utils;
+using WmsServer;
+using Xunit;
+
+namespace Calnoro.WMS.Tests
+{
+    /// <summary>
+    /// Step 9 screens of UI.In (stock-up and outbound plans, batch printing, express numbers, shelving, sorting, scan printing)
+    /// driven through their handlers against the stand-in.
+    /// </summary>
+    public class InScreenTests
+    {
+        private static readonly string PrintDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print");
+        private readonly int firstCall;
+
+        /// <summary>The calls this test made.</summary>
+        private IEnumerable<string> Calls => StandIn.Calls.Skip(firstCall);
+
+        public InScreenTests()
+        {
+            StandIn.Start();
+            Store.Load();
+            firstCall = StandIn.Calls.Count;
+            AppConfig.UpdateAppSettingsConfig("PrinterName", "-1");
+            Variable.StockplanOptCrossUser = "0";
+            Variable.GetExpressNumberThreadCount = 2;
+            Variable.SacnPortName = "NOCOM";
+            Variable.GetExpressInfoServiceAdress = WcfApiContext.URL + "Express/";
+            Variable.ExpressInfoNameTable = new LpinBLL().GetExpressInfoNameData();
+            Variable.LocalPrinter = BuiltInDataTable.LocalPrinterStruct();
+            Variable.LocalTemplate = BuiltInDataTable.LocalTemplateStruct();
+            foreach (string s in new[] { "SF 0 T-SF701 P9-Label", "SF 1 T-SF701 P9-Label", "Invoice 2 T-INV701 P9-A4", "Summary 2 T-SUM901 P9-A4", "OrderSummary 2 T-OSM901 P9-A4", "ReturnSorting 2 T-RTS901 P9-A4" })
+            {
+                string[] a = s.Split(' ');
+                Variable.LocalPrinter.Rows.Add(a[0], a[2], a[1], a[3]);
+                Variable.LocalTemplate.Rows.Add(a[0], a[1], a[2], "1");
+            }
+            foreach (string p in new[] { "P9-Label", "P9-A4" }) File.Delete(Path.Combine(PrintDir, p + ".txt"));
+        }
+
+        #region 作业
+
+        [Fact]
+        public void StockPlanListsAndPagesPlansAndTakesATaskSlot()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmStockPlan>();
+                Assert.Equal(new[] { "PL9001", "PL9002" }, Column(f, "dgvMaster", "dgvtxtbiid"));
+                Assert.Equal(new[] { "SO9001", "SO9002" }, Column(f, "dgvDetail", "dgvtxtoubi"));
+                Ui.Get<ComboBox>(f, "cboState").SelectedValue = "A";
+                Ui.Call(f, "btnSearch_Click", null, EventArgs.Empty);
+                Assert.Equal(10, Ui.Get<DataGridView>(f, "dgvMaster").Rows.Count);
+                Assert.Equal(2, Ui.Get<GPaging>(f, "pagMaster").TotalPages);
+                Ui.Get<GPaging>(f, "pagMaster").CurrentPage = 2;
+                Ui.Call(f, "pagMaster_CurrentPageChange", null, EventArgs.Empty);
+                Assert.Equal(new[] { "PL9011" }, Column(f, "dgvMaster", "dgvtxtbiid"));
+                Ui.Get<GPaging>(f, "pagMaster").CurrentPage = 1;
+                Ui.Call(f, "pagMaster_CurrentPageChange", null, EventArgs.Empty);
+                Answer<frmChoiceWaidData>(d => Ui.Call(d, "dgvWaid_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0)));
+                ClickCell(f, "dgvMaster", "dgvbtntaskcode", 0);
+                Assert.Equal("2号任务栏", Ui.Get<DataGridView>(f, "dgvMaster").Rows[0].Cells["dgvtxtFieldName"].Value);
+                ClickCell(f, "dgvMaster", "dgvbtntaskcode", 2);
+            });
+            Assert.Equal(new[] { "PL9001 W02 2号任务栏", "PL9003 W01 1号任务栏" }, Rows("Ltde.GetStockPlanDt", "biid", "FieldValue", "FieldName").Where(r => r.Contains("W")));
+            Assert.Contains("已完成打印，不允许填写任务栏", texts);
+        }
+
+        [Fact]
+        public void StockPlanFillsExpressNumbersByHandFromTheServiceAndChecksThem()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmStockPlan>();
+                Answer<frmInputExpress>(d => Type(d, "txtExpressNo", "SF1000000001", "btnSure_Click"));
+                ClickCell(f, "dgvDetail", "dgvbtnInputButton", 0);
+                Assert.Equal(new[] { "SF1000000001", "SF1000000002" }, Column(f, "dgvDetail", "dgvtxtloco"));
+                Answer<frmVerifyExpressNo>(d => { Ui.Get<TextBox>(d, "txtStart").Text = "SF1000000001"; Type(d, "txtEnd", "SF1000000003", "btnSure_Click"); });
+                Ui.Call(f, "btnCheck_Click", null, EventArgs.Empty);
+                Ui.Call(f, "btnClearExpress_Click", null, EventArgs.Empty);
+                Ui.Call(f, "btnZyGet_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "SF0000009001", "SF0000009002" }, Column(f, "dgvDetail", "dgvtxtloco"));
+            }, DialogResult.Yes);
+            Assert.Contains("验证失败，快递单号不匹配。", texts);
+            Assert.Equal(2, Calls.Count(c => c.StartsWith("Express.subExpressNo ") && c.Contains("\"type\":\"ZY\"")));
+            Assert.Equal(new[] { "SO9001 SF0000009001", "SO9002 SF0000009002" }, Rows("Ltde.GetPlanDetailDt", "oubi", "loco").Take(2));
+        }
+
+        [Fact]
+        public void StockPlanPrintsLabelsPickListsAndSummariesThenConfirms()
+        {
+            DataTable orders = StandIn.Table("Ltde.GetPlanDetailDt");
+            orders.Rows[0]["loco"] = "SF0000009001";
+            orders.Rows[1]["loco"] = "SF0000009002";
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmStockPlan>();
+                foreach (string b in new[] { "btnPrintExpress_Click", "btnPrintRM_Click", "btnPrintSingle_Click", "btnPrintSummy_Click", "btnPrintOrderSummy_Click", "btnConfirm_OnButtonClick" })
+                {
+                    Ui.Call(f, b, null, EventArgs.Empty);
+                }
+            }, DialogResult.Yes);
+            Assert.Contains("共打印【1】个批次，共【2】张快递单。", texts);
+            Assert.Contains(texts, t => t.StartsWith("该备货计划单【PL9001】热敏单由【管理员】在"));
+            Assert.True(Printed("P9-Label", "sp_GetExpressBillData", "SO9002", "周二"));
+            Assert.True(Printed("P9-A4", "sp_GetInvoiceData", "SO9001", "G9001"));
+            Assert.True(Printed("P9-A4", "sp_GetStockPlanSummary", "PL9001", "A-01-02"));
+            Assert.True(Printed("P9-A4", "sp_GetOrderSummary", "SO9001,SO9002"));
+            Assert.Equal("PL9001 51", Rows("Ltde.GetStockPlanDt", "biid", "sType")[0]);
+            Assert.Equal("SO9001 2 1", Rows("Ltde.GetPlanDetailDt", "oubi", "prex", "priv")[0]);
+        }
+
+        [Fact]
+        public void OutboundPlanFillsAndPrintsItsOrdersAndConfirms()
+        {
+            Ui.Run(() =>
+            {
+                var f = Open<frmStockPlanOther>();
+                Answer<frmInputExpress>(d => Type(d, "txtExpressNo", "SF2000000011", "btnSure_Click"));
+                ClickCell(f, "dgvDetail", "dgvbtnInputButton", 0);
+                foreach (string b in new[] { "btnPrintRM_Click", "btnPrintSingle_Click", "btnPrintSummy_Click", "btnSure_Click" })
+                {
+                    Ui.Call(f, b, null, EventArgs.Empty);
+                }
+            }, DialogResult.Yes);
+            Assert.True(Printed("P9-Label", "sp_GetExpressBillData", "SO9012", "卫七"));
+            Assert.True(Printed("P9-A4", "sp_GetInvoiceData", "SO9011"));
+            Assert.True(Printed("P9-A4", "sp_GetStockPlanSummary", "OP9001", "G9003"));
+            Assert.Equal(new[] { "OP9001 51", "OP9002 0" }, Rows("Fsma.GetOutStockPlanData", "biid", "sType"));
+        }
+
+        [Fact]
+        public void BatchPrintPrintsTheCheckedPlansTakesSlotsAndConfirmsThem()
+        {
+            Ui.Run(() =>
+            {
+                var f = Open<frmBatchStockPlan>();
+                Ui.Get<ComboBox>(f, "cboPrinter").DataSource = new List<string> { "P9-Label" };
+                foreach (string c in new[] { "chkPrintRM", "chkPrintSingle", "chkSummy" }) Ui.Get<CheckBox>(f, c).Checked = c != "chkPrintRM";
+                foreach (DataGridViewRow r in Ui.Get<DataGridView>(f, "dgvMaster").Rows) r.Cells[0].Value = true;
+                Ui.Call(f, "btnPrint_Click", null, EventArgs.Empty);
+                for (int i = 0; i < 300 && Rows("Ltde.GetStockPlanDt", "sType").Count(s => s == "51") < 11; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            });
+            Assert.Equal(new[] { "PL9001 W02", "PL9002 W03" }, Rows("Ltde.GetStockPlanDt", "biid", "FieldValue").Take(2));
+            Assert.True(Printed("P9-A4", "sp_GetInvoiceData", "SO9003"));
+            Assert.True(Printed("P9-A4", "sp_GetStockPlanSummary", "PL9002", "G9003"));
+            Assert.DoesNotContain(Rows("Ltde.GetStockPlanDt", "sType"), s => s != "51");
+        }
+
+        [Fact]
+        public void BatchUpdateExpressChangesTheCarrierAndNumberOfFoundOrders()
+        {
+            Ui.Run(() =>
+            {
+                var f = Open<frmBatchUpdateExpress>();
+                Enter(f, "txtbiid", "PL9001");
+                Ui.Get<ComboBox>(f, "cboExpress").SelectedValue = "ZTO";
+                Ui.Call(f, "btnUpdate_Click", null, EventArgs.Empty);
+                DataGridView grid = Ui.Get<DataGridView>(f, "dgvDetail");
+                grid.CurrentCell = grid.Rows[0].Cells["dgvtxtloco"];
+                grid.CurrentCell.Value = "7300000019001";
+                Ui.Call(f, "dgvDetail_CellEndEdit", null, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
+                Ui.Call(f, "btnUpdateStatus_Click", null, EventArgs.Empty);
+                Ui.Call(f, "btnReset_Click", null, EventArgs.Empty);
+                Enter(f, "txtExpressNo", "7300000019001");
+                Assert.Equal(new[] { "SO9001" }, Column(f, "dgvDetail", "dgvtxtoubi"));
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "SO9001 ZTO 7300000019001", "SO9002 ZTO" }, Rows("Ltde.GetPlanDetailDt", "oubi", "lpco", "loco").Take(2));
+            Assert.Contains(Calls, c => c.StartsWith("Erbi.UpdStatus "));
+        }
+
+        [Fact]
+        public void CancelledOrderGoesBackOnTheShelfAndIsApproved()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmCancelOrderUpToRack>();
+                Enter(f, "txtRackCar", "SJC01");
+                Enter(f, "txtOrderNo", "SO9004");
+                foreach (string g in new[] { "G9001", "G9001", "G9003", "G9001", "G9002" }) Enter(f, "txtProductCode", g);
+                Assert.Equal(new[] { "2", "1" }, Column(f, "dgvDetail", "dgvtxtQtyAmount"));
+                Ui.Call(f, "btnFinish_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal(new[] { "CANCELBACK0001 SJC01 1" }, Rows("Cbma", "cancelBackNo", "rackCar", "stat"));
+            Assert.Equal(2, texts.Count(t => t == "添加明细失败。"));
+        }
+
+        [Fact]
+        public void GoodsClassificationSortsScannedGoodsIntoSlotsOfAPickedBill()
+        {
+            List<string> slots = new List<string>();
+            Ui.Run(() =>
+            {
+                var f = Open<frmGoodsClassification>();
+                Answer<frmGoodsSource>(d => Ui.Call(d, "dgvSource_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 1)));
+                Ui.Call(f, "btnSoco_Click", null, EventArgs.Empty);
+                foreach (string g in new[] { "G9001", "G9002", "6909000090011" })
+                {
+                    Enter(f, "txtInco", g);
+                    slots.Add(Ui.Get<Label>(f, "lblTitle").Text);
+                }
+                Ui.Call(f, "btnapprove_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal(new[] { "1", "2", "1" }, slots);
+            Assert.Equal(new[] { "TH9001", "TH9002 1" }, Rows("Thma", "biid", "stat"));
+        }
+
+        [Fact]
+        public void ExceptionOrdersOfASourceOrderGetAReplenishmentTask()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmOtherOrderHandle>();
+                Enter(f, "txtOrderNo", "TB9020");
+                Assert.Equal(new[] { "SO9021", "SO9022" }, Column(f, "dgvDetail", "dgvtxtbiid"));
+                Ui.Call(f, "btnCreateTask_Click", null, EventArgs.Empty);
+                Enter(f, "txtOrderNo", "TB9020");
+            });
+            Assert.Contains(Calls, c => c.StartsWith("OtherOrderHandle.CreateOtherOrderTask ") && c.Contains("\"orderNoStrArry\":\"SO9021,SO9022\""));
+            Assert.Contains("订单【TB9020】未跳过或已补货或已取消！", texts);
+        }
+
+        [Fact]
+        public void ReturnSortingShowsAndPrintsTheDefaultSlot()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmReturnSorting>();
+                Ui.Get<CheckBox>(f, "cbisprint").Checked = true;
+                Enter(f, "txtInco", "G9001");
+                Assert.Equal("TH-A-01", Ui.Get<Label>(f, "lblTitle").Text);
+                Ui.Get<CheckBox>(f, "cbisprint").Checked = false;
+                Enter(f, "txtInco", "G9003");
+            });
+            Assert.True(Printed("P9-A4", "sp_PrintReturnSorting", "G9001", "TH-A-01"));
+            Assert.Equal(new[] { "未找到商品的默认库位！" }, texts);
+        }
+
+        [Fact]
+        public void ScanPrintingPrintsTheLabelOfAScannedExpressNumberOnce()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmScanPrinting>();
+                foreach (string no in new[] { "SF9000009005", "SO9005", "SO9004", "SO9001", "SO9999" }) Enter(f, "txtbiid", no);
+                Assert.Equal(new[] { "SF9000009005" }, Column(f, "dgvprint", "dgvtxtlpid"));
+            });
+            Assert.True(Printed("P9-Label", "sp_GetExpressBillData", "SO9005", "王五"));
+            Assert.Equal(new[] { "快递单号【SF9000009005】重复！", "单据SO9004已取消！", "单据SO9001快递单号为空！", "找不到单号相关信息，请核实！" }, texts);
+        }
+
+        #endregion
+
+        #region 规则
+
+        [Fact]
+        public void StockPlanRefusesAUsedExpressNumberAndConfirmingWithUnprintedLabels()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmStockPlan>();
+                Answer<frmInputExpress>(d => Type(d, "txtExpressNo", "SF9000009005", "btnSure_Click"));
+                ClickCell(f, "dgvDetail", "dgvbtnInputButton", 0);
+                Ui.Call(f, "btnConfirm_OnButtonClick", null, EventArgs.Empty);
+            }, DialogResult.No);
+            Assert.Contains("订单号【SO9005】，快递单号【SF9000009005】已存在，不允许填充！", texts);
+            Assert.Contains("订单【SO9001、SO9002】未打印快递单。是否继续确认？", texts);
+            Assert.DoesNotContain(Calls, c => c.StartsWith("Ltde.SureStat ") || c.StartsWith("Obma.FillUpExpressNo "));
+        }
+
+        [Fact]
+        public void BatchPrintWantsAPrintOptionAndAFreeTaskSlot()
+        {
+            foreach (DataRow r in StandIn.Table("Ltde.GetStockPlanDt").Rows) r["FieldValue"] = r["biid"].ToString() == "PL9002" ? "W02" : r["FieldValue"];
+            StandIn.Table("Waho.GetTaskWaid").Rows.RemoveAt(2);
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmBatchStockPlan>();
+                foreach (string c in new[] { "chkPrintRM", "chkPrintSingle", "chkSummy" }) Ui.Get<CheckBox>(f, c).Checked = false;
+                Ui.Call(f, "btnPrint_Click", null, EventArgs.Empty);
+                Ui.Get<CheckBox>(f, "chkSummy").Checked = true;
+                Ui.Get<DataGridView>(f, "dgvMaster").Rows[0].Cells[0].Value = true;
+                Ui.Call(f, "btnPrint_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal(new[] { "请选择打印选项！", "没有获取到可用任务栏！" }, texts);
+            Assert.DoesNotContain(Calls, c => c.StartsWith("Ltde.GetBatchPalnDatile "));
+        }
+
+        [Fact]
+        public void ShelvingNeedsAKnownRackCarAndApprovesOnlyABillWithGoods()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmCancelOrderUpToRack>();
+                Enter(f, "txtRackCar", "SJC99");
+                Enter(f, "txtRackCar", "SJC02");
+                Ui.Call(f, "btnFinish_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal(new[] { "上架车【SJC99】不存在！", "添加单据成功", "单据【CANCELBACK0001】审核失败：" }, texts);
+            Assert.Equal(new[] { "CANCELBACK0001 SJC02" }, Rows("Cbma", "cancelBackNo", "rackCar", "stat"));
+        }
+
+        #endregion
+
+        #region 工具
+
+        /// <summary>Opens a screen as the menu does (Show raises its Load).</summary>
+        private static T Open<T>() where T : Form, new()
+        {
+            var f = new T();
+            f.Show();
+            return f;
+        }
+
+        /// <summary>Types text into a box and presses Enter on it.</summary>
+        private static void Enter(Form f, string box, string text)
+        {
+            Ui.Get<TextBox>(f, box).Text = text;
+            Ui.Call(f, box + "_KeyDown", null, new KeyEventArgs(Keys.Return));
+        }
+
+        /// <summary>Types text into a dialog's box and presses one of its buttons.</summary>
+        private static void Type(Form d, string box, string text, string button)
+        {
+            Ui.Get<TextBox>(d, box).Text = text;
+            Ui.Call(d, button, null, EventArgs.Empty);
+        }
+
+        /// <summary>Clicks the content of a grid cell.</summary>
+        private static void ClickCell(Form f, string grid, string column, int row)
+        {
+            DataGridView g = Ui.Get<DataGridView>(f, grid);
+            g.CurrentCell = g.Rows[row].Cells[column];
+            Ui.Call(f, grid + "_CellContentClick", null, new DataGridViewCellEventArgs(g.Columns[column].Index, row));
+        }
+
+        /// <summary>Answers each dialog of type T that opens (the message loop of modal dialogs runs the timer).</summary>
+        private static void Answer<T>(Action<T> answer) where T : Form
+        {
+            var seen = new HashSet<Form>();
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += delegate
+            {
+                foreach (T d in Application.OpenForms.OfType<T>().Where(d => d.Visible && seen.Add(d)).ToList()) answer(d);
+            };
+            timer.Start();
+        }
+
+        /// <summary>One column of a grid.</summary>
+        private static string[] Column(Form f, string grid, string column)
+        {
+            return Ui.Get<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+        }
+
+        /// <summary>The rows of a store table as "col1 col2 …" (empty values left out).</summary>
+        private static string[] Rows(string table, params string[] columns)
+        {
+            DataTable t = StandIn.Table(table);
+            return t.Rows.Cast<DataRow>().Select(r => string.Join(" ", columns.Select(c => Convert.ToString(r[c])).Where(v => v != ""))).ToArray();
+        }
+
+        /// <summary>Whether the FastReport stand-in printed a data line with all the parts on a printer.</summary>
+        private static bool Printed(string printer, params string[] parts)
+        {
+            string path = Path.Combine(PrintDir, printer + ".txt");
+            return File.Exists(path) && File.ReadAllLines(path).Any(l => parts.All(l.Contains));
+        }
+
+        #endregion
+    }
+}
