@@ -35,7 +35,8 @@ namespace WmsServer
             DataRow done = t.Select().FirstOrDefault(r => Is(r["cancelBackNo"], f["cancelBackNo"]) && Is(r["soco"], f["orderNo"]) && Is(r["inco"], f["baco"]));
             if (line == null || done != null && (int)done["QtyAmount"] >= (int)line["qty"]) return false;
             DataRow item = Store.Data.Tables["Inve"].Select().First(r => Is(r["inco"], f["baco"]));
-            (done ?? t.Rows.Add(f["cancelBackNo"], f["orderNo"], item["inco"], item["inna"], item["colo"], item["inse"], 0))["QtyAmount"] = (int)(done?["QtyAmount"] ?? 0) + 1;
+            DataRow row = done ?? t.Rows.Add(f["cancelBackNo"], f["orderNo"], item["inco"], item["inna"], item["colo"], item["inse"], 0);
+            row["QtyAmount"] = (int)row["QtyAmount"] + 1;
             return true;
         });
 

@@ -47,7 +47,7 @@ namespace WmsServer
             f.TryGetValue("sType", out state);
             f.TryGetValue("planCode", out plan);
             var rows = Store.Match(t, f.Where(p => p.Key != "sType"), false).Where(r => Eq(r["biid"], plan)
-                && (state == "A" || (string.IsNullOrEmpty(state) ? !Is(r["sType"], "51") : Is(r["sType"], state))));
+                && (state == "A" || (string.IsNullOrEmpty(state) ? !Is(r["sType"], "51") : Is(r["sType"], state)))).ToList();
             return Store.Page(Pick(t, rows.Contains), f);
         }
 
