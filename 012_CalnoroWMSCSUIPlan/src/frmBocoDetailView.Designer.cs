@@ -137,7 +137,6 @@ namespace Calnoro.WMS.CS.UI.Plan
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "箱码明细";
-            this.Load += new System.EventHandler(this.frmBocoDetailView_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvdetail)).EndInit();
             this.ResumeLayout(false);
 

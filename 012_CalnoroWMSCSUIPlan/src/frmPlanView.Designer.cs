@@ -73,7 +73,6 @@ namespace Calnoro.WMS.CS.UI.Plan
             this.dgvdetail.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvdetail.Size = new System.Drawing.Size(898, 476);
             this.dgvdetail.TabIndex = 0;
-            this.dgvdetail.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvdetail_CellDoubleClick);
             // 
             // dgvtxtbiid
             // 
@@ -128,7 +127,6 @@ namespace Calnoro.WMS.CS.UI.Plan
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "计划来源";
-            this.Load += new System.EventHandler(this.frmPlanView_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvdetail)).EndInit();
             this.ResumeLayout(false);
 

@@ -67,7 +67,6 @@ namespace Calnoro.WMS.CS.UI.Plan
             this.dgvdetail.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvdetail.Size = new System.Drawing.Size(498, 426);
             this.dgvdetail.TabIndex = 0;
-            this.dgvdetail.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvdetail_CellDoubleClick);
             // 
             // dgvtxtsuid
             // 
@@ -98,7 +97,6 @@ namespace Calnoro.WMS.CS.UI.Plan
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "选择供应商";
-            this.Load += new System.EventHandler(this.frmSupplierSuin_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvdetail)).EndInit();
             this.ResumeLayout(false);
 

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using static WmsServer.Service;
 
 namespace WmsServer
 {
@@ -17,8 +18,6 @@ namespace WmsServer
         #region 工具
 
         static DataTable T(string name) => Store.Data.Tables[name];
-
-        static bool Is(object cell, string value) => string.Equals(Convert.ToString(cell), value, StringComparison.OrdinalIgnoreCase);
 
         static IEnumerable<DataRow> Rows(string table, Func<DataRow, bool> where) => T(table).Select().Where(where);
 

@@ -35,9 +35,17 @@ namespace WmsServer
         /// </summary>
         protected static string Pack(DataTable t, Func<DataRow, bool> where)
         {
+            return Pack(Pick(t, where));
+        }
+
+        /// <summary>
+        /// 表中满足条件的行
+        /// </summary>
+        internal static DataTable Pick(DataTable t, Func<DataRow, bool> where)
+        {
             DataTable result = t.Clone();
             foreach (DataRow r in t.Select().Where(where)) result.ImportRow(r);
-            return Pack(result);
+            return result;
         }
 
         /// <summary>
@@ -51,7 +59,7 @@ namespace WmsServer
         /// <summary>
         /// 单元格是否等于值（不分大小写）
         /// </summary>
-        protected static bool Is(object cell, string value)
+        internal static bool Is(object cell, string value)
         {
             return string.Equals(Convert.ToString(cell), value, StringComparison.OrdinalIgnoreCase);
         }

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
+using static WmsServer.Service;
 
 namespace WmsServer
 {
@@ -19,8 +20,6 @@ namespace WmsServer
         static readonly string[] PlanTables = { "Ltde.GetStockPlanDt", "Fsma.GetOutStockPlanData" };
         static readonly Dictionary<string, string> Flags = new Dictionary<string, string> { { "0", "未完成打印" }, { "21", "待打发货单" }, { "31", "待确认" }, { "51", "已完成打印" } };
 
-        static bool Is(object cell, string value) => string.Equals(Convert.ToString(cell), value, StringComparison.OrdinalIgnoreCase);
-
         static bool Eq(object cell, string value) => string.IsNullOrEmpty(value) || Is(cell, value);
 
         static IEnumerable<DataRow> PlanRows(string plan) => PlanTables.SelectMany(n => Store.Data.Tables[n].Select()).Where(r => Is(r["biid"], plan));
@@ -28,13 +27,6 @@ namespace WmsServer
         static IEnumerable<DataRow> StockPlans => Store.Data.Tables[PlanTables[0]].Select();
 
         static IEnumerable<DataRow> OrdersOf(string list) => Store.Data.Tables[Orders].Select().Where(r => list.Split(',').Any(o => Is(r["oubi"], o)));
-
-        static DataTable Pick(DataTable t, Func<DataRow, bool> where)
-        {
-            DataTable result = t.Clone();
-            foreach (DataRow r in t.Select().Where(where)) result.ImportRow(r);
-            return result;
-        }
 
         #region 计划
 

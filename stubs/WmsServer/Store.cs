@@ -142,7 +142,7 @@ namespace WmsServer
         {
             var used = fields.Where(f => t.Columns.Contains(f.Key) && !string.IsNullOrEmpty(f.Value)).ToList();
             if (write && used.Count == 0) return new List<DataRow>();
-            return t.Rows.Cast<DataRow>().Where(r => used.All(f => string.Equals(Convert.ToString(r[f.Key]), f.Value, StringComparison.OrdinalIgnoreCase))).ToList();
+            return t.Rows.Cast<DataRow>().Where(r => used.All(f => Service.Is(r[f.Key], f.Value))).ToList();
         }
 
         /// <summary>

@@ -56,12 +56,17 @@ namespace WmsServer
         /// </summary>
         public string GetGoodsDetailed(string jsonData) => Change(jsonData, "Dtso.GetGoodsDetailed", (f, t) => Pack(t.Select("", "orde").CopyToDataTable()));
         /// <summary>
-        /// 所列项（strId，逗号分隔）的状态设为 type，其余设为 0，返回所列项数
+        /// 所列项（strId，逗号分隔）启用（状态设为 type），其余停用（0），返回所列项数
         /// </summary>
         public int UpdateGoodsDetailed(string jsonData) => Change(jsonData, "Dtso.GetGoodsDetailed", (f, t) =>
         {
             string[] ids = f["strId"].Split(',');
-            foreach (DataRow r in t.Rows) r["stat"] = ids.Contains(Convert.ToString(r["id"])) ? f["type"] : "0";
+            foreach (DataRow r in t.Rows)
+            {
+                bool on = ids.Contains(Convert.ToString(r["id"]));
+                r["stat"] = on ? f["type"] : "0";
+                r["state"] = on ? "启用" : "停用";
+            }
             return t.Select().Count(r => ids.Contains(Convert.ToString(r["id"])));
         });
         public string GetGoodsCodeInfor(string jsonData) => Rows(jsonData);

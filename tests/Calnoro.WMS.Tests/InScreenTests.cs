@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Calnoro.Framework.Utils;
@@ -11,6 +10,8 @@ using Calnoro.WMS.CS.UI.In;
 using Calnoro.WMS.CS.UI.Utils;
 using WmsServer;
 using Xunit;
+using static Calnoro.WMS.Tests.StandIn;
+using static Calnoro.WMS.Tests.Ui;
 
 namespace Calnoro.WMS.Tests
 {
@@ -18,19 +19,10 @@ namespace Calnoro.WMS.Tests
     /// Step 9 screens of UI.In (stock-up and outbound plans, batch printing, express numbers, shelving, sorting, scan printing)
     /// driven through their handlers against the stand-in.
     /// </summary>
-    public class InScreenTests
+    public class InScreenTests : ScreenTest
     {
-        private static readonly string PrintDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print");
-        private readonly int firstCall;
-
-        /// <summary>The calls this test made.</summary>
-        private IEnumerable<string> Calls => StandIn.Calls.Skip(firstCall);
-
         public InScreenTests()
         {
-            StandIn.Start();
-            Store.Load();
-            firstCall = StandIn.Calls.Count;
             AppConfig.UpdateAppSettingsConfig("PrinterName", "-1");
             Variable.StockplanOptCrossUser = "0";
             Variable.GetExpressNumberThreadCount = 2;
@@ -42,10 +34,8 @@ namespace Calnoro.WMS.Tests
             foreach (string s in new[] { "SF 0 T-SF701 P9-Label", "SF 1 T-SF701 P9-Label", "Invoice 2 T-INV701 P9-A4", "Summary 2 T-SUM901 P9-A4", "OrderSummary 2 T-OSM901 P9-A4", "ReturnSorting 2 T-RTS901 P9-A4" })
             {
                 string[] a = s.Split(' ');
-                Variable.LocalPrinter.Rows.Add(a[0], a[2], a[1], a[3]);
-                Variable.LocalTemplate.Rows.Add(a[0], a[1], a[2], "1");
+                Printer(a[0], a[1], a[2], a[3]);
             }
-            foreach (string p in new[] { "P9-Label", "P9-A4" }) File.Delete(Path.Combine(PrintDir, p + ".txt"));
         }
 
         #region 作业
@@ -82,10 +72,10 @@ namespace Calnoro.WMS.Tests
             List<string> texts = Ui.Run(() =>
             {
                 var f = Open<frmStockPlan>();
-                Answer<frmInputExpress>(d => Type(d, "txtExpressNo", "SF1000000001", "btnSure_Click"));
+                Answer<frmInputExpress>(d => Press(d, "txtExpressNo", "SF1000000001", "btnSure_Click"));
                 ClickCell(f, "dgvDetail", "dgvbtnInputButton", 0);
                 Assert.Equal(new[] { "SF1000000001", "SF1000000002" }, Column(f, "dgvDetail", "dgvtxtloco"));
-                Answer<frmVerifyExpressNo>(d => { Ui.Get<TextBox>(d, "txtStart").Text = "SF1000000001"; Type(d, "txtEnd", "SF1000000003", "btnSure_Click"); });
+                Answer<frmVerifyExpressNo>(d => { Ui.Get<TextBox>(d, "txtStart").Text = "SF1000000001"; Press(d, "txtEnd", "SF1000000003", "btnSure_Click"); });
                 Ui.Call(f, "btnCheck_Click", null, EventArgs.Empty);
                 Ui.Call(f, "btnClearExpress_Click", null, EventArgs.Empty);
                 Ui.Call(f, "btnZyGet_Click", null, EventArgs.Empty);
@@ -126,7 +116,7 @@ namespace Calnoro.WMS.Tests
             Ui.Run(() =>
             {
                 var f = Open<frmStockPlanOther>();
-                Answer<frmInputExpress>(d => Type(d, "txtExpressNo", "SF2000000011", "btnSure_Click"));
+                Answer<frmInputExpress>(d => Press(d, "txtExpressNo", "SF2000000011", "btnSure_Click"));
                 ClickCell(f, "dgvDetail", "dgvbtnInputButton", 0);
                 foreach (string b in new[] { "btnPrintRM_Click", "btnPrintSingle_Click", "btnPrintSummy_Click", "btnSure_Click" })
                 {
@@ -273,7 +263,7 @@ namespace Calnoro.WMS.Tests
             List<string> texts = Ui.Run(() =>
             {
                 var f = Open<frmStockPlan>();
-                Answer<frmInputExpress>(d => Type(d, "txtExpressNo", "SF9000009005", "btnSure_Click"));
+                Answer<frmInputExpress>(d => Press(d, "txtExpressNo", "SF9000009005", "btnSure_Click"));
                 ClickCell(f, "dgvDetail", "dgvbtnInputButton", 0);
                 Ui.Call(f, "btnConfirm_OnButtonClick", null, EventArgs.Empty);
             }, DialogResult.No);
@@ -318,66 +308,12 @@ namespace Calnoro.WMS.Tests
 
         #region 工具
 
-        /// <summary>Opens a screen as the menu does (Show raises its Load).</summary>
-        private static T Open<T>() where T : Form, new()
-        {
-            var f = new T();
-            f.Show();
-            return f;
-        }
-
-        /// <summary>Types text into a box and presses Enter on it.</summary>
-        private static void Enter(Form f, string box, string text)
-        {
-            Ui.Get<TextBox>(f, box).Text = text;
-            Ui.Call(f, box + "_KeyDown", null, new KeyEventArgs(Keys.Return));
-        }
-
-        /// <summary>Types text into a dialog's box and presses one of its buttons.</summary>
-        private static void Type(Form d, string box, string text, string button)
-        {
-            Ui.Get<TextBox>(d, box).Text = text;
-            Ui.Call(d, button, null, EventArgs.Empty);
-        }
-
         /// <summary>Clicks the content of a grid cell.</summary>
         private static void ClickCell(Form f, string grid, string column, int row)
         {
             DataGridView g = Ui.Get<DataGridView>(f, grid);
             g.CurrentCell = g.Rows[row].Cells[column];
             Ui.Call(f, grid + "_CellContentClick", null, new DataGridViewCellEventArgs(g.Columns[column].Index, row));
-        }
-
-        /// <summary>Answers each dialog of type T that opens (the message loop of modal dialogs runs the timer).</summary>
-        private static void Answer<T>(Action<T> answer) where T : Form
-        {
-            var seen = new HashSet<Form>();
-            var timer = new Timer { Interval = 20 };
-            timer.Tick += delegate
-            {
-                foreach (T d in Application.OpenForms.OfType<T>().Where(d => d.Visible && seen.Add(d)).ToList()) answer(d);
-            };
-            timer.Start();
-        }
-
-        /// <summary>One column of a grid.</summary>
-        private static string[] Column(Form f, string grid, string column)
-        {
-            return Ui.Get<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
-        }
-
-        /// <summary>The rows of a store table as "col1 col2 …" (empty values left out).</summary>
-        private static string[] Rows(string table, params string[] columns)
-        {
-            DataTable t = StandIn.Table(table);
-            return t.Rows.Cast<DataRow>().Select(r => string.Join(" ", columns.Select(c => Convert.ToString(r[c])).Where(v => v != ""))).ToArray();
-        }
-
-        /// <summary>Whether the FastReport stand-in printed a data line with all the parts on a printer.</summary>
-        private static bool Printed(string printer, params string[] parts)
-        {
-            string path = Path.Combine(PrintDir, printer + ".txt");
-            return File.Exists(path) && File.ReadAllLines(path).Any(l => parts.All(l.Contains));
         }
 
         #endregion

@@ -11,25 +11,18 @@ using Calnoro.WMS.CS.UI.Out;
 using Calnoro.WMS.CS.UI.Utils;
 using WmsServer;
 using Xunit;
+using static Calnoro.WMS.Tests.StandIn;
+using static Calnoro.WMS.Tests.Ui;
 
 namespace Calnoro.WMS.Tests
 {
     /// <summary>
     /// Step 8 screens of UI.Out (packing, split parcels, reprint, loading) driven through their handlers against the stand-in.
     /// </summary>
-    public class PackScreenTests
+    public class PackScreenTests : ScreenTest
     {
-        private static readonly string PrintDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print");
-        private readonly int firstCall;
-
-        /// <summary>The calls this test made.</summary>
-        private IEnumerable<string> Calls => StandIn.Calls.Skip(firstCall);
-
         public PackScreenTests()
         {
-            StandIn.Start();
-            Store.Load();
-            firstCall = StandIn.Calls.Count;
             foreach (string[] kv in new[] { new[] { "Sourcetype", "" }, new[] { "TurnoverBox", "false" }, new[] { "GetJitExpressType", "0" }, new[] { "JITAutoPack", "false" } })
             {
                 AppConfig.UpdateAppSettingsConfig(kv[0], kv[1]);
@@ -46,12 +39,9 @@ namespace Calnoro.WMS.Tests
             foreach (string s in new[] { "JITTip T-JIT801 P8-Box", "JITOutOrderTip T-JIT801 P8-Box", "JITDetail T-JIT802 P8-Box", "JITOutOrderDetail T-JIT802 P8-Box", "StockOutInvoice T-INV801 P8-Invoice", "StockOutOrderInvoice T-INV801 P8-Invoice" })
             {
                 string[] a = s.Split(' ');
-                Variable.LocalPrinter.Rows.Add(a[0], a[1], "2", a[2]);
-                Variable.LocalTemplate.Rows.Add(a[0], "2", a[1], "1");
+                Printer(a[0], "2", a[1], a[2]);
             }
-            Variable.LocalPrinter.Rows.Add("SF", "T-SF701", "1", "P8-Label");
-            Variable.LocalTemplate.Rows.Add("SF", "1", "T-SF701", "1");
-            foreach (string p in new[] { "P8-Box", "P8-Invoice", "P8-Label" }) File.Delete(Path.Combine(PrintDir, p + ".txt"));
+            Printer("SF", "1", "T-SF701", "P8-Label");
         }
 
         #region 装箱复核
@@ -218,7 +208,7 @@ namespace Calnoro.WMS.Tests
             Assert.Contains("订单已经拆包，不允许重复拆包！", texts);
             Assert.Equal(new[] { "SO8401 1", "SO8401 2", "SO8401 3" }, Rows("Bilp.GetPackNumbInfo", "biid", "numb").Where(r => r.StartsWith("SO8401")).ToArray());
             Assert.Equal(2, Calls.Count(c => c.StartsWith("Express.subExpressNo ") && c.Contains("\"orderCode\":\"SO8401\"")));
-            Assert.Equal(2, File.ReadAllLines(Path.Combine(PrintDir, "P8-Label.txt")).Count(l => l.StartsWith("sp_GetExpressBillData_Pack") && l.Contains("SO8401")));
+            Assert.Equal(2, PrintedLines("P8-Label").Count(l => l.StartsWith("sp_GetExpressBillData_Pack") && l.Contains("SO8401")));
         }
 
         [Fact]
@@ -332,59 +322,11 @@ namespace Calnoro.WMS.Tests
 
         #region 工具
 
-        /// <summary>Opens a screen as the menu does (Show raises its Load).</summary>
-        private static T Open<T>() where T : Form, new()
-        {
-            var f = new T();
-            f.Show();
-            return f;
-        }
-
-        /// <summary>Types text into a box and presses Enter on it.</summary>
-        private static void Enter(Form f, string box, string text)
-        {
-            Ui.Get<TextBox>(f, box).Text = text;
-            Ui.Call(f, box + "_KeyDown", null, new KeyEventArgs(Keys.Return));
-        }
-
         /// <summary>Keys in a weight and presses the pack button.</summary>
         private static void Pack(Form f, string weight)
         {
             Ui.Get<TextBox>(f, "txtWeight").Text = weight;
             Ui.Call(f, "btnPacket_Click", null, EventArgs.Empty);
-        }
-
-        /// <summary>Answers each dialog of type T that opens (the message loop of modal dialogs runs the timer).</summary>
-        private static void Answer<T>(Action<T> answer) where T : Form
-        {
-            var seen = new HashSet<Form>();
-            var timer = new Timer { Interval = 20 };
-            timer.Tick += delegate
-            {
-                foreach (T d in Application.OpenForms.OfType<T>().Where(d => d.Visible && seen.Add(d)).ToList()) answer(d);
-            };
-            timer.Start();
-        }
-
-        /// <summary>Shows a read-only dialog and returns one column of its grid.</summary>
-        private static string[] Grid(Form dialog, string grid, string column)
-        {
-            dialog.Show();
-            return Ui.Get<DataGridView>(dialog, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
-        }
-
-        /// <summary>The rows of a store table as "col1 col2 …".</summary>
-        private static string[] Rows(string table, params string[] columns)
-        {
-            DataTable t = StandIn.Table(table);
-            return t.Rows.Cast<DataRow>().Select(r => string.Join(" ", columns.Where(t.Columns.Contains).Select(c => Convert.ToString(r[c])).Where(v => v != ""))).ToArray();
-        }
-
-        /// <summary>Whether the FastReport stand-in printed a data line with all the parts on a printer.</summary>
-        private static bool Printed(string printer, params string[] parts)
-        {
-            string path = Path.Combine(PrintDir, printer + ".txt");
-            return File.Exists(path) && File.ReadAllLines(path).Any(l => parts.All(l.Contains));
         }
 
         #endregion

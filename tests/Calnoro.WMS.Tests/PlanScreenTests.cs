@@ -12,25 +12,18 @@ using Calnoro.WMS.CS.UI.Stock;
 using Calnoro.WMS.CS.UI.Utils;
 using WmsServer;
 using Xunit;
+using static Calnoro.WMS.Tests.StandIn;
+using static Calnoro.WMS.Tests.Ui;
 
 namespace Calnoro.WMS.Tests
 {
     /// <summary>
     /// Step 10 screens (UI.Plan receiving, returns, transfers; UI.Stock weighing) driven through their handlers against the stand-in.
     /// </summary>
-    public class PlanScreenTests
+    public class PlanScreenTests : ScreenTest
     {
-        private static readonly string PrintDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print");
-        private readonly int firstCall;
-
-        /// <summary>The calls this test made.</summary>
-        private IEnumerable<string> Calls => StandIn.Calls.Skip(firstCall);
-
         public PlanScreenTests()
         {
-            StandIn.Start();
-            Store.Load();
-            firstCall = StandIn.Calls.Count;
             foreach (string key in new[] { "Mixinbox", "Inputbox", "PoinNoSourceMixinbox", "salesreturnLockwhid" })
             {
                 AppConfig.UpdateAppSettingsConfig(key, "0");
@@ -42,8 +35,7 @@ namespace Calnoro.WMS.Tests
             Variable.LocalPrinter = BuiltInDataTable.LocalPrinterStruct();
             foreach (DataRow t in Variable.LocalTemplate.Rows)
             {
-                Variable.LocalPrinter.Rows.Add(t["lpco"], t["addr"], "2", "P10-" + t["lpco"]);
-                File.Delete(Path.Combine(PrintDir, "P10-" + t["lpco"] + ".txt"));
+                Printer(t["lpco"].ToString(), "2", t["addr"].ToString(), "P10-" + t["lpco"], false);
             }
         }
 
@@ -284,7 +276,7 @@ namespace Calnoro.WMS.Tests
                 Reprint(f, box);
             });
             Assert.Equal(new[] { "箱码 【" + box + "】装箱成功。", "箱码不存在。", "箱码所在的装箱单未审核。", "审核成功！", "补打完成。" }, texts);
-            Assert.Equal(2, File.ReadAllLines(Path.Combine(PrintDir, "P10-Poin.txt")).Count(l => l.StartsWith("sp_PrintBox")));
+            Assert.Equal(2, PrintedLines("P10-Poin").Count(l => l.StartsWith("sp_PrintBox")));
         }
 
         [Fact]
@@ -350,37 +342,10 @@ namespace Calnoro.WMS.Tests
 
         #region 工具
 
-        /// <summary>Opens a screen as the menu does (Show raises its Load).</summary>
-        private static T Open<T>() where T : Form, new()
-        {
-            var f = new T();
-            f.Show();
-            return f;
-        }
-
-        /// <summary>Types text into a box and presses Enter on it.</summary>
-        private static void Enter(Form f, string box, string text)
-        {
-            Ui.Get<TextBox>(f, box).Text = text;
-            Ui.Call(f, box + "_KeyDown", null, new KeyEventArgs(Keys.Return));
-        }
-
         /// <summary>Scans goods one after another into the product box.</summary>
         private static void Scan(Form f, params string[] codes)
         {
             foreach (string code in codes) Enter(f, "txtProductCode", code);
-        }
-
-        /// <summary>Answers each dialog of type T that opens (the message loop of modal dialogs runs the timer).</summary>
-        private static void Answer<T>(Action<T> answer) where T : Form
-        {
-            var seen = new HashSet<Form>();
-            var timer = new Timer { Interval = 20 };
-            timer.Tick += delegate
-            {
-                foreach (T d in Application.OpenForms.OfType<T>().Where(d => d.Visible && seen.Add(d)).ToList()) answer(d);
-            };
-            timer.Start();
         }
 
         /// <summary>Types a box code into the reprint box and presses 补打.</summary>
@@ -395,7 +360,7 @@ namespace Calnoro.WMS.Tests
         {
             DataGridView g = Ui.Get<DataGridView>(d, grid);
             g.CurrentCell = g.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-            Ui.Call(d, grid + "_CellDoubleClick", null, new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, row));
+            Ui.Call(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, row));
         }
 
         /// <summary>A grid's rows as their non-empty cells in display order.</summary>
@@ -411,13 +376,6 @@ namespace Calnoro.WMS.Tests
             string[] v = values.Split(' ');
             string[] keys = { "PoinSupplierNa", "PoinSupplierId", "PoinOwco", "PoinOwcoNa", "PoinBrand", "PoinBrandNa" };
             for (int i = 0; i < keys.Length; i++) AppConfig.UpdateAppSettingsConfig(keys[i], v[i]);
-        }
-
-        /// <summary>The rows of a store table as "col1 col2 …".</summary>
-        private static string[] Rows(string table, params string[] columns)
-        {
-            DataTable t = StandIn.Table(table);
-            return t.Rows.Cast<DataRow>().Select(r => string.Join(" ", columns.Select(c => Convert.ToString(r[c])))).ToArray();
         }
 
         /// <summary>The first box of an operation.</summary>
@@ -436,13 +394,6 @@ namespace Calnoro.WMS.Tests
         private static string[] Items(string boco)
         {
             return StandIn.Table("Pvma.GetBocoDetail").Rows.Cast<DataRow>().Where(r => Convert.ToString(r["boco"]) == boco).Select(r => r["inco"] + " " + r["qty"]).ToArray();
-        }
-
-        /// <summary>Whether the FastReport stand-in printed a data line with all the parts on a printer.</summary>
-        private static bool Printed(string printer, params string[] parts)
-        {
-            string path = Path.Combine(PrintDir, printer + ".txt");
-            return File.Exists(path) && File.ReadAllLines(path).Any(l => parts.All(l.Contains));
         }
 
         #endregion

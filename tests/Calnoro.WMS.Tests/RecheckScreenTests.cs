@@ -9,25 +9,18 @@ using Calnoro.WMS.CS.UI.Out;
 using Calnoro.WMS.CS.UI.Utils;
 using WmsServer;
 using Xunit;
+using static Calnoro.WMS.Tests.StandIn;
+using static Calnoro.WMS.Tests.Ui;
 
 namespace Calnoro.WMS.Tests
 {
     /// <summary>
     /// Step 7 screens of UI.Out (outbound recheck and its dialogs) driven through their handlers against the stand-in.
     /// </summary>
-    public class RecheckScreenTests
+    public class RecheckScreenTests : ScreenTest
     {
-        private static readonly string PrintDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print");
-        private readonly int firstCall;
-
-        /// <summary>The calls this test made.</summary>
-        private IEnumerable<string> Calls => StandIn.Calls.Skip(firstCall);
-
         public RecheckScreenTests()
         {
-            StandIn.Start();
-            Store.Load();
-            firstCall = StandIn.Calls.Count;
             Variable.ISBNCheck = "1";
             Variable.BarCodeManage = 0;
             Variable.NoPaperPick = "0";
@@ -41,12 +34,9 @@ namespace Calnoro.WMS.Tests
             Variable.LocalTemplate = BuiltInDataTable.LocalTemplateStruct();
             foreach (string lpco in new[] { "SF", "ZTO" })
             {
-                Variable.LocalPrinter.Rows.Add(lpco, "T-SF701", "1", "P7-Label");
-                Variable.LocalTemplate.Rows.Add(lpco, "1", "T-SF701", "1");
+                Printer(lpco, "1", "T-SF701", "P7-Label");
             }
-            Variable.LocalPrinter.Rows.Add("Invoice", "T-INV701", "2", "P7-Invoice");
-            Variable.LocalTemplate.Rows.Add("Invoice", "2", "T-INV701", "1");
-            foreach (string p in new[] { "P7-Label", "P7-Invoice" }) File.Delete(Path.Combine(PrintDir, p + ".txt"));
+            Printer("Invoice", "2", "T-INV701", "P7-Invoice");
         }
 
         #region 出库复核
@@ -256,63 +246,11 @@ namespace Calnoro.WMS.Tests
 
         #region 辅助
 
-        private static T Open<T>() where T : Form, new()
-        {
-            var f = new T();
-            f.Show();
-            return f;
-        }
-
-        /// <summary>Types text into a box and presses Enter on it (handler named after the box unless given).</summary>
-        private static void Enter(Form f, string box, string text, string handler = null)
-        {
-            Ui.Get<TextBox>(f, box).Text = text;
-            Ui.Call(f, handler ?? box + "_KeyDown", null, new KeyEventArgs(Keys.Return));
-        }
-
-        /// <summary>Types text into a box and clicks a button.</summary>
-        private static void Press(Form f, string box, string text, string click)
-        {
-            Ui.Get<TextBox>(f, box).Text = text;
-            Ui.Call(f, click, null, EventArgs.Empty);
-        }
-
-        /// <summary>Answers each dialog of type T that opens (the message loop of modal dialogs runs the timer).</summary>
-        private static void Answer<T>(Action<T> answer) where T : Form
-        {
-            var seen = new HashSet<Form>();
-            var timer = new Timer { Interval = 20 };
-            timer.Tick += delegate
-            {
-                foreach (T d in Application.OpenForms.OfType<T>().Where(d => d.Visible && seen.Add(d)).ToList()) answer(d);
-            };
-            timer.Start();
-        }
-
-        /// <summary>Shows a read-only dialog and returns one column of its grid.</summary>
-        private static string[] Grid(Form dialog, string grid, string column)
-        {
-            dialog.Show();
-            return Column(dialog, grid, column);
-        }
-
-        private static string[] Column(Form f, string grid, string column)
-        {
-            return Ui.Get<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
-        }
-
         /// <summary>The rows of a store table whose column key equals value, as "col1 col2 …".</summary>
         private static string[] Rows(string table, string key, string value, params string[] columns)
         {
             return StandIn.Table(table).Rows.Cast<DataRow>().Where(r => Convert.ToString(r[key]) == value)
                 .Select(r => string.Join(" ", columns.Select(c => Convert.ToString(r[c])))).ToArray();
-        }
-
-        /// <summary>Whether the FastReport stand-in printed a data line with all the parts on a printer.</summary>
-        private static bool Printed(string printer, params string[] parts)
-        {
-            string path = Path.Combine(PrintDir, printer + ".txt");
-            return File.Exists(path) && File.ReadAllLines(path).Any(l => parts.All(l.Contains));
         }
 
         #endregion

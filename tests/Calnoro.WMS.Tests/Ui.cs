@@ -90,6 +90,53 @@ namespace Calnoro.WMS.Tests
             return (T)Members(target).OfType<FieldInfo>().First(x => x.Name == field).GetValue(target);
         }
 
+        /// <summary>Opens a screen as the menu does (Show raises its Load).</summary>
+        public static T Open<T>() where T : Form, new()
+        {
+            var f = new T();
+            f.Show();
+            return f;
+        }
+
+        /// <summary>Types text into a box and presses Enter on it (handler named after the box unless given).</summary>
+        public static void Enter(Form f, string box, string text, string handler = null)
+        {
+            Get<TextBox>(f, box).Text = text;
+            Call(f, handler ?? box + "_KeyDown", null, new KeyEventArgs(Keys.Return));
+        }
+
+        /// <summary>Types text into a box and clicks a button.</summary>
+        public static void Press(Form f, string box, string text, string click)
+        {
+            Get<TextBox>(f, box).Text = text;
+            Call(f, click, null, EventArgs.Empty);
+        }
+
+        /// <summary>Answers each dialog of type T that opens (the message loop of modal dialogs runs the timer).</summary>
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            var seen = new HashSet<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 20 };
+            timer.Tick += delegate
+            {
+                foreach (T d in Application.OpenForms.OfType<T>().Where(d => d.Visible && seen.Add(d)).ToList()) answer(d);
+            };
+            timer.Start();
+        }
+
+        /// <summary>One column of a grid.</summary>
+        public static string[] Column(Form f, string grid, string column)
+        {
+            return Get<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+        }
+
+        /// <summary>Shows a read-only dialog and returns one column of its grid.</summary>
+        public static string[] Grid(Form dialog, string grid, string column)
+        {
+            dialog.Show();
+            return Column(dialog, grid, column);
+        }
+
         private static IEnumerable<MemberInfo> Members(object target)
         {
             for (Type t = target.GetType(); t != null; t = t.BaseType)
