@@ -417,7 +417,7 @@ namespace WmsServer
         /// </summary>
         public void CopyTemplate(string jsonData) => Change(jsonData, Templates, (f, t) =>
         {
-            File.Copy(TemplateFile(f["sourcefna"]), ServerFile(@"Report\Default", f["tplfna"]));
+            File.Copy(TemplateFile(f["sourcefna"]), ServerFile(@"Report\Default", f["tplfna"]), true);
             return AddRow(f, t);
         });
         public int UpdateTemplate(string jsonData) => Count(jsonData, Templates, "tplco");
