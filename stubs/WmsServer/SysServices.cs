@@ -329,7 +329,11 @@ namespace WmsServer
         /// 给用户加上所选岗位（名称取自岗位表），返回加上的条数
         /// </summary>
         public int AddUserRight(string clientCategory, string terminalMark, string usid, List<string> rightIdStr) => Change(new { clientCategory, terminalMark, usid, rightIdStr }, "Right", (f, t) =>
-            Store.Data.Tables["Right.Post"].Select().Where(p => rightIdStr.Any(g => Is(p["grid"], g))).Count(p => t.Rows.Add(usid, p["grid"], p["grna"]) != null));
+        {
+            List<DataRow> posts = Store.Data.Tables["Right.Post"].Select().Where(p => rightIdStr.Any(g => Is(p["grid"], g))).ToList();
+            posts.ForEach(p => t.Rows.Add(usid, p["grid"], p["grna"]));
+            return posts.Count;
+        });
         public string HavaSpecialRight(string jsonData) => Rows(jsonData);
     }
 
@@ -362,7 +366,7 @@ namespace WmsServer
         /// 改称重设置：每对 syitX、syvaX 同 UpdSysSet
         /// </summary>
         public int UpdateWeightSystemSetting(string jsonData) => Change(jsonData, "Syco.GetSysSetInfo", (f, t) =>
-            f.Keys.Where(k => k.StartsWith("syit")).ToList().Sum(k => SetItem(t, f[k], f["syva" + k.Substring(4)])));
+            f.Keys.Where(k => k.StartsWith("syit")).Sum(k => SetItem(t, f[k], f["syva" + k.Substring(4)])));
         public string GetWeigthSystemSetting(string jsonData) => Rows(jsonData);
 
         /// <summary>
