@@ -554,7 +554,7 @@ namespace Calnoro.WMS.CS.UI.Out
                     string LPCO = ConvertExt.ToTrimString(cbolpco.SelectedValue);
                     if (string.IsNullOrEmpty(SKUQty))
                     {
-                        MessageBoxExt.Information("请输入或扫描" + Convert.ToString(cbobifl.SelectedText));
+                        MessageBoxExt.Information("请输入或扫描" + Convert.ToString(cbobifl.Text));
                         return;
                     }
                     // In mode "02" with the courier check on, a courier must be chosen, because
@@ -576,7 +576,7 @@ namespace Calnoro.WMS.CS.UI.Out
                     }
                     else
                     {
-                        MessageBoxExt.Error(Convert.ToString(cbobifl.SelectedText) + "对应的订单不存在！");
+                        MessageBoxExt.Error(Convert.ToString(cbobifl.Text) + "对应的订单不存在！");
                         return;
                     }
                     // Only in mode "02" with no courier chosen does the courier come from the

@@ -307,7 +307,7 @@ namespace Calnoro.WMS.CS.UI.Out
                     }
                     else
                     {
-                        MessageBoxExt.Error("备货任务【" + txtbiid.Text + "】数据有误，请检查。");
+                        MessageBoxExt.Error("备货任务【" + txtPlanNo.Text + "】数据有误，请检查。");
                         return;
                     }
                 }

@@ -144,8 +144,12 @@ namespace Calnoro.WMS.CS.UI.In
             try
             {
                 // The printer and confirmation settings store list indices, not names, so the
-                // saved choice depends on the list order.
-                this.cboPrinter.SelectedIndex = ConvertExt.ToInt32(AppConfig.GetAppSettingsConfig("PrinterName"));
+                // saved choice depends on the list order; a printer index beyond the list is skipped.
+                int printer = ConvertExt.ToInt32(AppConfig.GetAppSettingsConfig("PrinterName"));
+                if (printer < this.cboPrinter.Items.Count)
+                {
+                    this.cboPrinter.SelectedIndex = printer;
+                }
                 this.cboconfirm.SelectedIndex = ConvertExt.ToInt32(AppConfig.GetAppSettingsConfig("BatchConfiretype"));
                 this.chkPrintRM.Checked = ConvertExt.ToBoolean(AppConfig.GetAppSettingsConfig("GetSetPrintRM"));
                 this.chkPrintSingle.Checked = ConvertExt.ToBoolean(AppConfig.GetAppSettingsConfig("GetSetPrintInv"));

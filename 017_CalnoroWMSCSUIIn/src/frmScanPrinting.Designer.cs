@@ -308,7 +308,7 @@ namespace Calnoro.WMS.CS.UI.In
             this.dgvprint.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dgvprint.RowsDefaultCellStyle = dataGridViewCellStyle2;
-            this.dgvprint.RowTemplate.Height = 32;
+            this.dgvprint.RowTemplate.Height = 40;
             this.dgvprint.SelectedCount = 0;
             this.dgvprint.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dgvprint.Size = new System.Drawing.Size(606, 641);

@@ -17,8 +17,8 @@ namespace Calnoro.WMS.CS.UI.Sys
         //出库复核常规下标
         int deviceIndex = 0;
         /// <summary>
-        /// This is the saved format key for outbound checks. The capability handler reapplies it
-        /// every time that list is rebound, not only on load.
+        /// This is the format key for outbound checks: the saved one on load, then the current
+        /// choice, which the capability handler reapplies every time that list is rebound.
         /// </summary>
         int resolutionIndex = 0;
 
@@ -293,6 +293,7 @@ namespace Calnoro.WMS.CS.UI.Sys
                 // Skipping that case avoids querying capabilities for no device.
                 if (this.cboDeviceInfo.SelectedValue != null)
                 {
+                    resolutionIndex = this.cboDeviceCapabilityInfo.SelectedValue.ToInt32(resolutionIndex);
                     // DataSource must be cleared before Items.Clear. WinForms does not allow
                     // clearing Items while the combo is data-bound.
                     this.cboDeviceCapabilityInfo.DataSource = null;
@@ -303,9 +304,8 @@ namespace Calnoro.WMS.CS.UI.Sys
                     this.cboDeviceCapabilityInfo.DataSource = cboDeviceInfobs;
                     this.cboDeviceCapabilityInfo.DisplayMember = "Value";
                     this.cboDeviceCapabilityInfo.ValueMember = "Key";
-                    // The saved format key, not the user's last pick in this session, is reapplied
-                    // whenever the camera changes. An unchanged camera would still lose a format
-                    // chosen since load.
+                    // The format chosen on this row (or the saved one while the list was unbound)
+                    // is reapplied whenever the list is rebound.
                     this.cboDeviceCapabilityInfo.SelectedValue = resolutionIndex;
                 }
             }
@@ -339,6 +339,7 @@ namespace Calnoro.WMS.CS.UI.Sys
             {
                 if (this.cbojitDeviceInfo.SelectedValue != null)
                 {
+                    jitresolutionIndex = this.cbojitDeviceCapabilityInfo.SelectedValue.ToInt32(jitresolutionIndex);
                     // The same unbind-then-clear order as the outbound list applies here.
                     this.cbojitDeviceCapabilityInfo.DataSource = null;
                     this.cbojitDeviceCapabilityInfo.Items.Clear();
@@ -348,7 +349,7 @@ namespace Calnoro.WMS.CS.UI.Sys
                     this.cbojitDeviceCapabilityInfo.DataSource = cboDeviceInfobs;
                     this.cbojitDeviceCapabilityInfo.DisplayMember = "Value";
                     this.cbojitDeviceCapabilityInfo.ValueMember = "Key";
-                    // This reapplies the saved packing-check format key after rebinding.
+                    // This reapplies the packing-check format key kept above after rebinding.
                     this.cbojitDeviceCapabilityInfo.SelectedValue = jitresolutionIndex;
                 }
             }
@@ -367,6 +368,7 @@ namespace Calnoro.WMS.CS.UI.Sys
             {
                 if (this.cbosrDeviceInfo.SelectedValue != null)
                 {
+                    srresolutionIndex = this.cbosrDeviceCapabilityInfo.SelectedValue.ToInt32(srresolutionIndex);
                     this.cbosrDeviceCapabilityInfo.DataSource = null;
                     this.cbosrDeviceCapabilityInfo.Items.Clear();
                     Dictionary<int, string> Dic = objVideoUtil.GetCapabilityInfo(Convert.ToInt32(this.cbosrDeviceInfo.SelectedValue));
@@ -375,7 +377,7 @@ namespace Calnoro.WMS.CS.UI.Sys
                     this.cbosrDeviceCapabilityInfo.DataSource = cboDeviceInfobs;
                     this.cbosrDeviceCapabilityInfo.DisplayMember = "Value";
                     this.cbosrDeviceCapabilityInfo.ValueMember = "Key";
-                    // This reapplies the saved returns format key after rebinding.
+                    // This reapplies the returns format key kept above after rebinding.
                     this.cbosrDeviceCapabilityInfo.SelectedValue = srresolutionIndex;
                 }
             }
@@ -394,6 +396,7 @@ namespace Calnoro.WMS.CS.UI.Sys
             {
                 if (this.cbooneDeviceInfo.SelectedValue != null)
                 {
+                    oneresolutionIndex = this.cbooneDeviceCapabilityInfo.SelectedValue.ToInt32(oneresolutionIndex);
                     this.cbooneDeviceCapabilityInfo.DataSource = null;
                     this.cbooneDeviceCapabilityInfo.Items.Clear();
                     Dictionary<int, string> Dic = objVideoUtil.GetCapabilityInfo(Convert.ToInt32(this.cbooneDeviceInfo.SelectedValue));
@@ -402,7 +405,7 @@ namespace Calnoro.WMS.CS.UI.Sys
                     this.cbooneDeviceCapabilityInfo.DataSource = cboDeviceInfobs;
                     this.cbooneDeviceCapabilityInfo.DisplayMember = "Value";
                     this.cbooneDeviceCapabilityInfo.ValueMember = "Key";
-                    // This reapplies the saved single-item format key after rebinding.
+                    // This reapplies the single-item format key kept above after rebinding.
                     this.cbooneDeviceCapabilityInfo.SelectedValue = oneresolutionIndex;
                 }
             }

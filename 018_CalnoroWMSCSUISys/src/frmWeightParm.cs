@@ -61,7 +61,7 @@ namespace Calnoro.WMS.CS.UI.Sys
                     // the local config file.
                     this.cboPromptSkipSticker.SelectedValue = Variable.WeightPromptSkipStickerLabel;
                     this.cboNeedUsid.SelectedValue = Variable.weightNeedUsid;
-                    this.cboRepeatedWeighing.SelectedValue = Variable.CanNotRepeatedWeighing;
+                    this.cboRepeatedWeighing.SelectedValue = Variable.CanNotRepeatedWeighing.ToString();
                     this.cboCheckPack.SelectedValue = Variable.CSWeigthCheckPack;
 
                     string RecheckManualWeight = string.Empty;
