@@ -23,7 +23,6 @@ namespace Calnoro.WMS.Tests
     {
         public InScreenTests()
         {
-            AppConfig.UpdateAppSettingsConfig("PrinterName", "-1");
             Variable.StockplanOptCrossUser = "0";
             Variable.GetExpressNumberThreadCount = 2;
             Variable.SacnPortName = "NOCOM";
@@ -288,6 +287,33 @@ namespace Calnoro.WMS.Tests
             });
             Assert.Equal(new[] { "请选择打印选项！", "没有获取到可用任务栏！" }, texts);
             Assert.DoesNotContain(Calls, c => c.StartsWith("Ltde.GetBatchPalnDatile "));
+        }
+
+        [Fact]
+        public void BatchPrintOpensWithASavedPrinterBeyondTheListAndRestoresTheOtherOptions()
+        {
+            Action<string, string, string> saved = (printer, confirm, summary) =>
+            {
+                AppConfig.UpdateAppSettingsConfig("PrinterName", printer);
+                AppConfig.UpdateAppSettingsConfig("BatchConfiretype", confirm);
+                AppConfig.UpdateAppSettingsConfig("GetSetPrintSummy", summary);
+            };
+            saved("9", "1", "true");
+            try
+            {
+                List<string> texts = Ui.Run(() =>
+                {
+                    var f = Open<frmBatchStockPlan>();
+                    Assert.Equal(1, Ui.Get<ComboBox>(f, "cboconfirm").SelectedIndex);
+                    Assert.True(Ui.Get<CheckBox>(f, "chkSummy").Checked);
+                    Assert.Equal(new[] { "PL9001", "PL9002" }, Column(f, "dgvMaster", "dgvtxtbiid"));
+                });
+                Assert.Empty(texts);
+            }
+            finally
+            {
+                saved("0", "0", "false");
+            }
         }
 
         [Fact]

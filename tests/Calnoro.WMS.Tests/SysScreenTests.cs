@@ -8,7 +8,9 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Calnoro.Framework.Utils;
+using Calnoro.Framework.Windows.Forms;
 using Calnoro.WMS.CS.BLL.Sys;
+using Calnoro.WMS.CS.UI.Main;
 using Calnoro.WMS.CS.UI.Report;
 using Calnoro.WMS.CS.UI.Sys;
 using Calnoro.WMS.CS.UI.Utils;
@@ -362,30 +364,42 @@ namespace Calnoro.WMS.Tests
         }
 
         [Fact]
-        public void ScaleSettingsNeedAListedPortAndAreSavedToTheConfigAndServer()
+        public void ScaleSettingsNeedAListedPortAreSavedToTheConfigAndServerAndReadAtTheNextLogin()
         {
             AppConfig.UpdateAppSettingsConfig("COM", "/dev/ttyUSB0");
             Variable.WeightPromptSkipStickerLabel = Variable.weightNeedUsid = Variable.CSWeigthCheckPack = "0";
+            Variable.CanNotRepeatedWeighing = 1;
+            Table("Syco.GetSysSetInfo").Clear();
+            DataTable userTemplate = Variable.UserTemplate;
+            object repeated = null;
             try
             {
                 var texts = Ui.Run(() =>
                 {
                     var f = Open<frmWeightParm>();
+                    repeated = Get<ComboBox>(f, "cboRepeatedWeighing").SelectedValue;
                     Button(f, "btnSave_Click");
                     Get<ComboBox>(f, "cbocomport").SelectedValue = "COM2";
                     Get<ComboBox>(f, "cboBaudRate").SelectedValue = "9600";
-                    Get<ComboBox>(f, "cboRepeatedWeighing").SelectedValue = "1";
+                    Get<ComboBox>(f, "cboCheckPack").SelectedValue = "1";
                     Button(f, "btnSave_Click");
+                    Variable.CanNotRepeatedWeighing = 0;
+                    Variable.CSWeigthCheckPack = "0";
+                    Call(new frmLogin(), "SycoInitializationData");
                 });
+                Assert.Equal("1", repeated);
                 Assert.Equal(new[] { "请选择串口！", "保存成功" }, texts);
                 Assert.Equal("COM2", AppConfig.GetAppSettingsConfig("COM"));
                 Assert.Equal("COM2", Variable.PortName);
-                Assert.Contains("CSCanNotRepeatedWeighing 1", Rows("Syco.GetSysSetInfo", "syit", "syva"));
+                Assert.Equal(new[] { "RecheckManualWeght 0", "weightNeedUsid 0", "CSCanNotRepeatedWeighing 1", "CSWeigthCheckPack 1", "CSPromptSkipStickerLabel 0" }, Rows("Syco.GetSysSetInfo", "syit", "syva"));
+                Assert.Equal(1, Variable.CanNotRepeatedWeighing);
+                Assert.Equal("1", Variable.CSWeigthCheckPack);
             }
             finally
             {
                 AppConfig.UpdateAppSettingsConfig("COM", "NOCOM");
                 Variable.PortName = "NOCOM";
+                Variable.UserTemplate = userTemplate;
             }
         }
 
@@ -446,6 +460,55 @@ namespace Calnoro.WMS.Tests
                 File.Delete(copy);
                 File.WriteAllText(design, original);
                 foreach (string b in Directory.GetFiles(Path.Combine(Files, "Backup", "History"), "*T-GB01.frx")) File.Delete(b);
+            }
+        }
+
+        [Fact]
+        public void ColumnSettingsShowTheDesignColumnAfterSaveUntilReset()
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cfg", "frmTmplInfodgvMaster.xml");
+            var shown = new List<bool>();
+            bool designed = false;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var buttons = new Queue<string>(new[] { "btnSave_Click", "btnReset_Click" });
+                    Answer<FormGridColumns>(d =>
+                    {
+                        DataGridView g = Get<DataGridView>(d, "dgvconfig");
+                        g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => "dgvbtnDesign".Equals(r.Cells["dgvtxtname"].Value)).Cells["dgvchkVisible"];
+                        g.CurrentCell.Value = true;
+                        Button(d, buttons.Dequeue());
+                    });
+                    Answer<Form>(d => { if (d.GetType().Assembly == typeof(Form).Assembly) d.Close(); });
+                    Answer<frmParam>(d =>
+                    {
+                        d.Controls.Find("txtinco", true)[0].Text = "G6001";
+                        Button(d, "btnOk_Click");
+                    });
+                    Answer<frmFrxDesigner>(d => { designed = true; d.Close(); });
+                    while (true)
+                    {
+                        var f = Open<frmTmplInfo>();
+                        GDataGridView g = Get<GDataGridView>(f, "dgvMaster");
+                        shown.Add(g.Columns["dgvbtnDesign"].Visible);
+                        if (buttons.Count == 0) break;
+                        Call(g, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(1, -1, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                        Get<ContextMenuStrip>(g, "columnsMenu").Items[0].PerformClick();
+                        shown.Add(g.Columns["dgvbtnDesign"].Visible);
+                        Get<ComboBox>(f, "cboType").SelectedValue = "4";
+                        if (buttons.Count == 1) Click(f, "dgvbtnDesign", 0);
+                        f.Close();
+                    }
+                });
+                Assert.Equal(new[] { false, true, true, true, false }, shown);
+                Assert.True(designed);
+                Assert.False(File.Exists(file));
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
 
