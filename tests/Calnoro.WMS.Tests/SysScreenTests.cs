@@ -497,8 +497,11 @@ namespace Calnoro.WMS.Tests
                         Call(g, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(1, -1, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
                         Get<ContextMenuStrip>(g, "columnsMenu").Items[0].PerformClick();
                         shown.Add(g.Columns["dgvbtnDesign"].Visible);
-                        Get<ComboBox>(f, "cboType").SelectedValue = "4";
-                        if (buttons.Count == 1) Click(f, "dgvbtnDesign", 0);
+                        if (buttons.Count == 1)
+                        {
+                            Get<ComboBox>(f, "cboType").SelectedValue = "4";
+                            Click(f, "dgvbtnDesign", 0);
+                        }
                         f.Close();
                     }
                 });
