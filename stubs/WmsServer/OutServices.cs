@@ -29,7 +29,10 @@ namespace WmsServer
         public string IsCaiNiaoByPakcNum(string jsonData) => Text(jsonData);
         public string IsCaiNiaoByExpressNo(string jsonData) => Text(jsonData);
         public int ClearExpressNo(string clientCategory, string terminalMark, string usid, List<string> oubilist) => Change(new { clientCategory, terminalMark, usid, oubilist }, StockUp.Orders, (f, t) => StockUp.SetLoco(string.Join(",", oubilist), ""));
-        public void Pack(string jsonData) => Call(jsonData);
+        /// <summary>
+        /// 拆包：订单加一个快递单号为 loco 的包裹（见 QuickUnPack）
+        /// </summary>
+        public void Pack(string jsonData) => Change(jsonData, "Bilp.GetPackNumbInfo", AddParcel);
         public string GetExpressNoByRule(string jsonData) => Change(jsonData, StockUp.Orders, StockUp.NextNumbers);
         /// <summary>
         /// 订单（按订单号或快递单号）的包裹
@@ -37,10 +40,12 @@ namespace WmsServer
         public string GetPackNumbInfo(string jsonData) => Change(jsonData, "Bilp.GetPackNumbInfo", (f, t) => Pack(t, r => Is(r["biid"], f["biid"]) || Is(r["lpid"], f["biid"])));
 
         /// <summary>
-        /// 快捷拆包：订单加一个包裹（包裹号接着最大的）
+        /// 快捷拆包：订单加一个包裹（包裹号接着最大的，没有包裹时订单原有的为 1 号）
         /// </summary>
-        public void QuickUnPack(string jsonData) => Change(jsonData, "Bilp.GetPackNumbInfo", (f, t) =>
-            t.Rows.Add(f["biid"], f["lpco"], f["loco"], t.Select().Where(r => Is(r["biid"], f["biid"])).Select(r => (int)r["numb"]).DefaultIfEmpty().Max() + 1));
+        public void QuickUnPack(string jsonData) => Change(jsonData, "Bilp.GetPackNumbInfo", AddParcel);
+
+        static DataRow AddParcel(Dictionary<string, string> f, DataTable t) => t.Rows.Add(f["biid"], f.ContainsKey("lpco") ? f["lpco"] : null, f["loco"],
+            t.Select().Where(r => Is(r["biid"], f["biid"])).Select(r => (int)r["numb"]).DefaultIfEmpty(1).Max() + 1);
     }
 
     /// <summary>

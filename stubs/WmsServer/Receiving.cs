@@ -60,24 +60,6 @@ namespace WmsServer
         static DataTable Lines(IEnumerable<DataRow> items) =>
             Table("inco tyco inna colo inse qty whid", items.Select(r => new[] { r["inco"], r["tyco"], r["inna"], r["colo"], r["inse"], r["qty"], r["whid"] }));
 
-        /// <summary>
-        /// 记下单据商品为打印过程 proc 的数据（模板按过程名和参数 key 取）
-        /// </summary>
-        static void Print(string proc, string key, string value, IEnumerable<DataRow> items)
-        {
-            DataTable p = T("Tplin.GetTemplatePrintData");
-            foreach (DataRow i in items)
-            {
-                DataRow r = p.NewRow();
-                r["sqlCommandText"] = proc;
-                r[key] = value;
-                r["商品编码"] = i["inco"];
-                r["商品名称"] = i["inna"];
-                r["数量"] = i["qty"];
-                p.Rows.Add(r);
-            }
-        }
-
         #endregion
 
         #region 作业单
@@ -114,7 +96,6 @@ namespace WmsServer
             op["flag"] = "11";
             boxes.ForEach(r => r["flag"] = "11");
             if (f.ContainsKey("rema") && f["rema"] != "") op["rema"] = f["rema"];
-            Print("sp_PrintPoin", "@biid", f["biid"], Items(f["biid"]));
             return Lines(Items(f["biid"]));
         }
 
@@ -211,7 +192,6 @@ namespace WmsServer
             if (!Items(f["biid"], f["boco"]).Any()) throw new Exception("箱码【" + f["boco"] + "】没有商品，不能装箱！");
             box["flag"] = "1";
             box["chdt"] = Now;
-            Print("sp_PrintBox", "@boco", f["boco"], Items(f["biid"], f["boco"]));
             return 0;
         }
 
@@ -225,7 +205,6 @@ namespace WmsServer
             string boco = Next(boxes, "boco", "BX");
             boxes.Rows.Add(boco, f["moid"], "1", f["biid"], items[0]["whid"], Now, Now);
             items.ForEach(r => r["boco"] = boco);
-            Print("sp_PrintBox", "@boco", boco, items);
             return boco;
         }
 

@@ -426,11 +426,10 @@ namespace WmsServer
         });
         public int UpdateTemplate(string jsonData) => Count(jsonData, Templates, "tplco");
         /// <summary>
-        /// 打印数据：该语句的行，其参数列与参数值相符（参数和单元格都可以是以逗号分隔的多个值，有一个相同即可）
+        /// 打印数据：存储过程（sqlCommandText）按参数算出的行（见 Printing）
         /// </summary>
         public byte[] GetTemplatePrintData(string clientCategory, string terminalMark, string usid, bool isStoreproc, string sqlCommandText, Dictionary<string, string> parms) => Change(new { clientCategory, terminalMark, usid, isStoreproc, sqlCommandText, parms }, "Tplin.GetTemplatePrintData", (f, t) =>
-            Convert.FromBase64String(Pack(t, r => Is(r["sqlCommandText"], sqlCommandText)
-                && parms.All(p => !t.Columns.Contains(p.Key) || p.Value == "" || p.Value.Split(',').Intersect(Convert.ToString(r[p.Key]).Split(',')).Any(v => v != "")))));
+            Convert.FromBase64String(Pack(Printing.Run(sqlCommandText, parms))));
         /// <summary>
         /// 备份目录（pathFile）下此模板文件（FileName）的备份：文件名、修改时间，新的在前
         /// </summary>

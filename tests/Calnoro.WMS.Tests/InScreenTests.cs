@@ -89,23 +89,20 @@ namespace Calnoro.WMS.Tests
         [Fact]
         public void StockPlanPrintsLabelsPickListsAndSummariesThenConfirms()
         {
-            DataTable orders = StandIn.Table("Ltde.GetPlanDetailDt");
-            orders.Rows[0]["loco"] = "SF0000009001";
-            orders.Rows[1]["loco"] = "SF0000009002";
             List<string> texts = Ui.Run(() =>
             {
                 var f = Open<frmStockPlan>();
-                foreach (string b in new[] { "btnPrintExpress_Click", "btnPrintRM_Click", "btnPrintSingle_Click", "btnPrintSummy_Click", "btnPrintOrderSummy_Click", "btnConfirm_OnButtonClick" })
+                foreach (string b in new[] { "btnZyGet_Click", "btnPrintExpress_Click", "btnPrintRM_Click", "btnPrintSingle_Click", "btnPrintSummy_Click", "btnPrintOrderSummy_Click", "btnConfirm_OnButtonClick" })
                 {
                     Ui.Call(f, b, null, EventArgs.Empty);
                 }
             }, DialogResult.Yes);
             Assert.Contains("共打印【1】个批次，共【2】张快递单。", texts);
             Assert.Contains(texts, t => t.StartsWith("该备货计划单【PL9001】热敏单由【管理员】在"));
-            Assert.True(Printed("P9-Label", "sp_GetExpressBillData", "SO9002", "周二"));
-            Assert.True(Printed("P9-A4", "sp_GetInvoiceData", "SO9001", "G9001"));
-            Assert.True(Printed("P9-A4", "sp_GetStockPlanSummary", "PL9001", "A-01-02"));
-            Assert.True(Printed("P9-A4", "sp_GetOrderSummary", "SO9001,SO9002"));
+            Assert.True(Printed("P9-Label", "SO9002\t1\tSF\tSF0000009002\t周二"));
+            Assert.True(Printed("P9-A4", "SO9001\t陈一\tG9001\t纯棉T恤\t1\tA-01-01"));
+            Assert.True(Printed("P9-A4", "PL9001\tG9002\t纯棉T恤\t2\tA-01-02"));
+            Assert.True(Printed("P9-A4", "PL9001\tSO9002\tSF\tSF0000009002\t周二\t2"));
             Assert.Equal("PL9001 51", Rows("Ltde.GetStockPlanDt", "biid", "sType")[0]);
             Assert.Equal("SO9001 2 1", Rows("Ltde.GetPlanDetailDt", "oubi", "prex", "priv")[0]);
         }
@@ -123,9 +120,9 @@ namespace Calnoro.WMS.Tests
                     Ui.Call(f, b, null, EventArgs.Empty);
                 }
             }, DialogResult.Yes);
-            Assert.True(Printed("P9-Label", "sp_GetExpressBillData", "SO9012", "卫七"));
-            Assert.True(Printed("P9-A4", "sp_GetInvoiceData", "SO9011"));
-            Assert.True(Printed("P9-A4", "sp_GetStockPlanSummary", "OP9001", "G9003"));
+            Assert.True(Printed("P9-Label", "SO9011\t1\tSF\tSF2000000011\t冯六"));
+            Assert.True(Printed("P9-A4", "SO9012\t卫七\tG9003\t纯棉T恤\t1\tA-02-01"));
+            Assert.True(Printed("P9-A4", "OP9001\tG9001\t纯棉T恤\t1\tA-01-01"));
             Assert.Equal(new[] { "OP9001 51", "OP9002 0" }, Rows("Fsma.GetOutStockPlanData", "biid", "sType"));
         }
 
@@ -146,14 +143,15 @@ namespace Calnoro.WMS.Tests
                 }
             });
             Assert.Equal(new[] { "PL9001 W02", "PL9002 W03" }, Rows("Ltde.GetStockPlanDt", "biid", "FieldValue").Take(2));
-            Assert.True(Printed("P9-A4", "sp_GetInvoiceData", "SO9003"));
-            Assert.True(Printed("P9-A4", "sp_GetStockPlanSummary", "PL9002", "G9003"));
+            Assert.True(Printed("P9-A4", "SO9003\t吴三\tG9003\t纯棉T恤\t1\tA-02-01"));
+            Assert.True(Printed("P9-A4", "PL9002\tG9003\t纯棉T恤\t1\tA-02-01"));
             Assert.DoesNotContain(Rows("Ltde.GetStockPlanDt", "sType"), s => s != "51");
         }
 
         [Fact]
-        public void BatchUpdateExpressChangesTheCarrierAndNumberOfFoundOrders()
+        public void BatchUpdateExpressChangesTheCarrierAndNumberOfFoundOrdersAndPrintsTheirLabels()
         {
+            Printer("ZTO", "0", "T-SF701", "P9-Label");
             Ui.Run(() =>
             {
                 var f = Open<frmBatchUpdateExpress>();
@@ -168,7 +166,10 @@ namespace Calnoro.WMS.Tests
                 Ui.Call(f, "btnReset_Click", null, EventArgs.Empty);
                 Enter(f, "txtExpressNo", "7300000019001");
                 Assert.Equal(new[] { "SO9001" }, Column(f, "dgvDetail", "dgvtxtoubi"));
+                Ui.Get<CheckBox>(f, "chkDefPrinter").Checked = false;
+                Ui.Call(f, "btnPrint_Click", null, EventArgs.Empty);
             }, DialogResult.Yes);
+            Assert.True(Printed("P9-Label", "SO9001\t1\tZTO\t7300000019001\t陈一"));
             Assert.Equal(new[] { "SO9001 ZTO 7300000019001", "SO9002 ZTO" }, Rows("Ltde.GetPlanDetailDt", "oubi", "lpco", "loco").Take(2));
             Assert.Contains(Calls, c => c.StartsWith("Erbi.UpdStatus "));
         }
@@ -236,7 +237,7 @@ namespace Calnoro.WMS.Tests
                 Ui.Get<CheckBox>(f, "cbisprint").Checked = false;
                 Enter(f, "txtInco", "G9003");
             });
-            Assert.True(Printed("P9-A4", "sp_PrintReturnSorting", "G9001", "TH-A-01"));
+            Assert.True(Printed("P9-A4", "TH01\tG9001\t纯棉T恤\tTH-A-01"));
             Assert.Equal(new[] { "未找到商品的默认库位！" }, texts);
         }
 
@@ -249,7 +250,7 @@ namespace Calnoro.WMS.Tests
                 foreach (string no in new[] { "SF9000009005", "SO9005", "SO9004", "SO9001", "SO9999" }) Enter(f, "txtbiid", no);
                 Assert.Equal(new[] { "SF9000009005" }, Column(f, "dgvprint", "dgvtxtlpid"));
             });
-            Assert.True(Printed("P9-Label", "sp_GetExpressBillData", "SO9005", "王五"));
+            Assert.True(Printed("P9-Label", "SO9005\t1\tSF\tSF9000009005\t王五"));
             Assert.Equal(new[] { "快递单号【SF9000009005】重复！", "单据SO9004已取消！", "单据SO9001快递单号为空！", "找不到单号相关信息，请核实！" }, texts);
         }
 

@@ -63,8 +63,9 @@ namespace Calnoro.WMS.Tests
             });
             Assert.Equal(new[] { "BX8001 1", "BX8002 2" }, Rows("Pvma.GetBocoPackDetail", "boco", "qty"));
             Assert.Contains(Calls, c => c.StartsWith("Pvma.AddReCheckBillJIT ") && c.Contains("\"pvmabiid\":\"PV8002\"") && c.Contains("\"weigth\":\"1.1\"") && c.Contains("\"seal\":\"S-1\""));
-            Assert.True(Printed("P8-Box", "sp_GetJITBoxDetail", "BX8001", "6908001"));
-            Assert.True(Printed("P8-Invoice", "sp_GetStockOutBill", "JO8001"));
+            Assert.True(Printed("P8-Box", "JO8001\tBX8002\t6908001\t蓝色T恤\t1"));
+            Assert.True(Printed("P8-Box", "JO8001\tBX8002\t6908002\t白色衬衫\t1"));
+            Assert.True(Printed("P8-Invoice", "JO8001\t华东客户\t6908001\t蓝色T恤\t2"));
         }
 
         [Fact]
@@ -84,8 +85,7 @@ namespace Calnoro.WMS.Tests
             Assert.Contains(Calls, c => c.StartsWith("Express.subExpressNo ") && c.Contains("\"type\":\"ZMD\"") && c.Contains("\"qty\":\"3\""));
             string loco = Calls.Last(c => c.StartsWith("Pvma.AddReCheckBillJIT ")).Split(new[] { "\"loco\":\"" }, StringSplitOptions.None)[1].Split('"')[0];
             Assert.StartsWith("SF", loco);
-            Assert.Contains(Calls, c => c.Contains("sp_GetExpressBillData_Pack") && c.Contains("\"@lpid\":\"" + loco + "\""));
-            Assert.True(Printed("P8-Label", "sp_GetExpressBillData_Pack", "JT8002"));
+            Assert.True(Printed("P8-Label", "JT8002\t0\tSF\t" + loco + "\t华南分仓"));
         }
 
         [Fact]
@@ -109,7 +109,7 @@ namespace Calnoro.WMS.Tests
             }, DialogResult.Yes);
             Assert.Contains("订单 【JO8001】复核完成。", texts);
             Assert.Contains(Calls, c => c.StartsWith("Pvma.FinishRechek ") && c.Contains("\"biid\":\"JO8001\""));
-            Assert.True(Printed("P8-Invoice", "sp_GetStockOutBill", "JO8001"));
+            Assert.Equal(new[] { "JO8001\t华东客户\t6908001\t蓝色T恤\t1" }, PrintedLines("P8-Invoice").Where(l => l.StartsWith("JO8001")));
         }
 
         [Fact]
@@ -153,7 +153,9 @@ namespace Calnoro.WMS.Tests
             });
             Assert.Contains(Calls, c => c.StartsWith("Pvma.BocoBindingTnco ") && c.Contains("\"tnco\":\"ZZ8001\"") && c.Contains("\"boco\":\"BX8101\""));
             Assert.Equal(new[] { "BX8101 3" }, Rows("Pvma.GetBocoPackDetail", "boco", "qty"));
-            Assert.True(Printed("P8-Box", "sp_GetJITBoxTip", "BX8101"));
+            Assert.True(Printed("P8-Box", "JT8003\tBX8101\t1\t华北分仓\tSF\t3"));
+            Assert.True(Printed("P8-Box", "JT8003\tBX8101\t6908001\t蓝色T恤\t1"));
+            Assert.True(Printed("P8-Box", "JT8003\tBX8101\t6908002\t白色衬衫\t2"));
         }
 
         [Fact]
@@ -189,7 +191,7 @@ namespace Calnoro.WMS.Tests
             Assert.Contains("包裹必须保留最少一个商品!", texts);
             Assert.Equal(new[] { "SF8390001 6908001 1", "SF8390001 6908002 1" }, Rows("Oltm.GetPackData", "loco", "inco", "qty"));
             Assert.Contains(Calls, c => c.StartsWith("Oltm.PackAction ") && c.Contains("\"loco\":\"SF8390001\""));
-            Assert.True(Printed("P8-Label", "sp_GetExpressBillData_Pack", "SO8301"));
+            Assert.True(Printed("P8-Label", "SO8301\t0\tSF\tSF8390001\t钱七"));
         }
 
         [Fact]
@@ -208,7 +210,8 @@ namespace Calnoro.WMS.Tests
             Assert.Contains("订单已经拆包，不允许重复拆包！", texts);
             Assert.Equal(new[] { "SO8401 1", "SO8401 2", "SO8401 3" }, Rows("Bilp.GetPackNumbInfo", "biid", "numb").Where(r => r.StartsWith("SO8401")).ToArray());
             Assert.Equal(2, Calls.Count(c => c.StartsWith("Express.subExpressNo ") && c.Contains("\"orderCode\":\"SO8401\"")));
-            Assert.Equal(2, PrintedLines("P8-Label").Count(l => l.StartsWith("sp_GetExpressBillData_Pack") && l.Contains("SO8401")));
+            Assert.Equal(Rows("Bilp.GetPackNumbInfo", "biid", "numb", "lpco", "lpid").Where(r => r.StartsWith("SO8401 ") && !r.StartsWith("SO8401 1 ")),
+                PrintedLines("P8-Label").Where(l => l.StartsWith("SO8401")).Select(l => string.Join(" ", l.Split('\t').Take(4))));
         }
 
         [Fact]
@@ -227,9 +230,8 @@ namespace Calnoro.WMS.Tests
                 Assert.Equal("SF8700002", Ui.Get<TextBox>(f, "txtExpressNo").Text);
                 Ui.Call(f, "btnReport_Click", null, EventArgs.Empty);
             });
-            Assert.Contains(Calls, c => c.Contains("sp_GetExpressBillData_Pack") && c.Contains("\"@biid\":\"SO8701\",\"@numb\":\"2\""));
             Assert.Contains(Calls, c => c.StartsWith("Obma.PrintRecord ") && c.Contains("\"biids\":\"SO8701\""));
-            Assert.True(Printed("P8-Label", "sp_GetExpressBillData_Pack", "SO8701"));
+            Assert.True(Printed("P8-Label", "SO8701\t2\tSF\tSF8700002\t王五"));
         }
 
         [Fact]

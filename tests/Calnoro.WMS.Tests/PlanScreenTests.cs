@@ -60,7 +60,7 @@ namespace Calnoro.WMS.Tests
             Assert.Equal(new[] { "G10001 2", "G10002 1" }, Items(box));
             Assert.Equal(new[] { "PO1001 11" }, Rows("Psma", "soco", "flag"));
             Assert.Equal("11", BoxRow(box)["flag"]);
-            Assert.True(Printed("P10-Poin", "sp_PrintBox", box, "G10001"));
+            Assert.True(Printed("P10-Poin", "OP0001\t" + box + "\tG10001\t圆领T恤\t2"));
         }
 
         [Fact]
@@ -108,7 +108,7 @@ namespace Calnoro.WMS.Tests
         public void PoinNoSourceBoxesABlindReceiptShowsThePivotAndPrintsTheReceipt()
         {
             Suppliers("华东服饰供应商 SU10 OW71 甲服饰 BR10 自有品牌");
-            string[] pivot = null;
+            string[] pivot = null, preview = null;
             Ui.Run(() =>
             {
                 var f = Open<frmPoinNoSource>();
@@ -119,12 +119,15 @@ namespace Calnoro.WMS.Tests
                 Ui.Call(f, "btnBoco_Click", null, EventArgs.Empty);
                 Answer<frmPivotInfo>(d => { pivot = Lines(d, "dgvdetails"); d.Close(); });
                 Ui.Call(f, "btnpivot_Click", null, EventArgs.Empty);
+                Answer<Form>(d => { if (d.GetType() == typeof(Form)) { preview = d.Controls.OfType<TextBox>().Single().Lines; d.Close(); } });
+                Ui.Call(f, "btnPreview_Click", null, EventArgs.Empty);
                 Ui.Call(f, "btnApprove_Click", null, EventArgs.Empty);
             });
             Assert.Equal(new[] { "JN10 蓝 1", "TS10 红 1 1" }, pivot);
+            Assert.Equal(new[] { "G10004\t直筒牛仔裤", "G10001\t圆领T恤", "G10002\t圆领T恤" }.Select(g => "POIN0001\t" + Box("POIN0001") + "\t" + g + "\t1"), preview.Skip(2));
             Assert.Equal(new[] { "POIN0001 SU10 OW71 11" }, Rows("Psma", "biid", "suin", "owco", "flag"));
-            Assert.True(Printed("P10-PoinNoSourceBox", "sp_PrintBox", Box("POIN0001"), "G10004"));
-            Assert.True(Printed("P10-PoinNoSource", "sp_PrintPoin", "POIN0001", "G10002"));
+            Assert.True(Printed("P10-PoinNoSourceBox", "POIN0001\t" + Box("POIN0001") + "\tG10004\t直筒牛仔裤\t1"));
+            Assert.True(Printed("P10-PoinNoSource", "POIN0001\t" + Box("POIN0001") + "\tG10002\t圆领T恤\t1"));
         }
 
         [Fact]
@@ -137,8 +140,7 @@ namespace Calnoro.WMS.Tests
                 Ui.Call(f, "btnSelectNwco_Click", null, EventArgs.Empty);
                 Enter(f, "txtPrintNum", "2");
             });
-            Assert.Contains(Calls, c => c.Contains("\"sqlCommandText\":\"sp_PrintNwco\"") && c.Contains("\"@nwco\":\"NW11\",\"@qty\":\"2\""));
-            Assert.True(Printed("P10-PoinCompositeln", "sp_PrintNwco", "NW11", "G10004"));
+            Assert.True(Printed("P10-PoinCompositeln", "NW11\t牛仔套装\tG10004\t直筒牛仔裤\t1\t2"));
         }
 
         [Fact]
@@ -159,7 +161,7 @@ namespace Calnoro.WMS.Tests
             string box = Box("OP0001");
             Assert.Equal(new[] { "G10001 2", "G10004 1" }, Items(box));
             Assert.Equal("11", BoxRow(box)["flag"]);
-            Assert.True(Printed("P10-SaleReturn", "sp_PrintBox", box, "G10004"));
+            Assert.True(Printed("P10-SaleReturn", "OP0001\t" + box + "\tG10004\t直筒牛仔裤\t1"));
         }
 
         [Fact]
@@ -179,7 +181,7 @@ namespace Calnoro.WMS.Tests
             string box = Box("OP0001");
             Assert.Equal(new[] { "G10002 2", "G10003 1" }, Items(box));
             Assert.Equal(new[] { "TI1001 11" }, Rows("Psma", "soco", "flag"));
-            Assert.True(Printed("P10-TranIn", "sp_PrintBox", box, "G10003"));
+            Assert.True(Printed("P10-TranIn", "OP0001\t" + box + "\tG10003\t圆领T恤\t1"));
         }
 
         [Fact]
@@ -199,7 +201,7 @@ namespace Calnoro.WMS.Tests
                 approved = Ui.Get<GInfoBoard>(f, "proInfo").InfoItem["已审核数"].Value;
             });
             Assert.Equal("3", approved);
-            Assert.True(Printed("P10-TranOut", "sp_PrintBox", Box("OP0001"), "G10004"));
+            Assert.True(Printed("P10-TranOut", "OP0001\t" + Box("OP0001") + "\tG10004\t直筒牛仔裤\t1"));
         }
 
         [Fact]
@@ -276,7 +278,7 @@ namespace Calnoro.WMS.Tests
                 Reprint(f, box);
             });
             Assert.Equal(new[] { "箱码 【" + box + "】装箱成功。", "箱码不存在。", "箱码所在的装箱单未审核。", "审核成功！", "补打完成。" }, texts);
-            Assert.Equal(2, PrintedLines("P10-Poin").Count(l => l.StartsWith("sp_PrintBox")));
+            Assert.Equal(2, PrintedLines("P10-Poin").Count(l => l == "OP0001\t" + box + "\tG10004\t直筒牛仔裤\t1"));
         }
 
         [Fact]

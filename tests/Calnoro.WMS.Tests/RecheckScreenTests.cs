@@ -63,8 +63,8 @@ namespace Calnoro.WMS.Tests
             Assert.Equal(new[] { "G7001 0 2", "G7002 0 1" }, Rows("Rema.GetReCheckedDataInfo", "reCheckNo", "RC7001", "inco", "qty", "fqty"));
             Assert.Contains(Calls, c => c.StartsWith("Rema.AddReCheckOrderDetail ") && c.Contains("\"baco\":\"G7002\"") && c.Contains("\"sno\":\"SN7002-1\""));
             Assert.Contains(Calls, c => c.StartsWith("Rema.ApproveReCheckOrder ") && c.Contains("\"reCheckNo\":\"RC7001\"") && c.Contains("\"numb\":\"1\""));
-            Assert.True(Printed("P7-Label", "sp_GetExpressBillData_Pack", "SO7001"));
-            Assert.True(Printed("P7-Invoice", "sp_GetInvoiceData", "G7002"));
+            Assert.True(Printed("P7-Label", "SO7001\t1\tSF\tSF0000000701\t张三"));
+            Assert.True(Printed("P7-Invoice", "SO7001\t张三\tG7002\t耳机\t1"));
             Assert.Contains(Directory.GetFiles(videoPath, "*-SO7001.avi", SearchOption.AllDirectories), v => new FileInfo(v).Length > 0);
         }
 
@@ -89,7 +89,8 @@ namespace Calnoro.WMS.Tests
             Assert.Contains("\"getType\":\"0\"", packs[0]);
             Assert.Matches("\"loco\":\"SF0*7001\\d+\".*\"getType\":\"2\"", packs[1]);
             Assert.Contains(Calls, c => c.StartsWith("Express.subExpressNo ") && c.Contains("\"orderCode\":\"SO7001\"") && c.Contains("\"type\":\"WLB\""));
-            Assert.True(Printed("P7-Invoice", "sp_GetInvoiceData", "G7001"));
+            Assert.True(Printed("P7-Invoice", "SO7001\t张三\tG7001\t蓝色T恤\t2"));
+            Assert.True(Printed("P7-Label", "SO7001\t2\tSF\tSF7000000799\t张三"));
         }
 
         [Fact]
@@ -162,8 +163,8 @@ namespace Calnoro.WMS.Tests
             Assert.Empty(StandIn.Table("Ltde.GetPlanWaitReCheckedData").Rows);
             Assert.Equal(new[] { "SO7003 G7001", "SO7003 G7009", "SO7004 G7002" }, Rows("Ltde.GetPlanReCheckedData", "biid", "PL7001", "oubi", "inco"));
             Assert.Contains(Calls, c => c.StartsWith("Rema.ApproveSingleOrder ") && c.Contains("\"biid\":\"SO7004\"") && c.Contains("\"sn\":\"SN7002-2\""));
-            Assert.True(Printed("P7-Label", "sp_GetExpressBillData", "SO7004"));
-            Assert.True(Printed("P7-Invoice", "sp_GetInvoiceData", "SO7003"));
+            Assert.True(Printed("P7-Label", "SO7004\t1\tZTO\t7300000000704\t赵六"));
+            Assert.True(Printed("P7-Invoice", "SO7003\t王五\tG7009\t赠品袜子\t1"));
         }
 
         [Fact]
@@ -181,8 +182,8 @@ namespace Calnoro.WMS.Tests
             });
             Assert.Equal("请扫描商品。", texts[0]);
             Assert.Empty(StandIn.Table("Rema.AddReCheckByorder").Rows);
-            Assert.True(Printed("P7-Label", "sp_GetExpressBillData_Pack", "SO7004"));
-            Assert.True(Printed("P7-Invoice", "sp_GetInvoiceData", "SO7003"));
+            Assert.True(Printed("P7-Label", "SO7004\t1\tZTO\t7300000000704\t赵六"));
+            Assert.True(Printed("P7-Invoice", "SO7003\t王五\tG7001\t蓝色T恤\t1"));
         }
 
         [Fact]
@@ -239,7 +240,7 @@ namespace Calnoro.WMS.Tests
             });
             Assert.Equal("请选择打印的单据。", texts[0]);
             Assert.Contains(Calls, c => c.StartsWith("Rexm.Releasewaid ") && c.Contains("\"epid\":\"PL7001\"") && c.Contains("\"biids\":\"SO7001\""));
-            Assert.True(Printed("P7-Invoice", "sp_GetInvoiceData", "SO7001"));
+            Assert.True(Printed("P7-Invoice", "SO7001\t张三\tG7001\t蓝色T恤\t2"));
         }
 
         #endregion

@@ -55,9 +55,10 @@ namespace Calnoro.WMS.Tests
 
         private static void Auth(string pwd) => Answer<frmUserAuth>(d => Press(d, "txtpwd", pwd, "btnOk_Click"));
 
-        /// <summary>Fills frmParam's generated boxes and confirms; saves and closes the designer.</summary>
-        private static void DesignAndSave(string box, string value)
+        /// <summary>Fills frmParam's generated boxes and confirms; saves and closes the designer. Returns the designer's sample rows once it opened.</summary>
+        private static List<string> DesignAndSave(string box, string value)
         {
+            var rows = new List<string>();
             Answer<frmParam>(d =>
             {
                 d.Controls.Find(box, true)[0].Text = value;
@@ -65,9 +66,11 @@ namespace Calnoro.WMS.Tests
             });
             Answer<frmFrxDesigner>(d =>
             {
+                rows.AddRange(Get<DataTable>(d, "_dtPreviewData").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
                 Button(d, "cmdSave_CustomAction");
                 d.Close();
             });
+            return rows;
         }
 
         #region 用户、打印机、模板管理
@@ -212,17 +215,18 @@ namespace Calnoro.WMS.Tests
         public void ReportSetDesignsATemplateOnSampleDataAndUploadsItWithABackup()
         {
             string redefine = Path.Combine(Files, "Redefine", "T-OPT01.frx");
+            List<string> sample = null;
             try
             {
                 var texts = Ui.Run(() =>
                 {
                     int row = ReportSet(out frmReportSet f, "2", "StockOpt");
                     Auth("666666");
-                    DesignAndSave("txtbiid", "OPT6001");
+                    sample = DesignAndSave("txtbiid", "OPT6001");
                     Click(f, "dgvbtnModify", row);
                 });
                 Assert.Equal(new[] { "模板成功。" }, texts);
-                Assert.Contains(Calls, c => c.StartsWith("Tplin.GetTemplatePrintData") && c.Contains("\"sqlCommandText\":\"sp_GetStockOptData\",\"parms\":{\"@biid\":\"OPT6001\"}"));
+                Assert.Equal(new[] { "OPT6001 G6001 纯棉T恤 3", "OPT6001 G6002 牛仔裤 -2" }, sample);
                 Assert.Contains(Calls, c => c.StartsWith("FileExt.UploadFile") && c.Contains("T-OPT01.frx\",\"directory\":\"\\\\Report\\\\Backup\\\\History\""));
                 Assert.Contains(Calls, c => c.StartsWith("FileExt.WriteLog") && c.Contains("\"moid\":\"CSReport\",\"flna\":\"库存调整单\",\"tplco\":\"T-OPT01\""));
                 Assert.Contains("库存调整单 T-OPT01", File.ReadAllText(redefine));
@@ -398,6 +402,7 @@ namespace Calnoro.WMS.Tests
         {
             string copy = Path.Combine(Files, "Default", "T-GB04.frx"), design = Path.Combine(Files, "Default", "T-GB01.frx"), original = File.ReadAllText(design);
             string[] names = null;
+            List<string> sample = null;
             try
             {
                 var texts = Ui.Run(() =>
@@ -432,11 +437,12 @@ namespace Calnoro.WMS.Tests
                     Button(f, "btnCopy_Click");
                     Button(f, "btnSearch_Click");
                     names = Column(f, "dgvMaster", "dgvtxttplna");
-                    DesignAndSave("txtinco", "G6001");
+                    sample = DesignAndSave("txtinco", "G6001");
                     Click(f, "dgvbtnDesign", 0);
                 });
                 Assert.Equal(new[] { "编码不允许以CN-或UCN-开头，是菜鸟模板使用的！", "模板添加成功。", "模板修改成功。", "模板编码不能与原编码一样，且不能命名已存在的编码。", "模板文件已存在，请使用其它名称。", "模板复制成功。", "模板成功。" }, texts);
                 Assert.Equal(new[] { "商品条码 40x30", "商品条码 60x40", "商品条码 50x25", "商品条码 40x30" }, names);
+                Assert.Equal(new[] { "G6001 纯棉T恤 白色 M 6901234560011" }, sample);
                 Assert.Contains("T-GB04 T-GB04.frx", Rows("Tplin.GetTemplateData", "tplco", "tplfna"));
                 Assert.True(File.Exists(copy));
                 Assert.Contains(Calls, c => c.StartsWith("FileExt.UploadFile") && c.Contains("\"filename\":\"T-GB01.frx\",\"directory\":\"\\\\Report\\\\Default\""));
