@@ -14,7 +14,11 @@ namespace WmsServer
     {
         public void UpdOrderWeight(string jsonData) => Call(jsonData);
         public void BatchUpdOrderWeight(string jsonData) => Call(jsonData);
-        public void CheckOrderWeight(string jsonData) => Call(jsonData);
+        /// <summary>
+        /// 称重的须是订单（biid）的包裹（快递单号 loco，空则任一包裹）
+        /// </summary>
+        public void CheckOrderWeight(string jsonData) => Change(jsonData, "Bilp.GetPackNumbInfo", (f, t) =>
+            t.Select().Any(r => Is(r["biid"], f["biid"]) && (f["loco"] == "" || Is(r["lpid"], f["loco"]))) ? 0 : throw new Exception("订单【" + f["biid"] + "】没有快递单【" + f["loco"] + "】的包裹！"));
         /// <summary>
         /// 订单包裹号最大的包裹（无包裹时无行）
         /// </summary>
@@ -58,7 +62,12 @@ namespace WmsServer
     public class Loma : Service, ILoma
     {
         public string GetTranferBiid(string jsonData) => Text(jsonData);
-        public string GetWaitOrder(string jsonData) => Rows(jsonData);
+        /// <summary>
+        /// 待装车订单数：该快递（lpco）按快递单号可装车的订单中还没装上车（装车单表 Loma）的
+        /// </summary>
+        public string GetWaitOrder(string jsonData) => Change(jsonData, "Loma.VerificationExpressAndOrderBill", (f, t) => Pack(Receiving.Table("qty", new[] { new object[] {
+            t.Select().Where(r => Is(r["lpco"], f["lpco"]) && Is(r["bifl"], "02") && !Store.Data.Tables["Loma"].Select().Any(l => Is(l["srcbiids"], (string)r["srcbiid"]) || Is(l["srcbiid"], (string)r["srcbiid"])))
+                .Select(r => r["srcbiid"]).Distinct().Count() } })));
 
         /// <summary>
         /// 装车单已装订单数（装车单表中该单的行数）
@@ -161,17 +170,32 @@ namespace WmsServer
         public string GetReCheckInfo(string jsonData) => Rows(jsonData);
         public int AddReCheckBill(string jsonData) => Count(jsonData);
         public void AddReCheckBillOther(string jsonData) => Call(jsonData);
-        public int BatchApproveReCheck(string jsonData) => Count(jsonData);
+        /// <summary>
+        /// 批量复核：计划（biid）批量复核列表中的订单都复核，移出列表；返回订单数
+        /// </summary>
+        public int BatchApproveReCheck(string jsonData) => Change(jsonData, "Ltde.GetBillDataBatch", (f, t) =>
+        {
+            var orders = t.Select().Where(r => Is(r["ltid"], f["biid"])).ToList();
+            if (orders.Count == 0) throw new Exception("计划【" + f["biid"] + "】没有待复核的订单！");
+            orders.ForEach(o => { Recheck(f["biid"], (string)o["biid"]); t.Rows.Remove(o); });
+            return orders.Count;
+        });
         public void QuickReCheck(string jsonData) => Call(jsonData);
         /// <summary>
         /// 一单一货复核：订单的各行从备货任务的待复核移到已复核；任务中没有该订单为 -1
         /// </summary>
-        public int ApproveSingleOrder(string jsonData) => Change(jsonData, "Ltde.GetPlanWaitReCheckedData", (f, t) =>
+        public int ApproveSingleOrder(string jsonData) => Change(jsonData, "Ltde.GetPlanWaitReCheckedData", (f, t) => Recheck(f["ltid"], f["biid"]) > 0 ? 1 : -1);
+
+        /// <summary>
+        /// 复核订单：备货任务（plan）中该订单的各行从待复核移到已复核，返回行数
+        /// </summary>
+        static int Recheck(string plan, string order)
         {
-            var rows = t.Select().Where(r => Is(r["biid"], f["ltid"]) && Is(r["oubi"], f["biid"])).ToList();
-            rows.ForEach(r => { Store.Data.Tables["Ltde.GetPlanReCheckedData"].ImportRow(r); t.Rows.Remove(r); });
-            return rows.Count > 0 ? 1 : -1;
-        });
+            DataTable wait = Store.Data.Tables["Ltde.GetPlanWaitReCheckedData"];
+            var rows = wait.Select().Where(r => Is(r["biid"], plan) && Is(r["oubi"], order)).ToList();
+            rows.ForEach(r => { Store.Data.Tables["Ltde.GetPlanReCheckedData"].ImportRow(r); wait.Rows.Remove(r); });
+            return rows.Count;
+        }
 
         /// <summary>
         /// 以货找单：取含此商品（承运商为空时不限）的第一张待复核订单，复核后移出

@@ -24,7 +24,7 @@ namespace WmsServer
         public string GetPvmaBiid(string jsonData) => Text(jsonData);
         public string GetBaco(string jsonData) => Rows(jsonData);
         /// <summary>
-        /// 装箱复核一件：订单上该商品（编码或条码）待复核数够的行待复核减、已复核加（订单合计同），记入箱明细（未给箱码时用订单第一个未封的箱）；返回箱档案的行（箱码、箱号）
+        /// 装箱复核一件：订单上该商品（编码或条码）待复核数够的行待复核减、已复核加（订单合计同），记入箱明细（未给箱码时用订单第一个未封的箱），唯一码（onlybaco）记为已扫描；返回箱档案的行（箱码、箱号）
         /// </summary>
         public string AddReCheckBillDetailJIT(string jsonData) => Change(jsonData, "Ppde.GetJITReCheckData", (f, t) =>
         {
@@ -41,6 +41,7 @@ namespace WmsServer
             DataRow item = box.Select().FirstOrDefault(r => Is(r["boco"], boco) && Is(r["inco"], (string)line["inco"]))
                 ?? box.Rows.Add(boco, line["inco"], line["inna"], line["inba"], line["colo"], line["inse"], 0);
             item["qty"] = (int)item["qty"] + qty;
+            if (f["onlybaco"] != "") Store.Data.Tables["Ctsn.GetOnlycodeInfor"].Rows.Add(f["onlybaco"], line["inco"], boco);
             return Pack(boxes, r => Is(r["boco"], boco));
         });
 

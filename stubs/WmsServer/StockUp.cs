@@ -81,9 +81,9 @@ namespace WmsServer
         #region 任务栏
 
         /// <summary>
-        /// 空闲任务栏：没有备货计划占用的
+        /// 空闲任务栏：没有未确认（非 51）的备货计划占用的；计划确认后其任务栏空出
         /// </summary>
-        public static DataTable FreeSlots(DataTable slots) => Pick(slots, s => !StockPlans.Any(p => Is(p["FieldValue"], (string)s["waid"])));
+        public static DataTable FreeSlots(DataTable slots) => Pick(slots, s => !StockPlans.Any(p => !Is(p["sType"], "51") && Is(p["FieldValue"], (string)s["waid"])));
 
         /// <summary>
         /// 备货计划占用任务栏，返回其编码
@@ -174,11 +174,16 @@ namespace WmsServer
         /// <summary>
         /// 按规则续号：起始单号末尾的数字依次加一，共 count-1 个，各带逗号
         /// </summary>
-        public static string NextNumbers(Dictionary<string, string> f, DataTable t)
+        public static string NextNumbers(Dictionary<string, string> f, DataTable t) => string.Concat(Enumerable.Range(1, int.Parse(f["count"]) - 1).Select(i => Plus(f["startloco"], i) + ","));
+
+        /// <summary>
+        /// 单号末尾的数字加 i（位数不变）
+        /// </summary>
+        public static string Plus(string no, int i)
         {
-            var m = Regex.Match(f["startloco"], @"^(\D*)(\d+)$");
-            if (!m.Success) throw new Exception("快递单号【" + f["startloco"] + "】格式不正确。");
-            return string.Concat(Enumerable.Range(1, int.Parse(f["count"]) - 1).Select(i => m.Groups[1].Value + (long.Parse(m.Groups[2].Value) + i).ToString().PadLeft(m.Groups[2].Length, '0') + ","));
+            var m = Regex.Match(no, @"^(\D*)(\d+)$");
+            if (!m.Success) throw new Exception("快递单号【" + no + "】格式不正确。");
+            return m.Groups[1].Value + (long.Parse(m.Groups[2].Value) + i).ToString().PadLeft(m.Groups[2].Length, '0');
         }
 
         #endregion

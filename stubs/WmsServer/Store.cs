@@ -13,7 +13,7 @@ namespace WmsServer
     /// <summary>
     /// 数据存储：表按名存于 DataSet（WmsServerData.xml）。
     /// 查询返回各列等于请求同名字段的行（无此列或值为空的字段不参与）；
-    /// 方法名以 Add/Save 开头追加请求字段为一行，Upd 开头按键字段改行，Del 开头删除匹配行。
+    /// 方法名以 Add/Save 开头追加请求字段（标准字段 clientCategory、terminalMark、usid 除外）为一行，Upd 开头按键字段改行，Del 开头删除匹配行。
     /// 未指定表时，写方法用服务的表（Rexm），其余用方法自己的表（Modu.GetUserModuInfo）。
     /// </summary>
     public static class Store
@@ -36,13 +36,18 @@ namespace WmsServer
         static readonly string[] Standard = { "clientCategory", "terminalMark", "usid" };
 
         /// <summary>
+        /// 数据的锁：一次只有一个调用读写数据；载入换数据也在锁内（不锁 Data 本身：换掉的旧数据上的锁挡不住新数据上的调用）
+        /// </summary>
+        static readonly object Gate = new object();
+
+        /// <summary>
         /// 从数据文件载入
         /// </summary>
         public static void Load()
         {
             var ds = new DataSet("WmsServer");
             ds.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WmsServerData.xml"));
-            Data = ds;
+            lock (Gate) Data = ds;
         }
 
         /// <summary>
@@ -58,7 +63,7 @@ namespace WmsServer
             var fields = Log(service, method, request);
             string op = Regex.Match(method, "^(?:On)?(Add|Save|Upd|Del)").Groups[1].Value;
             string name = table ?? (op == "" ? service + "." + method : service);
-            lock (Data)
+            lock (Gate)
             {
                 DataTable t = Data.Tables[name];
                 if (t == null)
@@ -73,7 +78,7 @@ namespace WmsServer
                     case "Save":
                         DataRow row = t.NewRow();
                         t.Rows.Add(row);
-                        Set(row, fields);
+                        Set(row, fields.Where(f => !Standard.Contains(f.Key)));
                         rows = new List<DataRow> { row };
                         break;
                     case "Upd":
@@ -98,7 +103,7 @@ namespace WmsServer
         public static T Change<T>(string service, string method, string table, object request, Func<Dictionary<string, string>, DataTable, T> change)
         {
             var fields = Log(service, method, request);
-            lock (Data) return change(fields, Data.Tables[table]);
+            lock (Gate) return change(fields, Data.Tables[table]);
         }
 
         /// <summary>

@@ -141,7 +141,17 @@ namespace WmsServer
         public void OnUpdateTemplate(string jsonData) => SetTemplate(jsonData, "addr", "tplco");
         public string GetExpressName(string jsonData) => Text(jsonData);
         public string GetExpressData(string jsonData) => Rows(jsonData);
-        public string GetExpessNo(string jsonData) => Text(jsonData);
+        /// <summary>
+        /// 系统取号：该快递（expressCode）号段（loco 为号段的下一个号）起库中还没有的第一个号，号段移到其后
+        /// </summary>
+        public string GetExpessNo(string jsonData) => Change(jsonData, "Lpin.GetExpessNo", (f, t) =>
+        {
+            DataRow range = t.Select().FirstOrDefault(r => Is(r["expressCode"], f["expressCode"])) ?? throw new Exception("快递【" + f["expressCode"] + "】没有单号段！");
+            string no = (string)range["loco"];
+            while (Store.Data.Tables.Cast<DataTable>().Any(x => x != t && x.Select().Any(r => r.ItemArray.Any(v => Is(v, no))))) no = StockUp.Plus(no, 1);
+            range["loco"] = StockUp.Plus(no, 1);
+            return no;
+        });
         public void OnUpdatePrintCopies(string jsonData) => SetTemplate(jsonData, "prlt", "prlt");
         public string GetExpressInfoData(string jsonData) => Rows(jsonData);
         public string GetExpressInfoNameData(string jsonData) => Rows(jsonData);
@@ -271,7 +281,11 @@ namespace WmsServer
         public int GetPlanReviewedQty(string jsonData) => Change(jsonData, "Psma", (f, t) => Receiving.Reviewed(f["biid"]));
         public string AddTranInBox(string jsonData) => Change(jsonData, "Pvma.GetPvmaInfo", Receiving.BoxScanned);
         public void DelJITBox(string jsonData) => Call(jsonData, "Pvma.GetBocoPackDetail");
-        public void CheckIncoInPlan(string jsonData) => Call(jsonData);
+        /// <summary>
+        /// 商品（编码或条码 baco）须在计划（biid）待复核的订单中
+        /// </summary>
+        public void CheckIncoInPlan(string jsonData) => Change(jsonData, "Ltde.GetPlanWaitReCheckedData", (f, t) =>
+            t.Select().Any(r => Is(r["biid"], f["biid"]) && (Is(r["inco"], f["baco"]) || Is(r["inba"], f["baco"]))) ? 0 : throw new Exception("商品【" + f["baco"] + "】不在计划【" + f["biid"] + "】的订单中！"));
         public string GetWeightOrderInfo(string jsonData) => Rows(jsonData);
         public string CheckHandBoxCode(string jsonData) => Change(jsonData, "Pvma.GetPvmaInfo", Receiving.HandBox);
         public string GetPackTheoryWeight(string jsonData) => Text(jsonData);
@@ -391,7 +405,11 @@ namespace WmsServer
         public string GetSupplierBrand(string jsonData) => Rows(jsonData);
         public string GetPlanNoInfor(string jsonData) => Change(jsonData, "PlanDetail", (f, t) => Pack(Receiving.Progress(f["PlanNo"], true)));
         public string IncoGetTSwhid(string jsonData) => Rows(jsonData);
-        public void CheckBarcode(string jsonData) => Call(jsonData);
+        /// <summary>
+        /// 唯一码不能重复扫描：已装箱的唯一码（Ctsn.GetOnlycodeInfor）拒绝
+        /// </summary>
+        public void CheckBarcode(string jsonData) => Change(jsonData, "Ctsn.GetOnlycodeInfor", (f, t) =>
+            t.Select().Any(r => Is(r["onlycode"], f["inco"])) ? throw new Exception("唯一码【" + f["inco"] + "】已扫描，不能重复扫描！") : 0);
     }
 
     /// <summary>
@@ -451,8 +469,30 @@ namespace WmsServer
             File.Copy(ServerFile(@"Report\Backup\History", f["selectFileValues"]), TemplateFile(f["sourceFilename"]), true);
             return 0;
         });
-        public int SetTemplateFileStat(string jsonData) => Count(jsonData);
-        public int SetTemplateFileSort(string jsonData) => Count(jsonData);
+        /// <summary>
+        /// 所选模板启用（stat 1）或隐藏（0），返回改的条数
+        /// </summary>
+        public int SetTemplateFileStat(string jsonData) => Change(jsonData, Templates, (f, t) => StockUp.Set(Selected(f, t), "stat", f["stat"]));
+        /// <summary>
+        /// 置顶：所选模板移到表首（列表按表中次序），返回条数
+        /// </summary>
+        public int SetTemplateFileSort(string jsonData) => Change(jsonData, Templates, (f, t) =>
+        {
+            var rows = Selected(f, t);
+            foreach (DataRow r in Enumerable.Reverse(rows))
+            {
+                DataRow top = t.NewRow();
+                top.ItemArray = r.ItemArray;
+                t.Rows.Remove(r);
+                t.Rows.InsertAt(top, 0);
+            }
+            return rows.Count;
+        });
+
+        /// <summary>
+        /// 所选的模板：id 在 selectFileValues（逗号分隔）中
+        /// </summary>
+        static List<DataRow> Selected(Dictionary<string, string> f, DataTable t) => t.Select().Where(r => f["selectFileValues"].Split(',').Contains(Convert.ToString(r["id"]))).ToList();
 
         /// <summary>
         /// 模板文件：自定义目录有则用之，否则默认目录
@@ -495,7 +535,10 @@ namespace WmsServer
         public string GetUserInfoByOrid(string jsonData) => Rows(jsonData);
         public string GetUserAuthorization(string jsonData) => Rows(jsonData);
         public string GetUniversalAuthentication(string jsonData) => Rows(jsonData);
-        public string GetUserInfoByFun(string jsonData) => Rows(jsonData);
+        /// <summary>
+        /// 有此功能（窗体 wind）权限的用户
+        /// </summary>
+        public string GetUserInfoByFun(string jsonData) => Change(jsonData, "User.GetUserInfoByFun", (f, t) => Pack(t, r => Is(r["wind"], f["wind"])));
     }
 
     /// <summary>

@@ -59,11 +59,29 @@ namespace Calnoro.WMS.Tests
                 Ui.Call(f, "pagMaster_CurrentPageChange", null, EventArgs.Empty);
                 Answer<frmChoiceWaidData>(d => Ui.Call(d, "dgvWaid_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0)));
                 ClickCell(f, "dgvMaster", "dgvbtntaskcode", 0);
-                Assert.Equal("2号任务栏", Ui.Get<DataGridView>(f, "dgvMaster").Rows[0].Cells["dgvtxtFieldName"].Value);
+                Assert.Equal("1号任务栏", Ui.Get<DataGridView>(f, "dgvMaster").Rows[0].Cells["dgvtxtFieldName"].Value);
                 ClickCell(f, "dgvMaster", "dgvbtntaskcode", 2);
             });
-            Assert.Equal(new[] { "PL9001 W02 2号任务栏", "PL9003 W01 1号任务栏" }, Rows("Ltde.GetStockPlanDt", "biid", "FieldValue", "FieldName").Where(r => r.Contains("W")));
+            Assert.Equal(new[] { "PL9001 W01 1号任务栏", "PL9003 W01 1号任务栏" }, Rows("Ltde.GetStockPlanDt", "biid", "FieldValue", "FieldName").Where(r => r.Contains("W")));
             Assert.Contains("已完成打印，不允许填写任务栏", texts);
+        }
+
+        [Fact]
+        public void StockPlanOfAnotherUserWithItsFunctionNeedsThatUsersAuthorization()
+        {
+            Variable.StockplanOptCrossUser = "2";
+            string asked = null;
+            Ui.Run(() =>
+            {
+                var f = Open<frmStockPlan>();
+                var users = Ui.Get<ComboBox>(f, "cbousin");
+                Assert.Equal(new[] { "admin", "u601" }, ((DataTable)users.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["usid"]));
+                Answer<Calnoro.WMS.CS.UI.Sys.frmUserAuth>(d => { asked = d.Usid; d.Close(); });
+                users.SelectedValue = "u601";
+                Ui.Call(f, "cbousin_SelectionChangeCommitted", null, EventArgs.Empty);
+                Assert.False(Ui.Get<Control>(f, "btnConfirm").Enabled);
+            });
+            Assert.Equal("u601", asked);
         }
 
         [Fact]
@@ -145,7 +163,7 @@ namespace Calnoro.WMS.Tests
                     System.Threading.Thread.Sleep(20);
                 }
             });
-            Assert.Equal(new[] { "PL9001 W02", "PL9002 W03" }, Rows("Ltde.GetStockPlanDt", "biid", "FieldValue").Take(2));
+            Assert.Equal(new[] { "PL9001 W01", "PL9002 W02" }, Rows("Ltde.GetStockPlanDt", "biid", "FieldValue").Take(2));
             Assert.True(Printed("P9-A4", "sp_GetInvoiceData", "SO9003"));
             Assert.True(Printed("P9-A4", "sp_GetStockPlanSummary", "PL9002", "G9003"));
             Assert.DoesNotContain(Rows("Ltde.GetStockPlanDt", "sType"), s => s != "51");
@@ -196,8 +214,11 @@ namespace Calnoro.WMS.Tests
             Ui.Run(() =>
             {
                 var f = Open<frmGoodsClassification>();
+                Enter(f, "txtInco", "G9003");
+                Ui.Call(f, "btnaddnew_Click", null, EventArgs.Empty);
                 Answer<frmGoodsSource>(d => Ui.Call(d, "dgvSource_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 1)));
                 Ui.Call(f, "btnSoco_Click", null, EventArgs.Empty);
+                Assert.False(Ui.Get<ComboBox>(f, "cboType").Enabled);
                 foreach (string g in new[] { "G9001", "G9002", "6909000090011" })
                 {
                     Enter(f, "txtInco", g);
@@ -206,7 +227,7 @@ namespace Calnoro.WMS.Tests
                 Ui.Call(f, "btnapprove_Click", null, EventArgs.Empty);
             });
             Assert.Equal(new[] { "1", "2", "1" }, slots);
-            Assert.Equal(new[] { "TH9001", "TH9002 1" }, Rows("Thma", "biid", "stat"));
+            Assert.Equal(new[] { "TH9001", "TH9002 1", "THZY0001" }, Rows("Thma", "biid", "stat"));
         }
 
         [Fact]
@@ -277,6 +298,7 @@ namespace Calnoro.WMS.Tests
         {
             foreach (DataRow r in StandIn.Table("Ltde.GetStockPlanDt").Rows) r["FieldValue"] = r["biid"].ToString() == "PL9002" ? "W02" : r["FieldValue"];
             StandIn.Table("Waho.GetTaskWaid").Rows.RemoveAt(2);
+            StandIn.Table("Waho.GetTaskWaid").Rows.RemoveAt(0);
             List<string> texts = Ui.Run(() =>
             {
                 var f = Open<frmBatchStockPlan>();

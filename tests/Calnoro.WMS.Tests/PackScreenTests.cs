@@ -113,22 +113,35 @@ namespace Calnoro.WMS.Tests
         }
 
         [Fact]
-        public void JitBoxRefusesGoodsNotOnTheOrderAMissingWeightAndACancelledSeal()
+        public void JitBoxRefusesGoodsNotOnTheOrderAMissingWeightACancelledSealAndAUniqueCodeTwice()
         {
             Variable.SealNo = true;
-            List<string> texts = Ui.Run(() =>
+            Variable.ProductIsOnlycode = new DataTable();
+            List<string> texts;
+            try
             {
-                var f = Open<frmJITBox>();
-                Answer<frmInputSealNo>(d => d.DialogResult = DialogResult.Cancel);
-                Enter(f, "txtOrderNo", "JO8001");
-                Enter(f, "txtProductCode", "6908009");
-                Enter(f, "txtProductCode", "6908001");
-                Pack(f, "");
-                Pack(f, "0.8");
-            });
+                texts = Ui.Run(() =>
+                {
+                    var f = Open<frmJITBox>();
+                    Answer<frmInputSealNo>(d => d.DialogResult = DialogResult.Cancel);
+                    Enter(f, "txtOrderNo", "JO8001");
+                    Enter(f, "txtProductCode", "6908009");
+                    Enter(f, "txtProductCode", "6908001");
+                    Pack(f, "");
+                    Pack(f, "0.8");
+                    Variable.BarCodeManage = 1;
+                    Enter(f, "txtProductCode", "U80010001");
+                    Enter(f, "txtProductCode", "U80010001");
+                });
+            }
+            finally
+            {
+                Variable.BarCodeManage = 0;
+            }
             Assert.Contains("商品【6908009】不在订单【JO8001】中或已复核完。", texts);
             Assert.Contains("请输入有效的重量", texts);
-            Assert.Equal(new[] { "BX8001 6908001 1" }, Rows("Pvma.GetBocoDetail", "boco", "inco", "qty"));
+            Assert.Contains("唯一码【U80010001】已扫描，不能重复扫描！", texts);
+            Assert.Equal(new[] { "BX8001 6908001 2" }, Rows("Pvma.GetBocoDetail", "boco", "inco", "qty"));
             Assert.DoesNotContain(Calls, c => c.StartsWith("Pvma.AddReCheckBillJIT "));
         }
 
@@ -170,6 +183,24 @@ namespace Calnoro.WMS.Tests
             Assert.DoesNotContain(Calls, c => c.StartsWith("Pvma.AddReCheckBillDetailJIT "));
         }
 
+        [Fact]
+        public void WeighingTakesTheWeightOnlyForAParcelOfTheOrder()
+        {
+            frmWeight f = null;
+            List<string> texts = Ui.Run(() =>
+            {
+                f = new frmWeight { OrderNo = "SO8401", ExpressNo = "SF8400099" };
+                f.Show();
+                Enter(f, "txtWeight", "1.2");
+                Assert.Equal(DialogResult.None, f.DialogResult);
+                f.ExpressNo = "SF8400001";
+                Enter(f, "txtWeight", "1.2");
+                Assert.Equal(DialogResult.Yes, f.DialogResult);
+            });
+            Assert.Equal(new[] { "订单【SO8401】没有快递单【SF8400099】的包裹！" }, texts);
+            Assert.Equal("1.2", f.Weight);
+        }
+
         #endregion
 
         #region 折包、快捷折包、拆包补打
@@ -193,7 +224,7 @@ namespace Calnoro.WMS.Tests
         }
 
         [Fact]
-        public void QuickUnpackAddsParcelsWithInterfaceNumbersAndRefusesASplitOrder()
+        public void QuickUnpackAddsParcelsWithInterfaceAndSystemNumbersAndRefusesASplitOrder()
         {
             List<string> texts = Ui.Run(() =>
             {
@@ -204,8 +235,12 @@ namespace Calnoro.WMS.Tests
                 Assert.Equal(3, Ui.Get<DataGridView>(f, "dgvexpinfo").Rows.Count);
                 Enter(f, "txtbiid", "SO8402");
                 Enter(f, "txtQty", "1");
+                Ui.Get<RadioButton>(f, "rbtSystem").Checked = true;
+                Enter(f, "txtbiid", "SO8403");
+                Enter(f, "txtQty", "2");
             });
             Assert.Contains("订单已经拆包，不允许重复拆包！", texts);
+            Assert.Equal(new[] { "SO8403 SF8400031", "SO8403 SF8390001", "SO8403 SF8390003" }, Rows("Bilp.GetPackNumbInfo", "biid", "lpid").Where(r => r.StartsWith("SO8403")).ToArray());
             Assert.Equal(new[] { "SO8401 1", "SO8401 2", "SO8401 3" }, Rows("Bilp.GetPackNumbInfo", "biid", "numb").Where(r => r.StartsWith("SO8401")).ToArray());
             Assert.Equal(2, Calls.Count(c => c.StartsWith("Express.subExpressNo ") && c.Contains("\"orderCode\":\"SO8401\"")));
             Assert.Equal(2, PrintedLines("P8-Label").Count(l => l.StartsWith("sp_GetExpressBillData_Pack") && l.Contains("SO8401")));
@@ -281,6 +316,7 @@ namespace Calnoro.WMS.Tests
                     Enter(f, "txtloco", "SF8500001");
                     Enter(f, "txtloco", "SF8500002");
                     Assert.Equal("2", Ui.Get<GInfoBoard>(f, "proInfo").InfoItem["已装车订单数"].Value);
+                    Assert.Equal("0", Ui.Get<GInfoBoard>(f, "proInfo").InfoItem["待装车订单数"].Value);
                     Ui.Call(f, "btnApprove_Click", null, EventArgs.Empty);
                 });
             }

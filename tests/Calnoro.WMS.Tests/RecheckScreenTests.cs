@@ -159,7 +159,7 @@ namespace Calnoro.WMS.Tests
             });
             Assert.Equal(new[] { "备货任务不存在该商品。", "请扫描提示的赠品" }, texts.Take(2));
             Assert.Contains("PL7001已经复核成功", texts);
-            Assert.Empty(StandIn.Table("Ltde.GetPlanWaitReCheckedData").Rows);
+            Assert.Empty(Rows("Ltde.GetPlanWaitReCheckedData", "biid", "PL7001", "oubi"));
             Assert.Equal(new[] { "SO7003 G7001", "SO7003 G7009", "SO7004 G7002" }, Rows("Ltde.GetPlanReCheckedData", "biid", "PL7001", "oubi", "inco"));
             Assert.Contains(Calls, c => c.StartsWith("Rema.ApproveSingleOrder ") && c.Contains("\"biid\":\"SO7004\"") && c.Contains("\"sn\":\"SN7002-2\""));
             Assert.True(Printed("P7-Label", "sp_GetExpressBillData", "SO7004"));
@@ -197,11 +197,15 @@ namespace Calnoro.WMS.Tests
                 Assert.Equal(new[] { "SO7013" }, Column(f, "dgvCancel", "dgvtxtcbiid"));
                 Enter(f, "txtSupplies", "ZZ1");
                 Enter(f, "txtSupplies", "B701");
+                Enter(f, "txtInco", "G7009");
                 Enter(f, "txtInco", "G7001");
                 Ui.Call(f, "btnRecheck_Click", null, EventArgs.Empty);
+                Enter(f, "txtbiid", "SF0000000711");
+                Assert.Empty(Column(f, "dgvOrder", "dgvtxtbiid"));
             });
-            Assert.Equal(new[] { "无法找到对应的计划单号，请核实！", "请输入正确的包装耗材！", "验证通过！", "计划【PL7002】批量复核通过" }, texts);
+            Assert.Equal(new[] { "无法找到对应的计划单号，请核实！", "请输入正确的包装耗材！", "商品【G7009】不在计划【PL7002】的订单中！", "验证通过！", "计划【PL7002】批量复核通过" }, texts);
             Assert.Contains(Calls, c => c.StartsWith("Rema.BatchApproveReCheck ") && c.Contains("\"biid\":\"PL7002\"") && c.Contains("\"supplies\":\"B701\""));
+            Assert.Equal(new[] { "SO7011 G7001", "SO7012 G7001" }, Rows("Ltde.GetPlanReCheckedData", "biid", "PL7002", "oubi", "inco"));
         }
 
         [Fact]
