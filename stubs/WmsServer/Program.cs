@@ -29,6 +29,10 @@ namespace WmsServer
         /// </summary>
         public static void Start(int port)
         {
+            // Mono 的 WCF 每个监听占住线程池线程：等请求的通道和等下一个通道的接受各一个，收、接受超时（10 分钟）后通道会积到 10 个；
+            // 线程池在最少线程数之上只在饥饿时每几百毫秒加一个线程，同一进程的其它回调（HttpListener、套接字、BeginInvoke）便排着等。放大最少线程数
+            ThreadPool.GetMinThreads(out int workers, out int io);
+            ThreadPool.SetMinThreads(workers + 32, io);
             Store.Load();
             var root = new Uri(string.Format("http://127.0.0.1:{0}/", port));
             var binding = new BasicHttpBinding

@@ -61,10 +61,8 @@ namespace Calnoro.WMS.Tests
         {
             new RecoBLL().AddRecord("frmTestRecord");
             DataRow row = StandIn.Table("Reco").Rows.Cast<DataRow>().Single(r => r["moid"].ToString() == "frmTestRecord");
-            Assert.Equal("admin", row["usid"]);
             Assert.Equal(Variable.LocalIPAddress ?? "", row["ipid"]);
-            Assert.Equal("CS", row["clientCategory"]);
-            Assert.Contains(StandIn.Calls, c => c.StartsWith("Reco.AddRecord ") && c.Contains("frmTestRecord"));
+            Assert.Contains(StandIn.Calls, c => c.StartsWith("Reco.AddRecord ") && c.Contains("frmTestRecord") && c.Contains("\"clientCategory\":\"CS\"") && c.Contains("\"usid\":\"admin\""));
         }
     }
 }
