@@ -396,8 +396,9 @@ namespace Calnoro.WMS.Tests
         [Fact]
         public void TemplateListAddsEditsCopiesAndDesignsTemplates()
         {
+            string[] shown = null, hidden = null, pinned = null;
             string copy = Path.Combine(Files, "Default", "T-GB04.frx"), design = Path.Combine(Files, "Default", "T-GB01.frx"), original = File.ReadAllText(design);
-            string[] names = null, shown = null, hidden = null, pinned = null;
+            string[] names = null;
             try
             {
                 var texts = Ui.Run(() =>
@@ -446,10 +447,10 @@ namespace Calnoro.WMS.Tests
                 });
                 Assert.Equal(new[] { "编码不允许以CN-或UCN-开头，是菜鸟模板使用的！", "模板添加成功。", "模板修改成功。", "模板编码不能与原编码一样，且不能命名已存在的编码。", "模板文件已存在，请使用其它名称。", "模板复制成功。", "模板成功。",
                     "确定隐藏所选的模板项？", "设置启用模板成功。", "确定将所选的模板项置顶显示？", "设置启用模板成功。" }, texts);
-                Assert.Equal(new[] { "商品条码 40x30", "商品条码 60x40", "商品条码 50x25", "商品条码 40x30" }, names);
                 Assert.Equal(new[] { "T-GB01", "T-GB03", "T-GB04" }, shown);
                 Assert.Equal(new[] { "T-GB02" }, hidden);
                 Assert.Equal(new[] { "T-GB04", "T-GB01", "T-GB02", "T-GB03" }, pinned);
+                Assert.Equal(new[] { "商品条码 40x30", "商品条码 60x40", "商品条码 50x25", "商品条码 40x30" }, names);
                 Assert.Contains("T-GB04 T-GB04.frx", Rows("Tplin.GetTemplateData", "tplco", "tplfna"));
                 Assert.True(File.Exists(copy));
                 Assert.Contains(Calls, c => c.StartsWith("FileExt.UploadFile") && c.Contains("\"filename\":\"T-GB01.frx\",\"directory\":\"\\\\Report\\\\Default\""));
