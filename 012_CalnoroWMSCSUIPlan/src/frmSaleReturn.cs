@@ -2359,7 +2359,7 @@ namespace Calnoro.WMS.CS.UI.Plan
             // 
             // dgvtxtfqty
             // 
-            this.dgvtxtfqty.DataPropertyName = "qty";
+            this.dgvtxtfqty.DataPropertyName = "oqty";
             this.dgvtxtfqty.HeaderText = "待扫描数量";
             this.dgvtxtfqty.Name = "dgvtxtfqty";
             this.dgvtxtfqty.ReadOnly = true;

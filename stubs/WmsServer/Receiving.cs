@@ -105,13 +105,13 @@ namespace WmsServer
         public static int Reviewed(string plan) => Sum(PlanItems(plan, true));
 
         /// <summary>
-        /// 计划各商品：计划数、已扫描数、未扫描数（waiting 为真时 qty 为未扫描数）
+        /// 计划各商品：计划数、已扫描数、未扫描数
         /// </summary>
-        public static DataTable Progress(string plan, bool waiting) => Table("inco tyco inna colo inse qty fqty oqty", Rows("PlanDetail", r => Is(r["biid"], plan)).Select(r =>
+        public static DataTable Progress(string plan) => Table("inco tyco inna colo inse qty fqty oqty", Rows("PlanDetail", r => Is(r["biid"], plan)).Select(r =>
         {
             DataRow g = Rows("Inve", i => Is(i["inco"], (string)r["inco"])).First();
             int qty = (int)r["qty"], done = Sum(PlanItems(plan, false).Where(i => Is(i["inco"], (string)r["inco"])));
-            return new[] { r["inco"], g["tyco"], g["inna"], g["colo"], g["inse"], waiting ? qty - done : qty, done, qty - done };
+            return new[] { r["inco"], g["tyco"], g["inna"], g["colo"], g["inse"], qty, done, qty - done };
         }));
 
         /// <summary>

@@ -75,9 +75,9 @@ namespace WmsServer
         public void BocoBindingTnco(string jsonData) => Call(jsonData);
         public string GetBocoPackDetail(string jsonData) => Rows(jsonData);
         public int GetPackingBocoNum(string jsonData) => Count(jsonData, "Pvma.GetBocoPackDetail");
-        public string GetPlanAndPackQty(string jsonData) => Change(jsonData, "PlanDetail", (f, t) => Pack(Receiving.Progress(f["soco"], false)));
+        public string GetPlanAndPackQty(string jsonData) => Change(jsonData, "PlanDetail", (f, t) => Pack(Receiving.Progress(f["soco"])));
         public void DeleteBoxDetail(string jsonData) => Call(jsonData);
-        public string GetPlanCompositelnQty(string jsonData) => Change(jsonData, "PlanDetail", (f, t) => Pack(Receiving.Progress(f["soco"], false)));
+        public string GetPlanCompositelnQty(string jsonData) => Change(jsonData, "PlanDetail", (f, t) => Pack(Receiving.Progress(f["soco"])));
         public string GetApprovePoinDetail(string jsonData) => Change(jsonData, "Psma", (f, t) => Pack(Receiving.Table("qty", new[] { new object[] { Receiving.Reviewed(f["soco"]) } })));
         public string GetPackBoxDataByDety(string jsonData) => Rows(jsonData);
         public string AddPackBoxOptBill(string jsonData) => Rows(jsonData);

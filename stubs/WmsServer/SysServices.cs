@@ -403,7 +403,7 @@ namespace WmsServer
         public string GetServiceBaseBy(string jsonData) => Rows(jsonData);
         public string GetSupplierInfo(string jsonData) => Rows(jsonData);
         public string GetSupplierBrand(string jsonData) => Rows(jsonData);
-        public string GetPlanNoInfor(string jsonData) => Change(jsonData, "PlanDetail", (f, t) => Pack(Receiving.Progress(f["PlanNo"], true)));
+        public string GetPlanNoInfor(string jsonData) => Change(jsonData, "PlanDetail", (f, t) => Pack(Receiving.Progress(f["PlanNo"])));
         public string IncoGetTSwhid(string jsonData) => Rows(jsonData);
         /// <summary>
         /// 唯一码不能重复扫描：已装箱的唯一码（Ctsn.GetOnlycodeInfor）拒绝

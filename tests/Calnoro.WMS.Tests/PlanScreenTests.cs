@@ -282,8 +282,9 @@ namespace Calnoro.WMS.Tests
         }
 
         [Fact]
-        public void SaleReturnRefusesGoodsThePlanNoLongerWaitsFor()
+        public void SaleReturnRefusesGoodsThePlanNoLongerWaitsForAndShowsThePlanTotals()
         {
+            string[] plan = null;
             List<string> texts = Ui.Run(() =>
             {
                 var f = Open<frmSaleReturn>();
@@ -291,8 +292,11 @@ namespace Calnoro.WMS.Tests
                 Enter(f, "txtWhid", "A10-01");
                 Ui.Get<CheckBox>(f, "chkMixedBox").Checked = true;
                 Scan(f, "G10001", "G10004", "G10004");
+                Answer<frmOrderInfor>(d => { plan = Lines(d, "dgvSupplierList"); d.Close(); });
+                Ui.Call(f, "btnCheckDetail_Click", null, EventArgs.Empty);
             });
             Assert.Equal(new[] { "待扫商品数为0！请检查" }, texts);
+            Assert.Equal(new[] { "G10001 圆领T恤 红 TS10 M 2 1 1", "G10004 直筒牛仔裤 蓝 JN10 30 1 1 0" }, plan);
             Assert.Equal(new[] { "G10001 1", "G10004 1" }, Items(Box("OP0001")));
         }
 
