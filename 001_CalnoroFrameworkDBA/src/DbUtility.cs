@@ -236,7 +236,7 @@ namespace Calnoro.Framework.DBA
                                 PropertyInfo p = (PropertyInfo)hashTable[sqlDataReader.GetName(i).ToUpper()];
                                 if (p != null)
                                 {
-                                    if (p.CanWrite)
+                                    if (p.CanWrite && !sqlDataReader.IsDBNull(i))
                                     {
                                         p.SetValue(entity, sqlDataReader.GetValue(i), null);
                                     }
@@ -341,7 +341,7 @@ namespace Calnoro.Framework.DBA
                             PropertyInfo p = (PropertyInfo)hashTable[sqlDataReader.GetName(i).ToUpper()];
                             if (p != null)
                             {
-                                if (p.CanWrite)
+                                if (p.CanWrite && !sqlDataReader.IsDBNull(i))
                                 {
                                     p.SetValue(entity, sqlDataReader.GetValue(i), null);
                                 }
@@ -378,7 +378,7 @@ namespace Calnoro.Framework.DBA
                     SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
                     while (sqlDataReader.Read())
                     {
-                        list.Add((T)sqlDataReader[0]);
+                        list.Add(sqlDataReader.IsDBNull(0) ? default(T) : (T)Convert.ChangeType(sqlDataReader[0], typeof(T)));
                     }
                     sqlDataReader.Close();
                     return list;
