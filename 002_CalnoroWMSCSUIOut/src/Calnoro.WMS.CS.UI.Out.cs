@@ -1156,9 +1156,11 @@ namespace Calnoro.WMS.CS.UI.Out {
                             // A new waybill is requested before PackAction runs. PackAction itself
                             // is passed the number already in txtNewExpressNo, and the freshly
                             // fetched number is only written to the box afterwards for the next
-                            // split.
+                            // split. The routing values and source of the current number are kept for PackAction.
+                            string curExcode = this.excode, curShortaddress = this.shortaddress, curPackagecentercode = this.packagecentercode, curPackagecentername = this.packagecentername, curPrintconfig = this.printconfig, curDestcode = this.destcode;
+                            int curGetType = this._getType;
                             this.GetNewExpressNo();
-                            this.objOltmBLL.PackAction(this.txtOrderNo.Text.ToTrimString(), this.txtNewExpressNo.Text.ToTrimString(), this.lblpacknum.Text.ToTrimString(), this.excode, this.shortaddress, this.packagecentercode, this.packagecentername, this.printconfig, this.destcode, this._getType.ToTrimString());
+                            this.objOltmBLL.PackAction(this.txtOrderNo.Text.ToTrimString(), this.txtNewExpressNo.Text.ToTrimString(), this.lblpacknum.Text.ToTrimString(), curExcode, curShortaddress, curPackagecentercode, curPackagecentername, curPrintconfig, curDestcode, curGetType.ToTrimString());
                             MessageBoxExt.Success("拆包成功。");
                             // When _packPrint is 0, the label for the parcel just saved is
                             // printed. Otherwise the newly fetched number is printed.
