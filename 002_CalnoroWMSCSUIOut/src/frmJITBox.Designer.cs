@@ -10,6 +10,12 @@ namespace Calnoro.WMS.CS.UI.Out
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // Releases the scale port so no further readings reach the closed form.
+                this.WeightserialPort.DataReceived -= WeightserialPort_DataReceived;
+                this.WeightserialPort.Dispose();
+            }
             base.Dispose(disposing);
         }
 

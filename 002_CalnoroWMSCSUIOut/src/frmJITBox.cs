@@ -1085,7 +1085,7 @@ namespace Calnoro.WMS.CS.UI.Out
                 this.dgvbxin.DataSource = null;
                 this.dgvPackingDetail.DataSource = null;
                 //绑定周转箱
-                if (!string.IsNullOrEmpty(this.txttnco.Text))
+                if (this.chktnco.Checked && !string.IsNullOrEmpty(this.txttnco.Text))
                 {
                     objPvmaBLL.BocoBindingTnco(this.txttnco.Text.ToReplaceSpecial(), this.txtBoco.Text.ToReplaceSpecial());
                 }
