@@ -633,12 +633,15 @@ namespace Calnoro.WMS.CS.UI.Out
                 this.PrintJIT(ConvertExt.ToReplaceSpecial(this.txtBoco.Text), ConvertExt.ToTrimString(this.cboType.SelectedValue));
                 this.dgvBoco.DataSource = this.objPvmaBLL.GetBocoPackDetail(this.txtOrderNo.Text.ToString());
 
-                if (!string.IsNullOrEmpty(this.txttnco.Text))
+                if (this.chktnco.Checked && !string.IsNullOrEmpty(this.txttnco.Text))
                 {
                     this.objPvmaBLL.BocoBindingTnco(ConvertExt.ToReplaceSpecial(this.txttnco.Text), ConvertExt.ToReplaceSpecial(this.txtBoco.Text));//绑定箱码和周转箱码
                 }
 
                 this.txtBoco.Text = "";
+                this.txtPackCode.Text = string.Empty;
+                this._packingCode = string.Empty;
+                this.txtWeight.Text = string.Empty;
                 this.txtProductCode.Focus();
                 this.txtProductCode.Select();
 
@@ -1351,6 +1354,15 @@ namespace Calnoro.WMS.CS.UI.Out
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                this.WeightserialPort.DataReceived -= new SerialDataReceivedEventHandler(this.WeightserialPort_DataReceived);
+                if (this.WeightserialPort.IsOpen)
+                {
+                    this.WeightserialPort.Close();
+                }
+                this.WeightserialPort.Dispose();
             }
             base.Dispose(disposing);
         }
