@@ -579,6 +579,12 @@ namespace Calnoro.WMS.CS.UI.Out
                         MessageBoxExt.Error(Convert.ToString(cbobifl.Text) + "对应的订单不存在！");
                         return;
                     }
+                    if (Convert.ToString(cbobifl.SelectedValue).Equals("02", StringComparison.OrdinalIgnoreCase)
+                        && chklpco.Checked && !LPCO.Equals(txtplpco.Text, StringComparison.OrdinalIgnoreCase))
+                    {
+                        MessageBoxExt.Error("订单的快递公司与所选快递公司不一致！");
+                        return;
+                    }
                     // Only in mode "02" with no courier chosen does the courier come from the
                     // scanned order. When it differs from the last scanned courier, the open
                     // handover for the new courier is loaded first, so an order is never added to
