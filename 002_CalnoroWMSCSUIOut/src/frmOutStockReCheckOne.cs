@@ -628,6 +628,7 @@ namespace Calnoro.WMS.CS.UI.Out
 
                     // With gift checking on, every "G" row of the matched order is queued.
                     // Approval waits until each queued gift has been scanned.
+                    inprWaited.Clear();
                     if (chkinpr.Checked)
                     {
                         foreach (DataGridViewRow drw in dgvWaitReCheck.Rows)
