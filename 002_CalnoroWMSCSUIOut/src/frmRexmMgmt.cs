@@ -232,7 +232,14 @@ namespace Calnoro.WMS.CS.UI.Out
         /// <param name="e"></param>
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            OnMasterBusinessData();
+            try
+            {
+                OnMasterBusinessData();
+            }
+            catch (Exception ext)
+            {
+                MessageBoxExt.Error(ext);
+            }
         }
         /// <summary>
         /// 重打发货单
@@ -437,7 +444,7 @@ namespace Calnoro.WMS.CS.UI.Out
                  if (e.KeyCode == Keys.Return)
                  {
                      // Enter in the order-number box runs a search. Any error from the search is
-                     // swallowed here with no message shown.
+                     // shown by the search handler itself.
                      btnSearch_Click(this.btnSearch,null);
                  }
             }
