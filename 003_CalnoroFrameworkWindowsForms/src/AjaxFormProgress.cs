@@ -73,6 +73,11 @@ namespace Calnoro.Framework.Windows.Forms
             {
                 // With animatedImage null, any later paint skips both the animation and the
                 // message.
+                if (currentlyAnimating && animatedImage != null)
+                {
+                    ImageAnimator.StopAnimate(animatedImage, new EventHandler(this.OnFrameChanged));
+                    currentlyAnimating = false;
+                }
                 animatedImage = null;
                 this.BackgroundImage = null;
                 base.Dispose(disposing);
