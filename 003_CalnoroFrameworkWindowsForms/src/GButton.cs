@@ -60,6 +60,7 @@ namespace Calnoro.Framework.Windows.Forms
                 if (this._ButtonImageType != value)
                 {
                     this._ButtonImageType = value;
+                    this.buttonImage = null;
                     this.Invalidate();
                 }
             }
@@ -168,7 +169,7 @@ namespace Calnoro.Framework.Windows.Forms
                 }
 
                 // The resource gbutton.<lowercased ImageType>.png is looked up only while
-                // buttonImage is null. After that the cached image is reused, even if
+                // buttonImage is null. After that the cached image is reused until
                 // ButtonImageType changes.
                 if (buttonImage == null)
                 {
