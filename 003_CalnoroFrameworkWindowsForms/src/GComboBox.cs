@@ -57,7 +57,10 @@ namespace Calnoro.Framework.Windows.Forms
                     case 0xf:
                         {
                             base.WndProc(ref m);
-                            OverrideDropDown(Graphics.FromHwnd(this.Handle));
+                            using (Graphics og = Graphics.FromHwnd(this.Handle))
+                            {
+                                OverrideDropDown(og);
+                            }
                             // Checked on every paint, so a FlatStyle changed at run time takes
                             // effect at the next repaint.
                             if (this.FlatStyle == FlatStyle.Flat)//解决动态修改FlatStyle引发的问题
@@ -107,7 +110,7 @@ namespace Calnoro.Framework.Windows.Forms
                 // In the designer only the base painting shows.
                 if (!this.DesignMode)
                 {
-                    g.FillRectangle(new SolidBrush(Color.White), this.ImageRectangle);//填充背景色
+                    g.FillRectangle(Brushes.White, this.ImageRectangle);//填充背景色
                     g.DrawImage(_cbonormalImage, this.ImageRectangle, 0, 0, this.ImageRectangle.Width, this.ImageRectangle.Height, GraphicsUnit.Pixel);
 
                 }
