@@ -354,8 +354,8 @@ namespace Calnoro.Framework.Windows.Forms
                     {
                         foreach (var item in this.Items)
                         {
-                            // Point.Empty marks an item that the last paint did not lay out.
-                            if (item.Location != Point.Empty)
+                            // Only items that the last paint laid out can be selected.
+                            if (item.IsGrouping || !hideGrouping.Contains(item.OwnsGrouping))
                             {
                                 if (item.Bounds.Contains(point) && !item.IsGrouping)
                                 {
@@ -399,6 +399,9 @@ namespace Calnoro.Framework.Windows.Forms
                                         hideGrouping.Remove(item.OwnsGrouping);
                                     }
                                     this.Invalidate();
+                                    // Rows of a group just shown still hold the parked place of
+                                    // the last paint.
+                                    break;
                                 }
                             }
                         }
