@@ -198,6 +198,10 @@ namespace Calnoro.Framework.Windows.Forms
                     {
                         curpage = this.TotalPages;
                     }
+                    if (curpage < 1)
+                    {
+                        curpage = 1;
+                    }
                     this.CurrentPage = curpage;
                     this.ControlButtons();
                 }
