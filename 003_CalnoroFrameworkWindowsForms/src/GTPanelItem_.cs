@@ -298,6 +298,7 @@ namespace Calnoro.Framework.Windows.Forms
                 // been updated either way.
                 if (rect.IntersectsWith(this.Bounds))
                 {
+                    Font previousFont = this._font;
                     // Font style is rebuilt from the current name and size on every paint: bold
                     // only while Down, regular otherwise.
                     switch (this.ControlState)
@@ -317,6 +318,7 @@ namespace Calnoro.Framework.Windows.Forms
                             image = tabnormalImage;
                             break;
                     }
+                    previousFont.Dispose();
                     // A missing image skips the background, but the text and close icon are still
                     // drawn.
                     if (image != null)
@@ -361,6 +363,7 @@ namespace Calnoro.Framework.Windows.Forms
             path.AddArc(rect.Right - cornerRadius - ss, rect.Y, cornerRadius, cornerRadius, 270, 90);
 
             path.AddLine(rect.Right - ss, rect.Bottom - ss, rect.X, rect.Bottom - ss);
+            path.CloseFigure();
 
             return path;
         }
