@@ -195,10 +195,10 @@ namespace Calnoro.Framework.Windows.Forms
                     // Text is easy to centre using text utility class
                     if (hasImage)
                     {
-                        // Leaves room for the square icon of side Height - 4 drawn at X / 2 + 2;
+                        // Leaves room for the square icon of side Height - 4 drawn at X + 2;
                         // e.g. X = 0, Height = 20 puts the icon at 2..18 and the text from 18, 20
                         // pixels narrower.
-                        sRect.X = tabRect.X / 2 + tabRect.Height - 2; // Move text to the right
+                        sRect.X = tabRect.X + tabRect.Height - 2; // Move text to the right
                         sRect.Width = tabRect.Width - tabRect.Height; // Adjust width for image
                     }
                     TextRenderer.DrawText(g, page.Text, gFont, sRect, page.ForeColor);
@@ -241,9 +241,9 @@ namespace Calnoro.Framework.Windows.Forms
                 case TabAlignment.Right:
                     if (hasImage)
                     {
-                        // The icon sits at the top end (Y / 2 + 2), so the text starts below it
+                        // The icon sits at the top end (Y + 2), so the text starts below it
                         // and loses one tab width of height.
-                        sRect.Y = tabRect.Y / 2 + tabRect.Width - 2; // Move text down
+                        sRect.Y = tabRect.Y + tabRect.Width - 2; // Move text down
                         sRect.Height = tabRect.Height - tabRect.Width; // Adjust height for image
                     }
                     // The origin moves to the top-right corner and the axes turn 90 degrees, so
@@ -268,6 +268,10 @@ namespace Calnoro.Framework.Windows.Forms
                     g.ResetTransform();
                     break;
 
+            }
+            if (selected)
+            {
+                gFont.Dispose();
             }
         }
 
@@ -370,13 +374,13 @@ namespace Calnoro.Framework.Windows.Forms
                     {
                         case TabAlignment.Top:                  // Fall through to bottom case
                         case TabAlignment.Bottom:
-                            cImage = new Rectangle(rect.X / 2 + 2, rect.Y + 2, rect.Height - 4, rect.Height - 4);
+                            cImage = new Rectangle(rect.X + 2, rect.Y + 2, rect.Height - 4, rect.Height - 4);
                             break;
                         case TabAlignment.Left:
-                            cImage = new Rectangle(rect.X + 2, rect.Bottom - (rect.Width - 4) / 2 - 2, rect.Width - 4, rect.Width - 4);
+                            cImage = new Rectangle(rect.X + 2, rect.Bottom - (rect.Width - 4) - 2, rect.Width - 4, rect.Width - 4);
                             break;
                         case TabAlignment.Right:
-                            cImage = new Rectangle(rect.X + 2, rect.Y / 2 + 2, rect.Width - 4, rect.Width - 4);
+                            cImage = new Rectangle(rect.X + 2, rect.Y + 2, rect.Width - 4, rect.Width - 4);
                             break;
                     }
 
