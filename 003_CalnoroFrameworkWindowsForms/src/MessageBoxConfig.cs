@@ -148,8 +148,9 @@ namespace Calnoro.Framework.Windows.Forms
         /// <param name="FontColor">字体颜色</param>
         public static void Error(string strMessage, Color FontColor)
         {
-            // Every failure, including bad XML or a missing attribute, is swallowed here, so a
-            // broken config file means no error dialog is shown at all.
+            // A failure before the dialog opens, including bad XML or a missing attribute, still
+            // shows the error dialog, only without the configured colours and show time.
+            bool blnShown = false;
             try
             {
                 string strCaller = string.Empty;
@@ -178,14 +179,14 @@ namespace Calnoro.Framework.Windows.Forms
                         xmldoci.XmlResolver = null;
                         xmldoci.Load(strXMLPath);
                         // SelectSingleNode returns null when configure/ErrorShowTime is absent,
-                        // which throws and is swallowed by the outer catch.
+                        // which throws to the outer catch and its plain error dialog.
                         XmlNodeList NodeList = xmldoci.SelectSingleNode(SupportAreaPath).ChildNodes;
                         for (int i = 0; i < NodeList.Count; i++)
                         {
                             //窗体名称
                             ShowTimeConfig objTimeConfig = new ShowTimeConfig();
                             // Every child node must carry both Formname and ErrorTimes; a comment
-                            // node or missing attribute throws and aborts the whole dialog.
+                            // node or missing attribute throws and the configured settings are skipped.
                             // ErrorTimes is in milliseconds, with 0 meaning manual close.
                             objTimeConfig.Formname = Convert.ToString(NodeList.Item(i).Attributes["Formname"].Value);
                             objTimeConfig.ErrorTimes = Convert.ToInt32(NodeList.Item(i).Attributes["ErrorTimes"].Value);
@@ -258,12 +259,25 @@ namespace Calnoro.Framework.Windows.Forms
                     fm.VibrationTimes = Times;
                     fm.VibrationRate = Rate;
                     fm.VibrationRange = Range;
+                    blnShown = true;
                     fm.ShowDialog();
                 }
             }
             catch
             {
-               
+                if (!blnShown)
+                {
+                    using (MessageBoxForm fm = new MessageBoxForm(strMessage ?? string.Empty, MessageBoxIcon.Error, MessageBoxButtons.OK))
+                    {
+                        fm.FontColor = FontColor;
+                        fm.ShowTimes = ErrorTimes;
+                        fm.IsLocationFocus = IsLocationFocus;
+                        fm.VibrationTimes = Times;
+                        fm.VibrationRate = Rate;
+                        fm.VibrationRange = Range;
+                        fm.ShowDialog();
+                    }
+                }
             }
         }
         //需手动关闭
