@@ -492,7 +492,7 @@ namespace Calnoro.Framework.Windows.Forms
                 // empty extra line in the height estimate. Only the first line is measured, with
                 // wrapping at 500 pixels.
                 string[] strSplit = this.msgText.Split('\r', '\n');
-                SizeF sizeF = g.MeasureString(strSplit[0], this.Font, 500, sf);
+                SizeF sizeF = g.MeasureString(strSplit[0], this.showFont, 500, sf);
                 // Each line is given the measured height plus 6 pixels. For example, a 19 pixel
                 // line and 3 parts give (19 + 6) * 3 = 75.
                 fontHeight = ((int)sizeF.Height + 6) * strSplit.Length;
