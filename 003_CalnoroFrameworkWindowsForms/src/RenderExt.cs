@@ -383,7 +383,7 @@ namespace Calnoro.Framework.Windows.Forms
                             img.Height);
                         imgRect.X = bounds.X + (bounds.Width - img.Width) / 2;
                     }
-                    textRect = new Rectangle(0, imgRect.Y + (img != null ? img.Height : 0), bounds.Width, (int)(textSize.Height));
+                    textRect = new Rectangle(bounds.X, imgRect.Y + (img != null ? img.Height : 0), bounds.Width, (int)(textSize.Height));
                     break;
                 case TextImageRelation.ImageBeforeText:
                     if (img != null)
@@ -576,20 +576,17 @@ namespace Calnoro.Framework.Windows.Forms
                     case ContentAlignment.BottomCenter:
                         TextRect = new Rectangle(bounds.X, bounds.Y, totalWidth, totalHeight);
                         TextRect.X = bounds.X + (bounds.Width - totalWidth) / 2;
-                        // The Bottom and Right cases position against bounds.Width and Height
-                        // without adding bounds.X or Y, so they assume bounds begins at the
-                        // origin.
-                        TextRect.Y = bounds.Height - totalHeight;
+                        TextRect.Y = bounds.Y + bounds.Height - totalHeight;
                         break;
                     case ContentAlignment.BottomLeft:
-                        // BottomLeft stays at the top of bounds; only the vertical centre flag of
-                        // TextRenderer moves it inside the tight rectangle.
+                        // BottomLeft is placed at the bottom of bounds.
                         TextRect = new Rectangle(bounds.X, bounds.Y, totalWidth, totalHeight);
+                        TextRect.Y = bounds.Y + bounds.Height - totalHeight;
                         break;
                     case ContentAlignment.BottomRight:
                         TextRect = new Rectangle(bounds.X, bounds.Y, totalWidth, totalHeight);
-                        TextRect.X = (bounds.Width - totalWidth);
-                        TextRect.Y = bounds.Height - totalHeight;
+                        TextRect.X = bounds.X + (bounds.Width - totalWidth);
+                        TextRect.Y = bounds.Y + bounds.Height - totalHeight;
                         break;
                     case ContentAlignment.MiddleCenter:
                         TextRect = new Rectangle(bounds.X, bounds.Y, totalWidth, totalHeight);
@@ -602,7 +599,7 @@ namespace Calnoro.Framework.Windows.Forms
                         break;
                     case ContentAlignment.MiddleRight:
                         TextRect = new Rectangle(bounds.X, bounds.Y, totalWidth, totalHeight);
-                        TextRect.X = bounds.Width - totalWidth;
+                        TextRect.X = bounds.X + bounds.Width - totalWidth;
                         TextRect.Y = TextRect.Y + (bounds.Height - totalHeight) / 2;
                         break;
                     case ContentAlignment.TopCenter:
@@ -616,7 +613,7 @@ namespace Calnoro.Framework.Windows.Forms
                         break;
                     case ContentAlignment.TopRight:
                         TextRect = new Rectangle(bounds.X, bounds.Y, totalWidth, totalHeight);
-                        TextRect.X = bounds.Width - totalWidth;
+                        TextRect.X = bounds.X + bounds.Width - totalWidth;
                         break;
                 }
 
@@ -632,11 +629,10 @@ namespace Calnoro.Framework.Windows.Forms
             int lineWidth = (int)Math.Ceiling(g.MeasureString("显示", font).Height);
             var maxLines = bounds.Height / lineWidth;
             var lines = maxLines < rows.Count ? maxLines : rows.Count; ;
-            // The block is centred using only the lines that fit, but every row is still drawn, so
-            // extra rows run below bounds.
-            var yy = (bounds.Height - lineWidth * lines) / 2;
+            // The block is centred using only the lines that fit, and only those rows are drawn.
+            var yy = bounds.Y + (bounds.Height - lineWidth * lines) / 2;
 
-            for (int i = 0; i < rows.Count; i++)
+            for (int i = 0; i < lines; i++)
             {
                 Rectangle TextRect = new Rectangle(bounds.Left, yy + lineWidth * i, bounds.Width, lineWidth);
                 TextFormatFlags textFormatFlags = TextFormatFlags.VerticalCenter;
