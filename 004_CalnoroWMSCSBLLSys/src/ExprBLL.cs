@@ -144,6 +144,8 @@ namespace Calnoro.WMS.CS.BLL.Sys
                 Stream streamReceive = loResponse.GetResponseStream();
                 StreamReader streamReader = new StreamReader(streamReceive);
                 string str = streamReader.ReadToEnd();
+                streamReader.Close();
+                loResponse.Close();
                 LogBLL.GetInstance().WriteAutoGetErrLog("OUTORDER", biid, str);
                 JavaScriptSerializer jsonSerializer = new JavaScriptSerializer();
                 // The whole reply replaces expInfo. Fields set above, such as code and
