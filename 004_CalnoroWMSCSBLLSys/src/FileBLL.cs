@@ -21,7 +21,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                     if (file.Name.ToLower().Contains(".exe.config"))
                     {
                         ExeConfigurationFileMap configFile = new ExeConfigurationFileMap();
-                        configFile.ExeConfigFilename = file.Name;
+                        configFile.ExeConfigFilename = file.FullName;
                         Configuration config = ConfigurationManager.OpenMappedExeConfiguration(configFile, ConfigurationUserLevel.None);
                         if (config.AppSettings.Settings["wcfwebsv"] != null)
                         {
@@ -53,7 +53,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                     if (file.Name.ToLower().Contains(".exe.config"))
                     {
                         ExeConfigurationFileMap configFile = new ExeConfigurationFileMap();
-                        configFile.ExeConfigFilename = file.Name;
+                        configFile.ExeConfigFilename = file.FullName;
                         Configuration config = ConfigurationManager.OpenMappedExeConfiguration(configFile, ConfigurationUserLevel.None);
                         if (config.AppSettings.Settings["wcfwebsv"] != null)
                         {
