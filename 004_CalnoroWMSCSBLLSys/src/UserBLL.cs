@@ -26,9 +26,8 @@ namespace Calnoro.WMS.CS.BLL.Sys
             public double Poor = 0;//时间差（秒）
 
             /// <summary>
-            /// Timing marks for NetLogin, keyed by stage name. The keys are added with Add, so a
-            /// second NetLogin on the same instance throws on the duplicate "请求时间" key unless the
-            /// dictionary is cleared first.
+            /// Timing marks for NetLogin, keyed by stage name. NetLogin clears them first, so each
+            /// call holds only its own marks.
             /// </summary>
             public Dictionary<string,DateTime> objTime = new Dictionary<string, DateTime>();
             /// <summary>
@@ -75,6 +74,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                     DateTime now = DateTime.Now;            //获取本机系统时间
                     // The request, response and deserialisation marks are local times, so
                     // comparing them needs no offset.
+                    objTime.Clear();
                     objTime.Add("请求时间", DateTime.Now);
                     // objTime is passed by ref, and the service is expected to add "服务端接收时间" and
                     // "服务端返回时间". If either key is missing, the lines below throw
