@@ -91,10 +91,14 @@ namespace Calnoro.Framework.Utils
                 {
                     string _Result = string.Empty;
                     _Result = adapter.GetPhysicalAddress().ToString();
+                    if (string.IsNullOrEmpty(_Result))
+                    {
+                        continue;
+                    }
                     // Inserts go left to right and each shifts the later characters by one, so a
-                    // 12-digit address "001A2B3C4D5E" becomes "00:1A:2B:3C:4D:5E"; an address
-                    // shorter than 14 characters throws here and the catch returns the list built
-                    // so far.
+                    // 12-digit address "001A2B3C4D5E" becomes "00:1A:2B:3C:4D:5E"; an empty address
+                    // is skipped, and another address too short for the inserts throws here and
+                    // the catch returns the list built so far.
                     _Result = _Result.Insert(2, ":");
                     _Result = _Result.Insert(5, ":");
                     _Result = _Result.Insert(8, ":");
@@ -407,6 +411,7 @@ namespace Calnoro.Framework.Utils
         /// <summary>
         /// 内存使用情况 
         /// </summary>
+        [StructLayout(LayoutKind.Sequential, Size = 56)]
         public struct MEMORY_INFO
         {
             /// <summary>
