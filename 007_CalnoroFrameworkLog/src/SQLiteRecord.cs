@@ -221,17 +221,18 @@ namespace Calnoro.Framework.Log
                     throw new Exception("db file not fond!");
                 }
 
-                SQLiteConnection objConnection = new SQLiteConnection("Data Source=" + datadirname + ";Version=3;");
+                using (SQLiteConnection objConnection = new SQLiteConnection("Data Source=" + datadirname + ";Version=3;"))
+                {
+                    objConnection.Open();
 
-                objConnection.Open();
-
-                string sql = "select * from timeslog order by client desc,ssid desc";
-                SQLiteCommand command = new SQLiteCommand(sql, objConnection);
-                SQLiteDataReader reader = command.ExecuteReader();
-                DataTable table = new DataTable("timeslog");
-                table.Load(reader);
-                reader.Close();
-                return table;
+                    string sql = "select * from timeslog order by client desc,ssid desc";
+                    SQLiteCommand command = new SQLiteCommand(sql, objConnection);
+                    SQLiteDataReader reader = command.ExecuteReader();
+                    DataTable table = new DataTable("timeslog");
+                    table.Load(reader);
+                    reader.Close();
+                    return table;
+                }
             }
             catch (System.Exception error)
             {
@@ -253,20 +254,21 @@ namespace Calnoro.Framework.Log
                     throw new Exception("db file not fond!");
                 }
 
-                SQLiteConnection objConnection = new SQLiteConnection("Data Source=" + datadirname + ";Version=3;");
+                using (SQLiteConnection objConnection = new SQLiteConnection("Data Source=" + datadirname + ";Version=3;"))
+                {
+                    objConnection.Open();
 
-                objConnection.Open();
-
-                // H1, H2 and H3 are stored as text; the subtraction converts them to numbers, so
-                // H2H1 and H3H2 are the gaps between stages, e.g. H1 "0.2" and H2 "0.75" give
-                // 0.55. Rows with an empty methodname are left out.
-                string sql = "select client,ssid,H1,H2,H3,cast(H2-H1 as decimal(10,5)) as H2H1,cast(H3-H2 as decimal(10,5)) as H3H2 from timeslog where methodname<>'' order by client desc,ssid desc";
-                SQLiteCommand command = new SQLiteCommand(sql, objConnection);
-                SQLiteDataReader reader = command.ExecuteReader();
-                DataTable table = new DataTable("timeslog");
-                table.Load(reader);
-                reader.Close();
-                return table;
+                    // H1, H2 and H3 are stored as text; the subtraction converts them to numbers, so
+                    // H2H1 and H3H2 are the gaps between stages, e.g. H1 "0.2" and H2 "0.75" give
+                    // 0.55. Rows with an empty methodname are left out.
+                    string sql = "select client,ssid,H1,H2,H3,cast(H2-H1 as decimal(10,5)) as H2H1,cast(H3-H2 as decimal(10,5)) as H3H2 from timeslog where methodname<>'' order by client desc,ssid desc";
+                    SQLiteCommand command = new SQLiteCommand(sql, objConnection);
+                    SQLiteDataReader reader = command.ExecuteReader();
+                    DataTable table = new DataTable("timeslog");
+                    table.Load(reader);
+                    reader.Close();
+                    return table;
+                }
             }
             catch (System.Exception error)
             {
