@@ -452,13 +452,13 @@ namespace Calnoro.WMS.CS.UI.Out
         private void WeightserialPort_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
             string readData = "";
-            // In BYTE mode a fixed 256-byte buffer is decoded whole, including unused zero bytes.
-            // The regex below picks the first number out of it.
+            // In BYTE mode only the bytes that Read filled are decoded. The regex below picks the
+            // first number out of them.
             if (this._readMethod == "BYTE")
             {
                 byte[] byteRead = new byte[256];
-                WeightserialPort.Read(byteRead, 0, 256);
-                readData = Encoding.Default.GetString(byteRead);//获取串口数据
+                int readCount = WeightserialPort.Read(byteRead, 0, 256);
+                readData = Encoding.Default.GetString(byteRead, 0, readCount);//获取串口数据
             }
             else
             {

@@ -173,8 +173,8 @@ namespace Calnoro.WMS.CS.UI.Out
                 byte[] data = new byte[256];
                 // In BYTE mode one read takes at most 256 bytes and decodes them with the system
                 // default code page. Otherwise the read blocks until the port's newline arrives.
-                WeightserialPort.Read(data, 0, 256);
-                ss = Encoding.Default.GetString(data);
+                int readCount = WeightserialPort.Read(data, 0, 256);
+                ss = Encoding.Default.GetString(data, 0, readCount);
             }
             else
             {

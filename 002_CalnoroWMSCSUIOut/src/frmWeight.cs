@@ -281,12 +281,11 @@ namespace Calnoro.WMS.CS.UI.Out
                 string strInfo = ""; //读出来的一行数据
                 if (Utils.Variable.WeightReadFormat == "BYTE")
                 {
-                    // In "BYTE" mode up to 256 bytes are read and the whole buffer is decoded,
-                    // including any unused zero bytes, so the regex has to find the number inside
-                    // that padded text.
+                    // In "BYTE" mode up to 256 bytes are read and only the bytes read are decoded,
+                    // so the regex finds the number inside what arrived.
                     Byte[] recBytes = new Byte[256];
-                    WeightserialPort.Read(recBytes, 0, 256);
-                    strInfo = System.Text.ASCIIEncoding.Default.GetString(recBytes);
+                    int readCount = WeightserialPort.Read(recBytes, 0, 256);
+                    strInfo = System.Text.ASCIIEncoding.Default.GetString(recBytes, 0, readCount);
                 }
                 else
                 {

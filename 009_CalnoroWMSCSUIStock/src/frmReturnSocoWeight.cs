@@ -363,12 +363,12 @@ namespace Calnoro.WMS.CS.UI.Stock
                 string str = "";
                 if (Variable.WeightReadFormat == "BYTE")
                 {
-                    // The whole 256-byte buffer is decoded, including bytes that Read did not
-                    // fill. The regex then picks the first number out of whatever arrived.
+                    // Only the bytes that Read filled are decoded. The regex then picks the first
+                    // number out of whatever arrived.
                     byte[] bString = new byte[256];
-                    WeightserialPort.Read(bString, 0, 256);
+                    int readCount = WeightserialPort.Read(bString, 0, 256);
 
-                    str = System.Text.Encoding.Default.GetString(bString);
+                    str = System.Text.Encoding.Default.GetString(bString, 0, readCount);
                 }
                 else
                 {
