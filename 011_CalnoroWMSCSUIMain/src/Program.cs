@@ -150,9 +150,8 @@ namespace Calnoro.WMS.CS.UI.Main
         {
             try
             {
-                // Exceptions are read and dropped here, so a faulted UI event leaves the
-                // application running.
-                _ = e.Exception;
+                // Exceptions are shown to the user here, and the application keeps running.
+                MessageBoxExt.Error(e.Exception);
             }
             catch
             {
