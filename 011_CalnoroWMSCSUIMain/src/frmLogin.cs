@@ -1022,14 +1022,14 @@ namespace Calnoro.WMS.CS.UI.Main
             try
             {
                 //从配置文件读取视频保存路径
-                Variable.VideoPath = ConvertExt.ToTrimString(AppConfig.GetAppSettingsConfig("videopath"));//初始化
-                if (string.IsNullOrEmpty(Variable.VideoPath))
+                string videoPath = ConvertExt.ToTrimString(AppConfig.GetAppSettingsConfig("videopath"));//初始化
+                if (string.IsNullOrEmpty(videoPath))
                 {
-                    Variable.VideoPath = Application.StartupPath + "\\video\\";
+                    videoPath = Application.StartupPath + "\\video\\";
                 }
                 else
                 {
-                    Variable.VideoPath = Variable.VideoPath + "\\video\\";
+                    videoPath = videoPath + "\\video\\";
                 }
                 //从查询配置文件得到保留几天
                 int keepbackday = ConvertExt.ToInt32(AppConfig.GetAppSettingsConfig("videokeepbackday"), 60);
@@ -1039,7 +1039,7 @@ namespace Calnoro.WMS.CS.UI.Main
                 {
                     temstr[i] = string.Format("{0:yyyyMMdd}", DateTime.Now.AddDays(-i));
                 }
-                DirectoryInfo baseDirectory = new DirectoryInfo(Variable.VideoPath);
+                DirectoryInfo baseDirectory = new DirectoryInfo(videoPath);
                 if (baseDirectory.Exists)
                 {
                     foreach (DirectoryInfo subDirectory in baseDirectory.GetDirectories())
