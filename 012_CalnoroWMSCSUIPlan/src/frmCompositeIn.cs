@@ -145,7 +145,7 @@ namespace Calnoro.WMS.CS.UI.Plan
             try
             {
                 // In one-by-one scanning mode, the quantity box and its lock are disabled, so each
-                // scan posts the current quantity. chkDel_CheckedChanged turns them back on when
+                // scan posts the current quantity. chkDel_CheckedChanged keeps them off when
                 // it is unchecked.
                 if (Variable.LimitScanOneByOne)
                 {
@@ -351,6 +351,15 @@ namespace Calnoro.WMS.CS.UI.Plan
                         //获取已审核数量
                         this.GetApproveDetail();
                     }
+                    else
+                    {
+                        txtOperationNo.Text = string.Empty;
+                        dgvScanDetail.DataSource = null;
+                        proInfo.InfoItem["已扫描数"].Value = "0";
+                        proInfo.InfoItem["计划总数"].Value = "0";
+                        proInfo.InfoItem["已审核数"].Value = "0";
+                        proInfo.Invalidate();
+                    }
 
                     // Focus moves to the bin box even when no row came back.
                     txtWhid.Focus();
@@ -512,10 +521,10 @@ namespace Calnoro.WMS.CS.UI.Plan
                         }
                     }
                     // With the quantity unlocked, the operator confirms the amount in txtQty and
-                    // ReCheck runs from that box's Enter key. With it locked, the current txtQty
-                    // value is posted straight away. The scan-derived qty is written into txtQty
-                    // only in the unlocked branch.
-                    if (!chkLockQty.Checked)
+                    // ReCheck runs from that box's Enter key. With it locked, or in delete mode,
+                    // the current txtQty value is posted straight away. The scan-derived qty is
+                    // written into txtQty only in the unlocked branch.
+                    if (!chkLockQty.Checked && !chkDel.Checked)
                     {
                         this.txtQty.Text = ConvertExt.ToTrimString(qty);//填入数量
                         this.txtQty.SelectAll();
@@ -788,7 +797,7 @@ namespace Calnoro.WMS.CS.UI.Plan
         private void chkDel_CheckedChanged(object sender, EventArgs e)
         {
             // In delete mode, the quantity input is disabled because a delete does not use it.
-            // Unchecking turns both controls back on even if the one-by-one setting had disabled
+            // Unchecking turns both controls back on unless the one-by-one setting disables
             // them.
             if (chkDel.Checked)
             {
@@ -797,8 +806,8 @@ namespace Calnoro.WMS.CS.UI.Plan
             }
             else
             {
-                txtQty.Enabled = true;
-                chkLockQty.Enabled = true;
+                txtQty.Enabled = !Variable.LimitScanOneByOne;
+                chkLockQty.Enabled = !Variable.LimitScanOneByOne;
             }
         }
         #endregion
