@@ -393,13 +393,23 @@ namespace Calnoro.WMS.CS.UI.Plan
                         proInfo.Invalidate();
 
                         // Scan details are only fetched for an open box. Otherwise the scan grid
-                        // keeps whatever it already shows.
+                        // and scanned count are cleared.
                         if (!string.IsNullOrEmpty(txtBoco.Text.Trim()))
                         {
                             RefreshScanDetail();
                         }
+                        else
+                        {
+                            this.dgvScanDetail.DataSource = null;
+                            proInfo.InfoItem["已扫描数"].Value = "0";
+                            proInfo.Invalidate();
+                        }
 
                         RefreshBoxedBoco();
+                    }
+                    else
+                    {
+                        txtOperationNo.Text = string.Empty;
                     }
                     txtWhid.Focus();
                 }
@@ -599,7 +609,7 @@ namespace Calnoro.WMS.CS.UI.Plan
                         }
                     }
                     else if (dgvScanDetail != null && dgvScanDetail.Rows.Count > 0
-                        && !chkMixedBox.Checked && ConvertExt.ToTrimString(dgvScanDetail.Rows[0].Cells[0].Value).ToUpper() != txtProductCode.Text.ToUpper())
+                        && !chkMixedBox.Checked && ConvertExt.ToTrimString(dgvScanDetail.Rows[0].Cells[0].Value).ToUpper() != (_bxfl == "05" ? objInveBLL.GetProductByNwba(ConvertExt.ToTrimString(txtProductCode.Text)) : txtProductCode.Text).ToUpper())
                     {// 混箱扫描
                             MessageBoxExt.Error("不允许混箱，请重新扫描！");
                             txtProductCode.SelectAll();

@@ -317,6 +317,12 @@ namespace Calnoro.WMS.CS.UI.Plan
                         {
                             this.RefreshScanDetail();
                         }
+                        else
+                        {
+                            this.dgvScanDetail.DataSource = null;
+                            proInfo.InfoItem["已扫描数"].Value = "0";
+                            proInfo.Invalidate();
+                        }
 
                         // The packed-box list is loaded even when no box is open.
                         this.RefreshBoxedBoco();
