@@ -539,6 +539,14 @@ namespace Calnoro.WMS.CS.UI.Plan
                 //是否已经生成了操作单号
                 if (string.IsNullOrEmpty(txtOperationNo.Text))
                 {
+                    if (string.IsNullOrEmpty(this.txtsupplier.Text)
+                        || string.IsNullOrEmpty(this.txttime.Text)
+                        || string.IsNullOrEmpty(this.txtBrand.Text)
+                        || string.IsNullOrEmpty(this.txtowcoNa.Text))
+                    {
+                        MessageBoxExt.Error("请选择入库来源！");
+                        return;
+                    }
                     CreateNoSoureBiid();
                 }
                 this.txtProductCode.SelectAll();
