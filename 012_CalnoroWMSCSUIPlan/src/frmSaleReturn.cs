@@ -638,6 +638,12 @@ namespace Calnoro.WMS.CS.UI.Plan
                         txtProductCode.Focus();
                         return;
                     }
+                    if (string.IsNullOrEmpty(this.txtOperationNo.Text))
+                    {
+                        MessageBoxExt.Error("请扫退货计划单！");
+                        txtPlanNo.Focus();
+                        return;
+                    }
 
                     //没有箱码时先生成箱码
                     if (string.IsNullOrEmpty(txtBoco.Text))
