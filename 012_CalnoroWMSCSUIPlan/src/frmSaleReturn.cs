@@ -475,6 +475,10 @@ namespace Calnoro.WMS.CS.UI.Plan
                         //刷新装箱表明细dgvBoco 
                         this.RefreshBoxedBoco();
                     }
+                    else
+                    {
+                        txtOperationNo.Text = string.Empty;
+                    }
                     // With the location lock on and a location already entered, focus skips
                     // straight to the product box.
                     if ((this.chkwhid.Checked) && !string.IsNullOrEmpty(this.txtWhid.Text.Trim()))

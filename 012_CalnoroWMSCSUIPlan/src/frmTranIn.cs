@@ -327,7 +327,7 @@ namespace Calnoro.WMS.CS.UI.Plan
 
                     // Returns the operation row for the plan: column 0 is the operation number, 2
                     // the warehouse, 3 the owner, 5 the code system, 8 the planned total; an empty
-                    // result leaves the previous operation number in place.
+                    // result clears the previous operation number.
                     DataTable dt = objProcedureBLL.AddPlanBill(_moid, planno, ConvertExt.ToTrimString(this.cboSocoType.SelectedValue), string.Empty);
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -353,6 +353,10 @@ namespace Calnoro.WMS.CS.UI.Plan
                         RefreshScanDetail();
                         //刷新已装箱箱码
                         RefreshBoxedBoco();
+                    }
+                    else
+                    {
+                        this.txtOperationNo.Text = string.Empty;
                     }
                     this.txtWhid.Focus();
                 }

@@ -327,6 +327,10 @@ namespace Calnoro.WMS.CS.UI.Plan
                         // The packed-box list is loaded even when no box is open.
                         this.RefreshBoxedBoco();
                     }
+                    else
+                    {
+                        txtOperationNo.Text = string.Empty;
+                    }
 
                     txtWhid.Focus();
                 }
