@@ -582,9 +582,9 @@ namespace Calnoro.WMS.CS.UI.Report
             else
             {
                 isStore = true;
-                // The input must contain "|", because IndexOf returns -1 otherwise and Substring
-                // throws.
-                return sqlstm.Substring(0, sqlstm.IndexOf("|"));
+                // Input with no "|" is returned whole as a procedure name.
+                int sep = sqlstm.IndexOf("|");
+                return sep >= 0 ? sqlstm.Substring(0, sep) : sqlstm;
             }
         }
 

@@ -289,14 +289,14 @@ namespace Calnoro.WMS.CS.UI.Utils
             // procedure cut at the first "|". For example, "SELECT * FROM T||x" gives "SELECT *
             // FROM T" with isStore=false, and "P_GET|a" gives "P_GET" with isStore=true. Because
             // the test is > 0, a leading "||" falls to the stored-procedure branch and yields "".
-            // A statement with no "|" at all makes Substring throw ArgumentOutOfRangeException.
+            // A statement with no "|" at all is returned whole as a procedure name.
             if (sqlstm.IndexOf("||") > 0)
             {
                 isStore = false; return sqlstm.Substring(0, sqlstm.IndexOf("||"));
             }
             else
             {
-                isStore = true; return sqlstm.Substring(0, sqlstm.IndexOf("|"));
+                isStore = true; int sep = sqlstm.IndexOf("|"); return sep >= 0 ? sqlstm.Substring(0, sep) : sqlstm;
             }
         }
 

@@ -408,8 +408,8 @@ namespace Calnoro.Framework.CaiNiao
                 // A "||" after position 0 marks plain SQL text; anything else is a stored
                 // procedure name. Both return the part before the separator. With the default
                 // "sp_GetExpressBillData|@param#..." this returns "sp_GetExpressBillData" with
-                // isStore true. Text with no "|" at all makes Substring get -1 and throw. Text
-                // starting with "|" yields an empty name.
+                // isStore true. Text with no "|" at all is returned whole as a procedure name.
+                // Text starting with "|" yields an empty name.
                 if (sqlstm.IndexOf("||") > 0)
                 {
                     isStore = false;
@@ -418,7 +418,8 @@ namespace Calnoro.Framework.CaiNiao
                 else
                 {
                     isStore = true;
-                    return sqlstm.Substring(0, sqlstm.IndexOf("|"));
+                    int sep = sqlstm.IndexOf("|");
+                    return sep >= 0 ? sqlstm.Substring(0, sep) : sqlstm;
                 }
             }
             catch (Exception ex)
