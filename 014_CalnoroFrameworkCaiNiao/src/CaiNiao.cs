@@ -229,7 +229,7 @@ namespace Calnoro.Framework.CaiNiao
                             // The first field is assigned directly, since nothing has been
                             // collected yet. Every later field checks for emptiness so that commas
                             // only go between entries.
-                            _detaillist = @"""商品明细"": """ + drItem["商品明细"] + @"""";
+                            _detaillist = @"""商品明细"": """ + Convert.ToString(drItem["商品明细"]).StringToJson() + @"""";
                         }
                         if (drItem.Table.Columns.Contains("商品明细(全部)"))
                         {
@@ -245,9 +245,9 @@ namespace Calnoro.Framework.CaiNiao
                         if (drItem.Table.Columns.Contains("商品明细1(全部)"))
                         {
                             if (string.IsNullOrEmpty(_detaillist))
-                                _detaillist = @"""商品明细1(全部)"": """ + drItem["商品明细1(全部)"] + @"""";
+                                _detaillist = @"""商品明细1(全部)"": """ + Convert.ToString(drItem["商品明细1(全部)"]).StringToJson() + @"""";
                             else
-                                _detaillist = _detaillist + @",""商品明细1(全部)"": """ + drItem["商品明细1(全部)"] + @"""";
+                                _detaillist = _detaillist + @",""商品明细1(全部)"": """ + Convert.ToString(drItem["商品明细1(全部)"]).StringToJson() + @"""";
                         }
                         // Looks at columns 商品1 to 商品20, j from 1 to 20. A column is left out when
                         // it is missing or contains only whitespace, so blank product slots add no
@@ -259,9 +259,9 @@ namespace Calnoro.Framework.CaiNiao
                             if (drItem.Table.Columns.Contains("商品" + j.ToString()) && !string.IsNullOrEmpty(drItem["商品" + j.ToString()].ToTrimString().Trim()))
                             {
                                 if (string.IsNullOrEmpty(_detaillist))
-                                    _detaillist = @"""商品" + j.ToString() + @""": """ + drItem["商品" + j.ToString()] + @"""";
+                                    _detaillist = @"""商品" + j.ToString() + @""": """ + Convert.ToString(drItem["商品" + j.ToString()]).StringToJson() + @"""";
                                 else
-                                    _detaillist = _detaillist + @",""商品" + j.ToString() + @""": """ + drItem["商品" + j.ToString()] + @"""";
+                                    _detaillist = _detaillist + @",""商品" + j.ToString() + @""": """ + Convert.ToString(drItem["商品" + j.ToString()]).StringToJson() + @"""";
                             }
                         }
 
@@ -583,7 +583,7 @@ namespace Calnoro.Framework.CaiNiao
                     //商品明细
                     if (drItem.Table.Columns.Contains("商品明细"))
                     {
-                        _detaillist = @"""商品明细"": """ + drItem["商品明细"] + @"""";
+                        _detaillist = @"""商品明细"": """ + Convert.ToString(drItem["商品明细"]).StringToJson() + @"""";
                     }
                     if (drItem.Table.Columns.Contains("商品明细(全部)"))
                     {
@@ -596,9 +596,9 @@ namespace Calnoro.Framework.CaiNiao
                     if (drItem.Table.Columns.Contains("商品明细1(全部)"))
                     {
                         if (string.IsNullOrEmpty(_detaillist))
-                            _detaillist = @"""商品明细1(全部)"": """ + drItem["商品明细1(全部)"] + @"""";
+                            _detaillist = @"""商品明细1(全部)"": """ + Convert.ToString(drItem["商品明细1(全部)"]).StringToJson() + @"""";
                         else
-                            _detaillist = _detaillist + @",""商品明细1(全部)"": """ + drItem["商品明细1(全部)"] + @"""";
+                            _detaillist = _detaillist + @",""商品明细1(全部)"": """ + Convert.ToString(drItem["商品明细1(全部)"]).StringToJson() + @"""";
                     }
                     if (drItem.Table.Columns.Contains("理论重量"))
                     {
@@ -620,9 +620,9 @@ namespace Calnoro.Framework.CaiNiao
                         if (drItem.Table.Columns.Contains("商品" + j.ToString()) && !string.IsNullOrEmpty(drItem["商品" + j.ToString()].ToTrimString().Trim()))
                         {
                             if (string.IsNullOrEmpty(_detaillist))
-                                _detaillist = @"""商品" + j.ToString() + @""": """ + drItem["商品" + j.ToString()] + @"""";
+                                _detaillist = @"""商品" + j.ToString() + @""": """ + Convert.ToString(drItem["商品" + j.ToString()]).StringToJson() + @"""";
                             else
-                                _detaillist = _detaillist + @",""商品" + j.ToString() + @""": """ + drItem["商品" + j.ToString()] + @"""";
+                                _detaillist = _detaillist + @",""商品" + j.ToString() + @""": """ + Convert.ToString(drItem["商品" + j.ToString()]).StringToJson() + @"""";
                         }
                     }
                     _customareaJson = _customareaJson.Insert(_customareaJson.IndexOf("data") + 7, _detaillist);
