@@ -39,8 +39,8 @@ namespace Calnoro.Framework.CaiNiao
                 {
                     CaiNiaoPrint.CaiNiaoPrintX CNPrint = new CaiNiaoPrint.CaiNiaoPrintXClass();
                     string JobName = "菜鸟电子面单打印任务";
-                    // Paper is set up once per call; each row then opens its own page and sets its
-                    // own page size and print mode.
+                    // Paper is set up at the start of each batch; each row then opens its own page
+                    // and sets its own page size and print mode.
                     CNPrint.PRINT_INITA(0, 0, 400, 800, JobName);
                     // Identity must be set before any page is added so that every page in the job
                     // carries the same AppKey and Seller_ID.
@@ -77,6 +77,11 @@ namespace Calnoro.Framework.CaiNiao
                             CNPrint.SET_PRINTER_INDEX(printername);
                             CNPrint.PRINT();
                             k = 0;
+                            if (i + 1 < printTable.Rows.Count)
+                            {
+                                CNPrint.PRINT_INITA(0, 0, 400, 800, JobName);
+                                Identity(CNPrint);
+                            }
                         }
                     }
 
@@ -146,6 +151,11 @@ namespace Calnoro.Framework.CaiNiao
                         {
                             CNPrint.PREVIEW();
                             k = 0;
+                            if (i + 1 < previewTable.Rows.Count)
+                            {
+                                CNPrint.PRINT_INITA(0, 0, 400, 800, JobName);
+                                Identity(CNPrint);
+                            }
                         }
                     }
 
