@@ -84,6 +84,8 @@ namespace Calnoro.WMS.CS.UI.In
                     }
                     else 
                     {
+                        dgvDetail.DataSource = null;
+                        btnFinish.Enabled = false;
                         _cancelBackNo = objCbmaBLL.AddBillCancelBack(_rackcarCode);
                         MessageBoxExt.Success("添加单据成功");
                     }
@@ -212,6 +214,7 @@ namespace Calnoro.WMS.CS.UI.In
                     // After approval the document is closed from this screen's view. Clearing the
                     // fields and grid forces a new cart scan before anything else can be added.
                     btnFinish.Enabled = false;
+                    _cancelBackNo = string.Empty;
                     txtRackCar.Text = "";
                     txtOrderNo.Text = "";
                     txtProductCode.Text = "";
