@@ -22,7 +22,7 @@ namespace Calnoro.WMS.CS.UI.In
         private LtdeBLL objLtdeBLL = new LtdeBLL();
         private ObmaBLL objObmaBLL = new ObmaBLL();
         private BilpBLL objBilpBLL = new BilpBLL();
-        private bool isSaving = true;//是否允许保存数据
+        private bool isSaving = false;//是否允许保存数据
         private SerialPort WeightserialPort = new SerialPort();//称重串口
         private DataTable historyTable = new DataTable();
 

@@ -114,14 +114,14 @@ namespace Calnoro.WMS.CS.UI.In
         #region 订单详情
         private void OnDetailBusinessData()
         {
+            //保存数据
+            if (isSaving)
+            {
+                return;
+            }
+            isSaving = true;
             try
             {
-                //保存数据
-                if (isSaving)
-                {
-                    return;
-                }
-                isSaving = true;
                 if (Variable.ReCheckVideoEntity.IsOpenVideo && objVideo != null)
                 {
                     objVideoStopTimer.Stop();
@@ -185,7 +185,10 @@ namespace Calnoro.WMS.CS.UI.In
                     }
                     //tplcotype(0:快递单 1：发票 2：汇总单 3：快递单(不打印sku))
                     //(printstat：1：非捡货打印 2：承运商打印 3：快递单号 21:扫描
-                    Print("1", Convert.ToString(txtpbiid.Text), Convert.ToString(txtoubi.Text), Convert.ToString(txtsoid.Text), Convert.ToString(txtlpco.Text), "21");
+                    if (Print("1", Convert.ToString(txtpbiid.Text), Convert.ToString(txtoubi.Text), Convert.ToString(txtsoid.Text), Convert.ToString(txtlpco.Text), "21") <= 0)
+                    {
+                        return;
+                    }
 
                     //记录历史打印
                     DataRow newrow = historyTable.NewRow();
@@ -226,6 +229,7 @@ namespace Calnoro.WMS.CS.UI.In
             }
             finally
             {
+                isSaving = false;
                 txtbiid.SelectAll();
                 txtbiid.Focus();
             }
