@@ -1522,6 +1522,10 @@ namespace Calnoro.WMS.CS.UI.In
                     }
                 }
             }
+            catch (Exception ex)
+            {
+                _threadErrMessage = ex.Message;
+            }
             finally
             {
                 // The increment runs even if the fetch throws, so the UI wait loop still ends.

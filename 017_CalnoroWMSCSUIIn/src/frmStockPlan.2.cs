@@ -647,11 +647,15 @@ namespace Calnoro.WMS.CS.UI.In
                     }
                 }
             }
+            catch (Exception ex)
+            {
+                _threadErrMessage = ex.Message;
+            }
             finally
             {
                 // The counter is incremented in finally so the UI wait loop still finishes when a
-                // bucket throws. The increment has no lock.
-                finishnum++;
+                // bucket throws. The increment is atomic.
+                Interlocked.Increment(ref finishnum);
             }
         }
         #endregion
