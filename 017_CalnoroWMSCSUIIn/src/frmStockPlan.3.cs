@@ -154,11 +154,15 @@ namespace Calnoro.WMS.CS.UI.In
                     {
                         if (_matches)
                         {
-                            // This loop goes through every detail row, not only the selected ones.
+                            // This loop goes through the selected detail rows only.
                             // printqty keeps only the last row's result, so the success message
                             // depends on the final row.
                             foreach (DataGridViewRow row in dgvDetail.Rows)
                             {
+                                if (!ConvertExt.ToBoolean(row.Cells["dgvchkSelected"].Value))
+                                {
+                                    continue;
+                                }
                                 String _bagid = ConvertExt.ToTrimString(row.Cells["dgvtxtoubi"].Value);
                                 String _soid = ConvertExt.ToTrimString(row.Cells["dgvtxtsoid"].Value);
                                 String _obtyna = ConvertExt.ToTrimString(row.Cells["dgvtxtfsid"].Value);
