@@ -63,10 +63,14 @@ namespace Calnoro.WMS.CS.UI.In
                     // template. Otherwise the selected orders share the single _fsid.
                     if (bl)
                     {
-                        // This walks every detail row, not only the selected ones.
+                        // This walks every detail row and prints only the selected ones.
                         foreach (System.Windows.Forms.DataGridViewRow row in dgvDetail.Rows)
                         {
                             string _ouno = row.Cells["dgvtxtoubi"].Value.ToTrimString();
+                            if (!_list.Contains(_ouno))
+                            {
+                                continue;
+                            }
                             string _newfsid = row.Cells["dgvtxtfsid"].Value.ToTrimString();
                             string printType = "3";
                             // A row with no store template falls back to the generic invoice
