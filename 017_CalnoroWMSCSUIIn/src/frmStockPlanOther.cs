@@ -878,10 +878,14 @@ namespace Calnoro.WMS.CS.UI.In
                     {
                         if (SingleStore)
                         {
-                            // Walks every detail row and sends one job per order. A row with no
-                            // store code falls back to the generic invoice (type "2").
+                            // Walks the ticked, non-cancelled detail rows and sends one job per
+                            // order. A row with no store code falls back to the generic invoice (type "2").
                             foreach (DataGridViewRow dr in dgvDetail.Rows)
                             {
+                                if (!dr.Cells[0].Value.ToBoolean() || dr.Cells["dgvtxtprfl"].Value.ToTrimString() == "已取消")
+                                {
+                                    continue;
+                                }
                                 string chkBatch = dr.Cells["dgvtxtoubi"].Value.ToTrimString();
                                 string sbatOrder = dr.Cells["dgvtxtsoid"].Value.ToTrimString();
                                 string Fsinoid = dr.Cells["dgvtxtfsid"].Value.ToTrimString();
@@ -1485,6 +1489,11 @@ namespace Calnoro.WMS.CS.UI.In
                         }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                // Shared across workers. A later error overwrites an earlier one.
+                _threadErrMessage = ex.InnerException != null ? ex.InnerException.Message : ex.Message;
             }
             finally
             {
