@@ -237,11 +237,11 @@ namespace Calnoro.WMS.CS.UI.Sys
             {
                 if (ex.InnerException != null)
                 {
-                    throw new Exception(ex.InnerException.Message);
+                    MessageBoxExt.Error(ex.InnerException.Message);
                 }
                 else
                 {
-                    throw new Exception(ex.Message);
+                    MessageBoxExt.Error(ex.Message);
                 }
             }
         }
