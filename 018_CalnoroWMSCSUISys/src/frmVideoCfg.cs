@@ -231,6 +231,11 @@ namespace Calnoro.WMS.CS.UI.Sys
                 // call appears in the lists.
                 objVideoUtil.CheckDevices();
                 Dictionary<int, string> Dic = objVideoUtil.GetDevices();
+                // Current choices are kept so rebinding one mode's list does not reset the others.
+                object devSel = this.cboDeviceInfo.SelectedValue;
+                object jitSel = this.cbojitDeviceInfo.SelectedValue;
+                object srSel = this.cbosrDeviceInfo.SelectedValue;
+                object oneSel = this.cbooneDeviceInfo.SelectedValue;
 
                 //出库复核
                 BindingSource cboDeviceInfobs = new BindingSource();
@@ -240,6 +245,7 @@ namespace Calnoro.WMS.CS.UI.Sys
                 // is what the load and save code reads and writes.
                 this.cboDeviceInfo.DisplayMember = "Value";
                 this.cboDeviceInfo.ValueMember = "Key";
+                if (devSel != null) this.cboDeviceInfo.SelectedValue = devSel;
 
                 //装箱复核
                 BindingSource cbojitDeviceInfobs = new BindingSource();
@@ -247,6 +253,7 @@ namespace Calnoro.WMS.CS.UI.Sys
                 this.cbojitDeviceInfo.DataSource = cbojitDeviceInfobs;
                 this.cbojitDeviceInfo.DisplayMember = "Value";
                 this.cbojitDeviceInfo.ValueMember = "Key";
+                if (jitSel != null) this.cbojitDeviceInfo.SelectedValue = jitSel;
 
                 //退货计划
                 BindingSource cbosrDeviceInfobs = new BindingSource();
@@ -254,6 +261,7 @@ namespace Calnoro.WMS.CS.UI.Sys
                 this.cbosrDeviceInfo.DataSource = cbosrDeviceInfobs;
                 this.cbosrDeviceInfo.DisplayMember = "Value";
                 this.cbosrDeviceInfo.ValueMember = "Key";
+                if (srSel != null) this.cbosrDeviceInfo.SelectedValue = srSel;
 
                 //出库复核(一单一货)
                 BindingSource cbooneDeviceInfo = new BindingSource();
@@ -261,6 +269,7 @@ namespace Calnoro.WMS.CS.UI.Sys
                 this.cbooneDeviceInfo.DataSource = cbooneDeviceInfo;
                 this.cbooneDeviceInfo.DisplayMember = "Value";
                 this.cbooneDeviceInfo.ValueMember = "Key";
+                if (oneSel != null) this.cbooneDeviceInfo.SelectedValue = oneSel;
             }
             catch
             { }
@@ -273,9 +282,11 @@ namespace Calnoro.WMS.CS.UI.Sys
         /// <param name="e">事件</param>
         private void btnpath_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog bro = new FolderBrowserDialog();
-            bro.ShowDialog();
-            txtpath.Text = bro.SelectedPath;
+            using (FolderBrowserDialog bro = new FolderBrowserDialog())
+            {
+                if (bro.ShowDialog() == DialogResult.OK)
+                    txtpath.Text = bro.SelectedPath;
+            }
         }
 
         /// <summary>
