@@ -283,7 +283,7 @@ namespace Calnoro.WMS.CS.UI.Sys
             }
             catch (Exception ex)
             {
-                throw ex;
+                MessageBoxExt.Error(ex);
             }
         }
 
@@ -375,7 +375,7 @@ namespace Calnoro.WMS.CS.UI.Sys
             }
             catch (Exception ex)
             {
-                throw ex;
+                MessageBoxExt.Error(ex);
             }
         }
 

@@ -223,7 +223,7 @@ namespace Calnoro.WMS.CS.UI.Sys
             }
             catch (Exception ex)
             {
-                throw ex;
+                MessageBoxExt.Error(ex);
             }
         }
 
@@ -305,7 +305,7 @@ namespace Calnoro.WMS.CS.UI.Sys
             }
             catch (Exception ex)
             {
-                throw ex;
+                MessageBoxExt.Error(ex);
             }
         }
         #endregion
