@@ -229,9 +229,9 @@ namespace Calnoro.WMS.CS.BLL.In
             {
                 // Seven values are paired with seven names by position. The usna value is read
                 // from Variable.UserInfo, not from the userName argument. The orderNos argument is
-                // not placed in the value array.
+                // sent last, under the orderNos key.
                 string jsonData = MothedParameter.Build(
-               new string[] { "CS", Variable.LocalMacAddress, (Variable.UserInfo["usid"]).ToTrimString(), (Variable.UserInfo["usna"]).ToTrimString(), procName, planNo, userName }, new string[] { "clientCategory", "terminalMark", "usid", "usna", "procName", "planNo", "orderNos" });
+               new string[] { "CS", Variable.LocalMacAddress, (Variable.UserInfo["usid"]).ToTrimString(), (Variable.UserInfo["usna"]).ToTrimString(), procName, planNo, orderNos }, new string[] { "clientCategory", "terminalMark", "usid", "usna", "procName", "planNo", "orderNos" });
                 System.Data.DataTable dt = DataCompress.DeserializeCompressString(objClient.GetPrintData(jsonData));
                 return dt;
             }
