@@ -750,13 +750,13 @@ namespace Calnoro.WMS.CS.BLL.In
 
                     string printName = string.Empty;
                     // The printer is looked up only when isDefPrint is true. Otherwise printName
-                    // stays empty and the check below applies.
+                    // stays empty and only the carrier code is checked below.
                     if (isDefPrint)
                     {
                         printName = Configure.GetPrintername(expressCode, temptype);
                     }
 
-                    if (string.IsNullOrEmpty(printName) || expressCode == "")
+                    if ((isDefPrint && string.IsNullOrEmpty(printName)) || expressCode == "")
                     {
                         // unPrintOrder holds only the order that stopped the loop, followed by a
                         // comma. It is not a list of every unprintable order.
