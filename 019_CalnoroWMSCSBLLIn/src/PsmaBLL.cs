@@ -179,8 +179,8 @@ namespace Calnoro.WMS.CS.BLL.In
         {
             try
             {
-                string resultString = MothedParameter.Build(new string[] { "CS", Variable.LocalMacAddress,  Variable.UserInfo["usid"].ToTrimString(), biid },
-           new string[] { "clientCategory", "terminalMark", "usid", "biid" });
+                string resultString = MothedParameter.Build(new string[] { "CS", Variable.LocalMacAddress,  Variable.UserInfo["usid"].ToTrimString(), biid, moid, soco, dety, whid },
+           new string[] { "clientCategory", "terminalMark", "usid", "biid", "moid", "soco", "dety", "whid" });
                 DataTable data = DataCompress.DeserializeCompressString(objClient.AddPoinBill(resultString));
                 return data;
             }
