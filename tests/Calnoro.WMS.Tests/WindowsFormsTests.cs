@@ -139,6 +139,10 @@ namespace Calnoro.WMS.Tests
                 Assert.Equal(9, click("btnPrevpage"));
                 Assert.Equal(1, click("btnHomepage"));
                 Assert.Equal(1, click("btnPrevpage"));
+                Ui.Get<GTextBox>(pager, "txtcurpage").Text = "0";
+                Ui.Call(pager, "txtcurpage_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Assert.Equal(1, changedTo);
+                Assert.False(((GNButton)pager.Controls["btnPrevpage"]).Enabled);
                 form.Close();
             }
         }
