@@ -35,6 +35,11 @@ namespace Calnoro.WMS.Tests
             {
                 var login = new frmLogin();
                 login.Show();
+                // Local settings and the old-video cleanup run side by side; the cleanup must not
+                // leave its video folder in the shared path that the screens extend themselves.
+                Ui.Call(login, "LocalInitializationData");
+                Ui.Call(login, "DeleteLocalVidoData");
+                Assert.Equal(AppConfig.GetAppSettingsConfig("videopath").ToTrimString(), Calnoro.WMS.CS.UI.Utils.Variable.VideoPath);
                 foreach (string[] typed in new[] { new[] { "", "" }, new[] { "admin", "" }, new[] { "admin", "wrong" }, new[] { "admin", "admin" } })
                 {
                     Ui.Get<TextBox>(login, "txtusid").Text = typed[0];
