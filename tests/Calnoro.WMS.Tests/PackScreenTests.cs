@@ -172,6 +172,27 @@ namespace Calnoro.WMS.Tests
         }
 
         [Fact]
+        public void JitBoxOtherStartsTheNextBoxWithoutTheLastWeightOrAnUncheckedTurnoverCode()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmJITBoxOther>();
+                Ui.Get<ComboBox>(f, "cboType").SelectedValue = "TRANPLAN";
+                Ui.Get<CheckBox>(f, "chktnco").Checked = true;
+                Enter(f, "txtOrderNo", "JT8003");
+                Enter(f, "txttnco", "ZZ8001");
+                Ui.Get<CheckBox>(f, "chktnco").Checked = false;
+                Enter(f, "txtProductCode", "6908001");
+                Pack(f, "2.5");
+                Enter(f, "txtProductCode", "6908002");
+                Ui.Call(f, "btnPacket_Click", null, EventArgs.Empty);
+            });
+            Assert.Contains("请输入有效的重量", texts);
+            Assert.Single(Calls, c => c.StartsWith("Pvma.AddReCheckBillJIT "));
+            Assert.DoesNotContain(Calls, c => c.StartsWith("Pvma.BocoBindingTnco "));
+        }
+
+        [Fact]
         public void JitBoxOtherRefusesGoodsUnderNegativeStockControl()
         {
             List<string> texts = Ui.Run(() =>
@@ -223,6 +244,21 @@ namespace Calnoro.WMS.Tests
             Assert.Equal(new[] { "SF8390001 6908001 1", "SF8390001 6908002 1" }, Rows("Oltm.GetPackData", "loco", "inco", "qty"));
             Assert.Contains(Calls, c => c.StartsWith("Oltm.PackAction ") && c.Contains("\"loco\":\"SF8390001\""));
             Assert.True(Printed("P8-Label", "SO8301\t0\tSF\tSF8390001\t钱七"));
+        }
+
+        [Fact]
+        public void PackSavesASplitWithItsOwnNumbersSourceNotThatOfTheNextFetchedNumber()
+        {
+            Ui.Run(() =>
+            {
+                var f = Open<frmPack>();
+                Ui.Get<RadioButton>(f, "rbtJdWlb").Checked = true;
+                Enter(f, "txtExpressNo", "SF8300002");
+                Enter(f, "txtProductCode", "6908003");
+                Enter(f, "txtProductCode", "123456");
+            });
+            Assert.Contains(Calls, c => c.StartsWith("Express.subExpressNo ") && c.Contains("\"type\":\"JD_WLB\""));
+            Assert.Contains(Calls, c => c.StartsWith("Oltm.PackAction ") && c.Contains("\"loco\":\"SF8390002\"") && c.Contains("\"key\":\"\"") && c.Contains("\"getType\":\"1\""));
         }
 
         [Fact]
@@ -354,6 +390,28 @@ namespace Calnoro.WMS.Tests
             Assert.Contains(texts, t => t.EndsWith("对应的订单不存在！"));
             Assert.Equal(new[] { "SO8503" }, Rows("Loma", "srcbiids"));
             Assert.DoesNotContain("[speech", console.ToString());
+        }
+
+        [Fact]
+        public void LoadingTransferRefusesAnOrderOfAnotherCourierThanTheChosenOne()
+        {
+            AppConfig.UpdateAppSettingsConfig("LoadingCheckLpco", "true");
+            List<string> texts;
+            try
+            {
+                texts = Ui.Run(() =>
+                {
+                    var f = Open<frmLoadingTransfer>();
+                    Ui.Get<ComboBox>(f, "cbolpco").SelectedValue = "ZTO";
+                    Enter(f, "txtloco", "SF8500001");
+                });
+            }
+            finally
+            {
+                AppConfig.UpdateAppSettingsConfig("LoadingCheckLpco", "false");
+            }
+            Assert.Contains("订单的快递公司与所选快递公司不一致！", texts);
+            Assert.Empty(Rows("Loma", "srcbiids", "srcbiid"));
         }
 
         #endregion

@@ -154,6 +154,7 @@ namespace Calnoro.WMS.Tests
                 Enter(f, "txtbiid", "PL7001");
                 Enter(f, "txtinco", "G7999");
                 Enter(f, "txtinco", "G7001");
+                Enter(f, "txtinco", "G7001");
                 Enter(f, "txtinpr", "G7008");
                 Enter(f, "txtinpr", "G7009");
                 Enter(f, "txtinco", "G7002");
