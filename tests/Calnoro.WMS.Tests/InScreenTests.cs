@@ -202,8 +202,11 @@ namespace Calnoro.WMS.Tests
                 foreach (string g in new[] { "G9001", "G9001", "G9003", "G9001", "G9002" }) Enter(f, "txtProductCode", g);
                 Assert.Equal(new[] { "2", "1" }, Column(f, "dgvDetail", "dgvtxtQtyAmount"));
                 Ui.Call(f, "btnFinish_Click", null, EventArgs.Empty);
+                Enter(f, "txtOrderNo", "SO9004");
+                Enter(f, "txtProductCode", "G9001");
             });
             Assert.Equal(new[] { "CANCELBACK0001 SJC01 1" }, Rows("Cbma", "cancelBackNo", "rackCar", "stat"));
+            Assert.Equal("未获得【取消上架单号】。", texts.Last());
             Assert.Equal(2, texts.Count(t => t == "添加明细失败。"));
         }
 
@@ -272,6 +275,22 @@ namespace Calnoro.WMS.Tests
             });
             Assert.True(Printed("P9-Label", "SO9005\t1\tSF\tSF9000009005\t王五"));
             Assert.Equal(new[] { "快递单号【SF9000009005】重复！", "单据SO9004已取消！", "单据SO9001快递单号为空！", "找不到单号相关信息，请核实！" }, texts);
+        }
+
+        [Fact]
+        public void ScanPrintingLetsANumberWhosePrintFailedBeScannedAgain()
+        {
+            Variable.LocalPrinter = BuiltInDataTable.LocalPrinterStruct();
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmScanPrinting>();
+                Enter(f, "txtbiid", "SF9000009005");
+                Assert.Empty(Column(f, "dgvprint", "dgvtxtlpid"));
+                Printer("SF", "1", "T-SF701", "P9-Label", false);
+                Enter(f, "txtbiid", "SF9000009005");
+            });
+            Assert.Equal(new[] { "【SF】打印失败：【SF】没有配置对应的打印机。" }, texts);
+            Assert.True(Printed("P9-Label", "SO9005\t1\tSF\tSF9000009005\t王五"));
         }
 
         #endregion

@@ -144,6 +144,26 @@ namespace Calnoro.WMS.Tests
         }
 
         [Fact]
+        public void CompositeInDeletesAScannedLineAtOnceWithTheQuantityUnlocked()
+        {
+            string[] left = null;
+            Ui.Run(() =>
+            {
+                var f = Open<frmCompositeIn>();
+                Enter(f, "txtPlanNo", "PO1001");
+                Enter(f, "txtWhid", "A10-01");
+                Ui.Get<CheckBox>(f, "chkLockQty").Checked = false;
+                Scan(f, "G10001");
+                Enter(f, "txtQty", "1");
+                Ui.Get<CheckBox>(f, "chkDel").Checked = true;
+                Scan(f, "G10001");
+                left = Lines(f, "dgvScanDetail");
+            });
+            Assert.Contains(Calls, c => c.StartsWith("Procedure.DelPlanBoxDetail ") && c.Contains("\"inco\":\"G10001\""));
+            Assert.Empty(left);
+        }
+
+        [Fact]
         public void SaleReturnBoxesAPlanPickedFromThePlanListAndPrintsTheBox()
         {
             Ui.Run(() =>
@@ -241,6 +261,23 @@ namespace Calnoro.WMS.Tests
             });
             Assert.Equal(new[] { "计划单【PO9999】不存在！", "商品【G10004】不在计划单【PO1001】中！", "不允许混箱，请重新扫描！", "存在未装箱的箱码，不能审核！" }, texts);
             Assert.Equal(new[] { "G10001 1" }, Items(Box("OP0001")));
+        }
+
+        [Fact]
+        public void PoinStartsAPlanWithoutAnOpenBoxWithAnEmptyScanGrid()
+        {
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmPoin>();
+                Enter(f, "txtPlanNo", "PO1001");
+                Enter(f, "txtWhid", "A10-01");
+                Scan(f, "G10001");
+                Enter(f, "txtPlanNo", "PO1002");
+                Enter(f, "txtWhid", "B11-01");
+                Scan(f, "G10004");
+            });
+            Assert.Empty(texts);
+            Assert.Equal(new[] { "G10004 1" }, Items(Box("OP0002")));
         }
 
         [Fact]
