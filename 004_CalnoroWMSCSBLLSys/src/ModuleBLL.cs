@@ -34,7 +34,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                 try
                 {
                     //将数组拼装成服务端识别的转换字符串
-                    string fldrPrcl = MothedParameter.Build(
+                    string jsonData = MothedParameter.Build(
                         new string[] { 
                             "CS",    //客户端类型
                             Variable.LocalMacAddress, //本机MAC地址
@@ -48,7 +48,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                             "moty"
                             }
                         );
-                    System.Data.DataTable dtTemp = DataCompress.DeserializeCompressString(objClient.GetModuByUser(fldrPrcl));
+                    System.Data.DataTable dtTemp = DataCompress.DeserializeCompressString(objClient.GetModuByUser(jsonData));
                     return dtTemp;
                 }
                 catch (Exception ex)
@@ -67,7 +67,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                 try
                 {
                     //将数组拼装成服务端识别的转换字符串
-                    string fldrPrcl = MothedParameter.Build(
+                    string jsonData = MothedParameter.Build(
                         new string[] { 
                             "CS",    //客户端类型
                             Variable.LocalMacAddress, //本机MAC地址
@@ -83,7 +83,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                             "modu"
                             }
                         );
-                    System.Data.DataTable dtTemp = DataCompress.DeserializeCompressString(objClient.GetMoleByUserAndModu(fldrPrcl));
+                    System.Data.DataTable dtTemp = DataCompress.DeserializeCompressString(objClient.GetMoleByUserAndModu(jsonData));
                     return dtTemp;
                 }
                 catch (Exception ex)

@@ -54,7 +54,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                 try
                 {
                     //将数组拼装成服务端识别的转换字符串
-                    string fldrPrcl = MothedParameter.Build(
+                    string jsonData = MothedParameter.Build(
                         new string[] { 
                             "CS",    //客户端类型
                             Variable.LocalMacAddress, //本机MAC地址
@@ -79,7 +79,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                     // objTime is passed by ref, and the service is expected to add "服务端接收时间" and
                     // "服务端返回时间". If either key is missing, the lines below throw
                     // KeyNotFoundException, which ends up rethrown as a plain Exception.
-                    string result = objClient.GetNetUser(fldrPrcl,ref objTime);
+                    string result = objClient.GetNetUser(jsonData,ref objTime);
                     objTime.Add("响应结束", DateTime.Now);
                     objTime.Add("反系列开始", DateTime.Now);
                     DataTable dtList = DataCompress.DeserializeCompressString(result);
@@ -143,7 +143,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                 try
                 {
                     //将数组拼装成服务端识别的转换字符串
-                    string fldrPrcl = MothedParameter.Build(
+                    string jsonData = MothedParameter.Build(
                         new string[] { 
                             "CS",    //客户端类型
                             Variable.LocalMacAddress, //本机MAC地址
@@ -159,7 +159,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                         );
                     // One row back means the credentials matched. The session state in
                     // Variable.UserInfo is rebuilt from scratch on that path.
-                    string result = objClient.GetUser(fldrPrcl);                  
+                    string result = objClient.GetUser(jsonData);                  
                     DataTable dtList = DataCompress.DeserializeCompressString(result);                   
                     if (dtList.Rows.Count == 1)
                     {
@@ -203,7 +203,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                 try
                 {
                     //将数组拼装成服务端识别的转换字符串
-                    string fldrPrcl = MothedParameter.Build(
+                    string jsonData = MothedParameter.Build(
                         new string[] { 
                             "CS",    //客户端类型
                             Variable.LocalMacAddress, //本机MAC地址
@@ -225,7 +225,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                         );
                     // A paged query. pageSize and showPage are sent as text, and the server
                     // decides how they are interpreted.
-                    DataTable dt = DataCompress.DeserializeCompressString(objClient.GetUserByPaging(fldrPrcl));
+                    DataTable dt = DataCompress.DeserializeCompressString(objClient.GetUserByPaging(jsonData));
                     return dt;
                 }
                 catch (Exception ex)
@@ -243,7 +243,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                 try
                 {
                     //将数组拼装成服务端识别的转换字符串
-                    string fldrPrcl = MothedParameter.Build(
+                    string jsonData = MothedParameter.Build(
                         new string[] { 
                             "CS",    //客户端类型
                             Variable.LocalMacAddress, //本机MAC地址
@@ -257,7 +257,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                         );
                     // usid is sent empty because this call can be made before anyone has logged
                     // in.
-                    return objClient.GetSystemEdition(fldrPrcl);
+                    return objClient.GetSystemEdition(jsonData);
                 }
                 catch (Exception ex)
                 {
@@ -273,7 +273,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                 try
                 {
                     //将数组拼装成服务端识别的转换字符串
-                    string fldrPrcl = MothedParameter.Build(
+                    string jsonData = MothedParameter.Build(
                         new string[] { 
                             "CS",    //客户端类型
                             Variable.LocalMacAddress, //本机MAC地址
@@ -287,7 +287,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                             "opna"
                             }
                         );
-                    DataTable dt = DataCompress.DeserializeCompressString(objClient.GetUserInfobyId(fldrPrcl));
+                    DataTable dt = DataCompress.DeserializeCompressString(objClient.GetUserInfobyId(jsonData));
                     return dt;
                 }
                 catch (Exception ex)
@@ -304,7 +304,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                 try
                 {
                     //将数组拼装成服务端识别的转换字符串
-                    string fldrPrcl = MothedParameter.Build(
+                    string jsonData = MothedParameter.Build(
                         new string[] { 
                             "CS",    //客户端类型
                             Variable.LocalMacAddress, //本机MAC地址
@@ -318,7 +318,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                             "orid"
                             }
                         );
-                    DataTable dt = DataCompress.DeserializeCompressString(objClient.GetUserInfoByOrid(fldrPrcl));
+                    DataTable dt = DataCompress.DeserializeCompressString(objClient.GetUserInfoByOrid(jsonData));
                     return dt;
                 }
                 catch (Exception ex)
@@ -336,7 +336,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                 try
                 {
                     //将数组拼装成服务端识别的转换字符串
-                    string fldrPrcl = MothedParameter.Build(
+                    string jsonData = MothedParameter.Build(
                         new string[] { 
                             "CS",    //客户端类型
                             Variable.LocalMacAddress, //本机MAC地址
@@ -353,7 +353,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                             }
                         );
                     // The password goes to the server in the parameter string exactly as given.
-                    string result = objClient.GetUserAuthorization(fldrPrcl);
+                    string result = objClient.GetUserAuthorization(jsonData);
                     DataTable dtList = DataCompress.DeserializeCompressString(result);
                     if (dtList.Rows.Count == 1)
                     {
@@ -383,7 +383,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                 try
                 {
                     //将数组拼装成服务端识别的转换字符串
-                    string fldrPrcl = MothedParameter.Build(
+                    string jsonData = MothedParameter.Build(
                         new string[] { 
                             "CS",    //客户端类型
                             Variable.LocalMacAddress, //本机MAC地址
@@ -399,7 +399,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                             "pass"
                             }
                         );
-                    string result = objClient.GetUniversalAuthentication(fldrPrcl);
+                    string result = objClient.GetUniversalAuthentication(jsonData);
                     DataTable dtList = DataCompress.DeserializeCompressString(result);
                     if (dtList.Rows.Count == 1)
                     {
@@ -430,7 +430,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                 try
                 {
                     //将数组拼装成服务端识别的转换字符串
-                    string fldrPrcl = MothedParameter.Build(
+                    string jsonData = MothedParameter.Build(
                         new string[] {
                             "CS",    //客户端类型
                             Variable.LocalMacAddress, //本机MAC地址
@@ -446,7 +446,7 @@ namespace Calnoro.WMS.CS.BLL.Sys
                             "wind"
                             }
                         );
-                    DataTable dt = DataCompress.DeserializeCompressString(objClient.GetUserInfoByFun(fldrPrcl));
+                    DataTable dt = DataCompress.DeserializeCompressString(objClient.GetUserInfoByFun(jsonData));
                     return dt;
                 }
                 catch (Exception ex)

@@ -14,7 +14,7 @@ namespace Calnoro.WMS.CS.WCF.Contract.Sys
         DateTime GetServerDateTime();
 
         [OperationContract]
-        string GetNetUser(string fldrPrcl, ref Dictionary<string, DateTime> objTime);
+        string GetNetUser(string jsonData, ref Dictionary<string, DateTime> objTime);
 
         [OperationContract]
         string GetUser(string jsonData);

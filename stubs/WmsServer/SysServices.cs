@@ -520,10 +520,10 @@ namespace WmsServer
     public class User : Service, IUser
     {
         public DateTime GetServerDateTime() => Now();
-        public string GetNetUser(string fldrPrcl, ref Dictionary<string, DateTime> objTime)
+        public string GetNetUser(string jsonData, ref Dictionary<string, DateTime> objTime)
         {
             objTime["服务端接收时间"] = DateTime.Now;
-            string rows = Rows(fldrPrcl, "User");
+            string rows = Rows(jsonData, "User");
             objTime["服务端返回时间"] = DateTime.Now;
             return rows;
         }
