@@ -681,10 +681,10 @@ namespace Calnoro.WMS.CS.UI.Plan
                 {
                     return;
                 }
-                DataTable kztl = objPsmaBLL.GetNoSoueseBiidInfo(_biid);
-                if (kztl != null && kztl.Rows.Count > 0)
+                DataTable _reprintDt = objPsmaBLL.GetNoSoueseBiidInfo(_biid);
+                if (_reprintDt != null && _reprintDt.Rows.Count > 0)
                 {
-                    string flag = ConvertExt.ToTrimString(kztl.Rows[0]["flag"]);
+                    string flag = ConvertExt.ToTrimString(_reprintDt.Rows[0]["flag"]);
                     // Only operation numbers whose flag is "11" can be reprinted. A missing number
                     // is reported separately.
                     if (flag != "11")
@@ -871,10 +871,10 @@ namespace Calnoro.WMS.CS.UI.Plan
                     return;
                 }
 
-                DataTable kztl = objPvmaBLL.GetPvmaInfo(_boco);
-                if (kztl != null && kztl.Rows.Count > 0)
+                DataTable _reprintDt = objPvmaBLL.GetPvmaInfo(_boco);
+                if (_reprintDt != null && _reprintDt.Rows.Count > 0)
                 {
-                    string flag = ConvertExt.ToTrimString(kztl.Rows[0]["flag"]);
+                    string flag = ConvertExt.ToTrimString(_reprintDt.Rows[0]["flag"]);
                     // A box label can be reprinted only when its box record has flag "11".
                     if (flag != "11")
                     {
