@@ -503,12 +503,12 @@ namespace Calnoro.WMS.CS.UI.Out
 
                 // The string is the procedure name, then "|", then "param#label" pairs separated
                 // by "/". Its parameter names match the keys added to inParameters.
-                string ocName = "sp_GetExpressBillData_Pack|@biid#订单号/@numb#包裹号/@usid#用户编码/@usna#用户名称/@lpid#快递单号/@source#来源";
+                string sqlstm = "sp_GetExpressBillData_Pack|@biid#订单号/@numb#包裹号/@usid#用户编码/@usna#用户名称/@lpid#快递单号/@source#来源";
                 // The CaiNiao route is taken only when the setting is "1" and the order lookup
                 // returns "2". Otherwise the template prefix decides the printer.
                 if (Variable.UseCaiNiao == "1" && objBilpBLL.IsCaiNiaoByPakcNum(txtOrderNo.Text, "1").ToReplaceString() == "2")
                 {
-                    result = InvokeReport.Print("YOUR_APP_KEY", "YOUR_APP_SECRET", printName, ocName, inParameters);
+                    result = InvokeReport.Print("YOUR_APP_KEY", "YOUR_APP_SECRET", printName, sqlstm, inParameters);
                 }
                 else
                 {
@@ -520,16 +520,16 @@ namespace Calnoro.WMS.CS.UI.Out
                         // "CN-1" is sent to the web printer and "ABC" goes to NPrint.
                         if (templateCode.Substring(0, 3).ToUpper() == "CN-" || templateCode.Substring(0, 4).ToUpper() == "UCN-")
                         {
-                            result = CNWebPrinter.CreateInstance().Print(printName, "9", 1, templateCode, ocName, inParameters);
+                            result = CNWebPrinter.CreateInstance().Print(printName, "9", 1, templateCode, sqlstm, inParameters);
                         }
                         else
                         {
-                            result = NPrint.CreateInstance().Print(printName, "1", 1, templateCode, ocName, inParameters);
+                            result = NPrint.CreateInstance().Print(printName, "1", 1, templateCode, sqlstm, inParameters);
                         }
                     }
                     else
                     {
-                        result = NPrint.CreateInstance().Print(printName, "1", 1, templateCode, ocName, inParameters);
+                        result = NPrint.CreateInstance().Print(printName, "1", 1, templateCode, sqlstm, inParameters);
                     }
                 }
             }

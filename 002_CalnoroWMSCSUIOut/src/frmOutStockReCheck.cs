@@ -1458,12 +1458,12 @@ namespace Calnoro.WMS.CS.UI.Out
                 param.Add("@usid", ConvertExt.ToTrimString(Variable.UserInfo["usid"]));
                 param.Add("@usna", ConvertExt.ToTrimString(Variable.UserInfo["usna"]));
                 param.Add("@source", "");
-                string guileKey = "sp_GetExpressBillData_Pack|@biid#订单号/@numb#包裹号/@usid#用户编码/@usna#用户名称/@lpid#快递单号/@source#来源";
+                string sqlstm = "sp_GetExpressBillData_Pack|@biid#订单号/@numb#包裹号/@usid#用户编码/@usna#用户名称/@lpid#快递单号/@source#来源";
                 // Parcels marked "2" for CaiNiao go through the cloud print path. Otherwise the
                 // template prefix chooses the printer component.
                 if(Variable.UseCaiNiao == "1" && ConvertExt.ToReplaceString(objBilpBLL.IsCaiNiaoByPakcNum(txtOrderNo.Text, packNum)) == "2")
                 { //淘宝直接打印 调用云打印组件
-                    result = InvokeReport.Print("APP_KEY_PLACEHOLDER", "APP_ID_PLACEHOLDER", printName, guileKey, param);
+                    result = InvokeReport.Print("APP_KEY_PLACEHOLDER", "APP_ID_PLACEHOLDER", printName, sqlstm, param);
                 }
                 else{
                     //通过模板前缀判断使用哪个打印控件
@@ -1475,15 +1475,15 @@ namespace Calnoro.WMS.CS.UI.Out
                         if(templateCode.Substring(0,3).ToUpper()== "CN-" || templateCode.Substring(0,4).ToUpper() == "UCN-")
                         {
                           //通过调用组件，填充列表数据，制定打印模板的编号
-                           result = Calnoro.Framework.CaiNiao.CNWebPrinter.CreateInstance().Print(printName, "9", 1, templateCode, guileKey, param);
+                           result = Calnoro.Framework.CaiNiao.CNWebPrinter.CreateInstance().Print(printName, "9", 1, templateCode, sqlstm, param);
                         }
                         else{
                             //模块打印面单 
-                            result = NPrint.CreateInstance().Print(printName, "1", 1, templateCode, guileKey, param);
+                            result = NPrint.CreateInstance().Print(printName, "1", 1, templateCode, sqlstm, param);
                         }
                     }else{
                             //模块打印面单 
-                            result = NPrint.CreateInstance().Print(printName, "1", 1, templateCode, guileKey, param);
+                            result = NPrint.CreateInstance().Print(printName, "1", 1, templateCode, sqlstm, param);
                     } 
                 }
             }

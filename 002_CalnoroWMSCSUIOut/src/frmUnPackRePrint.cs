@@ -168,7 +168,7 @@ namespace Calnoro.WMS.CS.UI.Out
                         // The format is procedure name, then "|", then "@param#label" pairs
                         // separated by "/". Each @name must match a key in parameters, or that
                         // value will not reach the report.
-                        string formulastr = "sp_GetExpressBillData_Pack|@biid#订单号/@numb#包裹号/@usid#用户编码/@usna#用户名称/@lpid#快递单号/@source#来源";
+                        string sqlstm = "sp_GetExpressBillData_Pack|@biid#订单号/@numb#包裹号/@usid#用户编码/@usna#用户名称/@lpid#快递单号/@source#来源";
                         //菜鸟官方直接打印，直接API打印
                         if (Variable.UseCaiNiao == "1")
                         {
@@ -177,7 +177,7 @@ namespace Calnoro.WMS.CS.UI.Out
                             // template-prefix rules below.
                             if (this.objBilpBLL.IsCaiNiaoByPakcNum(this.txtOrder.Text.ToReplaceString(), this.txtPackNum.Text.ToInt32(1).ToString()).ToReplaceString() == "2")
                             {
-                                num = InvokeReport.Print("YOUR_APP_KEY", "YOUR_APP_SECRET", printName, formulastr, parameters);
+                                num = InvokeReport.Print("YOUR_APP_KEY", "YOUR_APP_SECRET", printName, sqlstm, parameters);
                             }
                             else
                             {
@@ -188,16 +188,16 @@ namespace Calnoro.WMS.CS.UI.Out
                                     // "CN-" falls through to the system report.
                                     if (templatecode.Substring(0, 3).ToUpper() == "CN-" || (templatecode.Substring(0, 4).ToUpper() == "UCN-"))
                                     {
-                                        num = Framework.CaiNiao.CNWebPrinter.CreateInstance().Print(printName, "9", 1, templatecode, formulastr, parameters);
+                                        num = Framework.CaiNiao.CNWebPrinter.CreateInstance().Print(printName, "9", 1, templatecode, sqlstm, parameters);
                                     }
                                     else
                                     {
-                                        num = InvokeReport.Print("1", templatecode, 1, printName, formulastr, parameters);
+                                        num = InvokeReport.Print("1", templatecode, 1, printName, sqlstm, parameters);
                                     }
                                 }
                                 else
                                 {
-                                    num = InvokeReport.Print("1", templatecode, 1, printName, formulastr, parameters);
+                                    num = InvokeReport.Print("1", templatecode, 1, printName, sqlstm, parameters);
                                 }
                             }
                         }
@@ -208,16 +208,16 @@ namespace Calnoro.WMS.CS.UI.Out
                             {
                                 if (templatecode.Substring(0, 3).ToUpper() == "CN-" || (templatecode.Substring(0, 4).ToUpper() == "UCN-"))
                                 {
-                                    num = Framework.CaiNiao.CNWebPrinter.CreateInstance().Print(printName, "9", 1, templatecode, formulastr, parameters);
+                                    num = Framework.CaiNiao.CNWebPrinter.CreateInstance().Print(printName, "9", 1, templatecode, sqlstm, parameters);
                                 }
                                 else
                                 {
-                                    num = InvokeReport.Print("1", templatecode, 1, printName, formulastr, parameters);
+                                    num = InvokeReport.Print("1", templatecode, 1, printName, sqlstm, parameters);
                                 }
                             }
                             else
                             {
-                                num = InvokeReport.Print("1", templatecode, 1, printName, formulastr, parameters);
+                                num = InvokeReport.Print("1", templatecode, 1, printName, sqlstm, parameters);
                             }
                         }
 
