@@ -515,9 +515,9 @@ namespace Calnoro.Framework.CaiNiao
                     // the request ID and the prefix of the task ID.
                     taskid = ConvertExt.ToTrimString(drItem["订单号"]);
 
-                    string mspenddatasend = Util.StringToJson(Convert.ToString(drItem["寄件人"]));
-                    string mspstressen = Util.StringToJson(Convert.ToString(drItem["寄件人地址"]));
-                    string mitelcso = ConvertExt.ToTrimString(drItem["寄件人电话"]);
+                    string senderName = Util.StringToJson(Convert.ToString(drItem["寄件人"]));
+                    string senderAddress = Util.StringToJson(Convert.ToString(drItem["寄件人地址"]));
+                    string senderPhone = ConvertExt.ToTrimString(drItem["寄件人电话"]);
                     // The parameter is overwritten from the first row that has a value and then
                     // kept for all later rows, so per-row template addresses after that are
                     // ignored. An explicit argument always wins over the column.
@@ -536,9 +536,9 @@ namespace Calnoro.Framework.CaiNiao
                     // 店铺电话 must then exist, or the indexer throws.
                     if (tempTable.Columns.Contains("菜鸟寄件信息选项") && ConvertExt.ToTrimString(drItem["菜鸟寄件信息选项"]) == "1")
                     {
-                        mspstressen = Util.StringToJson(Convert.ToString(drItem["店铺地址"]));
-                        mspenddatasend = Util.StringToJson(Convert.ToString(drItem["店铺联系人"]));
-                        mitelcso = Util.StringToJson(Convert.ToString(drItem["店铺电话"]));
+                        senderAddress = Util.StringToJson(Convert.ToString(drItem["店铺地址"]));
+                        senderName = Util.StringToJson(Convert.ToString(drItem["店铺联系人"]));
+                        senderPhone = Util.StringToJson(Convert.ToString(drItem["店铺电话"]));
                     }
 
                     Contents _item = new Contents()
@@ -583,14 +583,14 @@ namespace Calnoro.Framework.CaiNiao
                                 address = new Address()
                                 {
                                     city = string.Empty,
-                                    detail = mspstressen,
+                                    detail = senderAddress,
                                     district = string.Empty,
                                     province = string.Empty,
                                     town = string.Empty
                                 },
                                 mobile = string.Empty,
-                                name = mspenddatasend,
-                                phone = mitelcso
+                                name = senderName,
+                                phone = senderPhone
                             },
                             shippingOption = new ShippingOption()
                             {
@@ -1305,9 +1305,9 @@ namespace Calnoro.Framework.CaiNiao
                 StringBuilder sCustomArea = new StringBuilder();
                 if (drItem.Table.Columns.Contains("菜鸟寄件信息选项") && ConvertExt.ToTrimString(drItem["菜鸟寄件信息选项"]) == "1")
                 {
-                    string mspstressen = Util.StringToJson(Convert.ToString(drItem["店铺地址"]));
-                    string mspenddatasend = Util.StringToJson(Convert.ToString(drItem["店铺联系人"]));
-                    string mitelcso = Util.StringToJson(Convert.ToString(drItem["店铺电话"]));
+                    string senderAddress = Util.StringToJson(Convert.ToString(drItem["店铺地址"]));
+                    string senderName = Util.StringToJson(Convert.ToString(drItem["店铺联系人"]));
+                    string senderPhone = Util.StringToJson(Convert.ToString(drItem["店铺电话"]));
 
                     sCustomArea.AppendLine("\"addData\":{");
                     sCustomArea.AppendLine("\"sender\":{");
@@ -1316,11 +1316,11 @@ namespace Calnoro.Framework.CaiNiao
                     sCustomArea.AppendLine("\"city\":\"" + string.Empty + "\",");
                     sCustomArea.AppendLine("\"district\":\"" + string.Empty + "\",");
                     sCustomArea.AppendLine("\"town\":\"" + string.Empty + "\",");
-                    sCustomArea.AppendLine("\"detail\":\"" + Util.StringToJson(mspstressen) + "\"");
+                    sCustomArea.AppendLine("\"detail\":\"" + Util.StringToJson(senderAddress) + "\"");
                     sCustomArea.AppendLine("},");
-                    sCustomArea.AppendLine("\"name\":\"" + Util.StringToJson(mspenddatasend) + "\",");
+                    sCustomArea.AppendLine("\"name\":\"" + Util.StringToJson(senderName) + "\",");
                     sCustomArea.AppendLine("\"mobile\":\"" + string.Empty + "\",");
-                    sCustomArea.AppendLine("\"phone\":\"" + Util.StringToJson(mitelcso) + "\"");
+                    sCustomArea.AppendLine("\"phone\":\"" + Util.StringToJson(senderPhone) + "\"");
                     sCustomArea.AppendLine("}");
                     sCustomArea.AppendLine("}");
                 }
