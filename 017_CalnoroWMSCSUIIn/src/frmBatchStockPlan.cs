@@ -596,14 +596,14 @@ namespace Calnoro.WMS.CS.UI.In
                             //快递信息
                             if (!tplcDictRM.ContainsKey(lpco))
                             {
-                                string hosttrmp = Configure.GetTemplateCode(Variable.LocalTemplate, lpco, "1", ref Order);
-                                if (string.IsNullOrEmpty(hosttrmp))
+                                string templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, lpco, "1", ref Order);
+                                if (string.IsNullOrEmpty(templateCode))
                                 {
                                     MessageBoxExt.Error("未设置" + lpco + "快递公司的模板！");
                                     btnPrint.Enabled = true;
                                     return;
                                 }
-                                tplcDictRM.Add(lpco, hosttrmp);
+                                tplcDictRM.Add(lpco, templateCode);
                             }
                             #endregion
                         }
@@ -631,8 +631,8 @@ namespace Calnoro.WMS.CS.UI.In
                                 if (!tplcDict.ContainsKey(lpcoblfs))
                                 {
                                     int Order = 1;
-                                    string hosttrmp = Configure.GetTemplateCode(Variable.LocalTemplate, lpcoblfs, "3", ref Order);
-                                    if (string.IsNullOrEmpty(hosttrmp))
+                                    string templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, lpcoblfs, "3", ref Order);
+                                    if (string.IsNullOrEmpty(templateCode))
                                     {
                                         MessageBoxExt.Error("未设置" + lpcoblfs + "店铺的模板！");
                                         btnPrint.Enabled = true;
@@ -662,7 +662,7 @@ namespace Calnoro.WMS.CS.UI.In
                                         }
                                     }
 
-                                    tplcDict.Add(lpcoblfs, hosttrmp);
+                                    tplcDict.Add(lpcoblfs, templateCode);
                                 }
                             }
                             else
@@ -674,8 +674,8 @@ namespace Calnoro.WMS.CS.UI.In
                                 if (!tplcDict.ContainsKey(lpcoInvoiveType))
                                 {
                                     int Order = 1;
-                                    string hosttrmp = Configure.GetTemplateCode(Variable.LocalTemplate, lpcoInvoiveType, "2", ref Order);
-                                    if (string.IsNullOrEmpty(hosttrmp))
+                                    string templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, lpcoInvoiveType, "2", ref Order);
+                                    if (string.IsNullOrEmpty(templateCode))
                                     {
                                         MessageBoxExt.Error("未设置" + lpcoInvoiveType + "发货单的模板！");
                                         btnPrint.Enabled = true;
@@ -689,7 +689,7 @@ namespace Calnoro.WMS.CS.UI.In
                                         btnPrint.Enabled = true;
                                         return;
                                     }
-                                    tplcDict.Add(lpcoInvoiveType, hosttrmp);
+                                    tplcDict.Add(lpcoInvoiveType, templateCode);
                                 }
                             }
                             #endregion
