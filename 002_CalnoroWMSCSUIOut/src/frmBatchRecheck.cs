@@ -273,8 +273,8 @@ namespace Calnoro.WMS.CS.UI.Out
                         //仅适用于计划 04
                         if (lblCode.Text == "04" && Variable.BarCodeManage > 0)
                         {
-                            string matestart = string.Empty;
-                            DataTable dt = objSyscBLL.GetSKUByIDCode(code, _cotl, ref matestart, _moid);
+                            string onlyBaco = string.Empty;
+                            DataTable dt = objSyscBLL.GetSKUByIDCode(code, _cotl, ref onlyBaco, _moid);
                             string skucode = dt.Rows[0]["code"].ToString().ToTrimString();
                             if (!string.IsNullOrEmpty(skucode))
                             {

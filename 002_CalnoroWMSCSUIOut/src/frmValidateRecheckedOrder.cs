@@ -268,9 +268,9 @@ namespace Calnoro.WMS.CS.UI.Out
                     // matched as entered.
                     if (Variable.BarCodeManage > 0 && bxfl == "04")
                     {
-                        string msgerror = string.Empty;
+                        string onlyBaco = string.Empty;
                         // The lookup is scoped to the owner code taken from the loaded order.
-                        DataTable dt = objSyscBLL.GetSKUByIDCode(inco, _owco, ref msgerror, "OUTORDER");
+                        DataTable dt = objSyscBLL.GetSKUByIDCode(inco, _owco, ref onlyBaco, "OUTORDER");
                         string innerco = dt.Rows[0]["code"].ToString().ToTrimString();
                         // When the lookup returns a code, that code replaces the scanned text,
                         // both in the box and in the value used for matching. An empty result

@@ -148,8 +148,8 @@ namespace Calnoro.WMS.CS.UI.In
                     if (_bxfl == "04" && Variable.BarCodeManage > 0)
                     {
                         //根据商品条码获取商品编码
-                        string bitcode = string.Empty;
-                        DataTable dt = objSyscBLL.GetSKUByIDCode(sInco, owcoValue, ref bitcode, _moid);
+                        string onlyBaco = string.Empty;
+                        DataTable dt = objSyscBLL.GetSKUByIDCode(sInco, owcoValue, ref onlyBaco, _moid);
                         // Reads the first row with no row count check, so an empty result throws
                         // and lands in the catch below. That skips the location lookup and the
                         // print. A blank code leaves the scanned text in place.
