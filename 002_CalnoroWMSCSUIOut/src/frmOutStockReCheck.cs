@@ -1329,7 +1329,7 @@ namespace Calnoro.WMS.CS.UI.Out
                 {
                     string invoiceType = this._invoiceType;//默认订单
                     //开启按店铺获取配置
-                    int invoiceable = 1;
+                    int copies = 1;
                     // With store templates on, the store template is tried first (type "3"). If
                     // the store has none, it falls back to the order type "2". The printer and
                     // template are then looked up for the chosen type and stored in fields used by
@@ -1337,7 +1337,7 @@ namespace Calnoro.WMS.CS.UI.Out
                     if (Variable.UseStoreInvoice && !string.IsNullOrEmpty(this.lblStore.Text))
                     {
                         printInvoicetype = "3";
-                        string storeinvoiceTemplateCode = Configure.GetTemplateCode(Variable.LocalTemplate, this.lblStore.Text, printInvoicetype, ref invoiceable);
+                        string storeinvoiceTemplateCode = Configure.GetTemplateCode(Variable.LocalTemplate, this.lblStore.Text, printInvoicetype, ref copies);
                         if (string.IsNullOrEmpty(storeinvoiceTemplateCode))
                         {
                             invoiceType = this._invoiceType;//默认订单
@@ -1362,8 +1362,8 @@ namespace Calnoro.WMS.CS.UI.Out
                     }
                     // This is reset before the second template lookup, because the first lookup
                     // may have changed it through ref.
-                    invoiceable = 1;
-                    printInvoiceTemplateCode = Configure.GetTemplateCode(Variable.LocalTemplate, invoiceType, printInvoicetype, ref invoiceable);
+                    copies = 1;
+                    printInvoiceTemplateCode = Configure.GetTemplateCode(Variable.LocalTemplate, invoiceType, printInvoicetype, ref copies);
                     if (string.IsNullOrEmpty(printInvoiceTemplateCode))
                     {
                         MessageBoxExt.Warning("获取【" + invoiceType + "】打印模板异常，无法打印发货单。");
@@ -1395,8 +1395,8 @@ namespace Calnoro.WMS.CS.UI.Out
                     MessageBoxExt.Warning("没有配置【" + expressType + "】热敏的打印机，无法打印面单。");
                     return false;
                 }
-                int templateable = 1;
-                templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, expressType, "1", ref templateable);
+                int copies = 1;
+                templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, expressType, "1", ref copies);
                 if (string.IsNullOrEmpty(templateCode))
                 {
                     MessageBoxExt.Warning("获取【" + expressType + "】打印模板异常，无法打印面单。");

@@ -477,8 +477,8 @@ namespace Calnoro.WMS.CS.UI.Out
                     MessageBoxExt.Error("没有配置" + expressCode + "热敏的打印机，无法打印面单。");
                     return false;
                 }
-                int marginType = 1;
-                templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, expressCode, "1", ref marginType);
+                int copies = 1;
+                templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, expressCode, "1", ref copies);
                 if (String.IsNullOrEmpty(templateCode))
                 {
                     MessageBoxExt.Error("获取" + expressCode + "打印模板异常，无法打印面单。");
@@ -508,8 +508,8 @@ namespace Calnoro.WMS.CS.UI.Out
                     MessageBoxExt.Error("没有配置" + storecode + "发货单的打印机，无法打印面单。");
                     return false;
                 }
-                int marginType = 1;
-                printInvoiceTemplateCode = Configure.GetTemplateCode(Variable.LocalTemplate, storecode, this.printInvoicetype, ref marginType);
+                int copies = 1;
+                printInvoiceTemplateCode = Configure.GetTemplateCode(Variable.LocalTemplate, storecode, this.printInvoicetype, ref copies);
                 if (String.IsNullOrEmpty(printInvoiceTemplateCode))
                 {
                     MessageBoxExt.Error("获取" + storecode + "打印模板异常，无法打印面单。");
@@ -719,11 +719,11 @@ namespace Calnoro.WMS.CS.UI.Out
                     // overwritten value.
                     if (Variable.UseStoreInvoice && !string.IsNullOrEmpty(storeId))
                     {
-                        int marginType = 0;
+                        int copies = 0;
                         // printInvoicetype is a field that lives across orders, so every branch
                         // sets it again rather than relying on an earlier value.
                         this.printInvoicetype = "3";
-                        string TemplateCode = Configure.GetTemplateCode(Variable.LocalTemplate, storeId, this.printInvoicetype, ref marginType);
+                        string TemplateCode = Configure.GetTemplateCode(Variable.LocalTemplate, storeId, this.printInvoicetype, ref copies);
                         if (string.IsNullOrEmpty(TemplateCode))
                         {
                             storeId = "Invoice";

@@ -597,9 +597,9 @@ namespace Calnoro.WMS.CS.UI.Out
                 {
                     // Passed by ref, so the lookup may change it; the value it returns is not read
                     // here.
-                    int templateSource = 1;
+                    int copies = 1;
                     //1.获取快递单打印模板
-                    templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, this.txtlpco.Text, "1", ref templateSource);
+                    templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, this.txtlpco.Text, "1", ref copies);
                     if (string.IsNullOrEmpty(templateCode))
                     {
                         MessageBoxExt.Information("获取" + this.txtlpco.Text + "打印模板异常，不能进行拆包操作。");

@@ -147,8 +147,8 @@ namespace Calnoro.WMS.CS.UI.Out
                 }
                 //打印机存在，可以打印，根据配置获取模板信息
                 string errmsg = string.Empty;
-                int vperson = 1;
-                string templatecode = Configure.GetTemplateCode(Variable.LocalTemplate, express_code, "1", ref vperson);
+                int copies = 1;
+                string templatecode = Configure.GetTemplateCode(Variable.LocalTemplate, express_code, "1", ref copies);
                 if (!string.IsNullOrEmpty(templatecode))
                 {
                     try

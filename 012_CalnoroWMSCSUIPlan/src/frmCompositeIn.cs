@@ -734,14 +734,14 @@ namespace Calnoro.WMS.CS.UI.Plan
                 int printnum = ConvertExt.ToInt32(txtPrintNum.Text, 1);
                 string configValue = "PoinCompositeln";
                 //查询模板存放路径
-                int templateType = 0;
-                string templateName = Configure.GetTemplateCode(Variable.LocalTemplate, configValue, "2", ref templateType);
+                int copies = 0;
+                string templateName = Configure.GetTemplateCode(Variable.LocalTemplate, configValue, "2", ref copies);
 
                 Dictionary<string, string> dicParam = new Dictionary<string, string>();
                 string printerName = Configure.GetPrintername(configValue, "2");
-                // When the configured template type is not positive, nothing is printed, no
+                // When the configured print count is not positive, nothing is printed, no
                 // message is shown, and focus still moves on.
-                if (templateType > 0)
+                if (copies > 0)
                 {
                     // The bundled item code and copy count are the only report parameters.
                     dicParam.Clear();
@@ -749,7 +749,7 @@ namespace Calnoro.WMS.CS.UI.Plan
                     dicParam.Add("@nwco", biid);
                     dicParam.Add("@qty", ConvertExt.ToTrimString(printnum));
                     //调用本地打印
-                    InvokeReport.Print("2", templateName, templateType, printerName, dicParam);
+                    InvokeReport.Print("2", templateName, copies, printerName, dicParam);
                 }
                 this.txtPrintNwco.SelectAll();
                 this.txtPrintNwco.Focus();

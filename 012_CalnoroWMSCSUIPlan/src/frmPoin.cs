@@ -802,20 +802,20 @@ namespace Calnoro.WMS.CS.UI.Plan
                 // @moid uses _moid ("POIN").
                 string moid = "Poin";
 
-                int reportId = 0;
-                string templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, moid, "2", ref reportId);
+                int copies = 0;
+                string templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, moid, "2", ref copies);
 
                 Dictionary<string, string> param = new Dictionary<string, string>();
                 string printername = Configure.GetPrintername(moid, "2");
 
-                if (reportId > 0)
+                if (copies > 0)
                 {
                     param.Clear();
                     param.Add("@moid", _moid);
                     param.Add("@boco", boco);
                     param.Add("@dety", string.Empty);
 
-                    InvokeReport.Print("2", templateCode, reportId, printername, param);
+                    InvokeReport.Print("2", templateCode, copies, printername, param);
                 }
             }
             catch (Exception ex)

@@ -1133,20 +1133,20 @@ namespace Calnoro.WMS.CS.UI.Plan
             try
             {
                 string temcode = "SaleReturn";
-                int isdirect = 0;
-                string temname = Configure.GetTemplateCode(Variable.LocalTemplate, temcode, "2", ref isdirect);
+                int copies = 0;
+                string temname = Configure.GetTemplateCode(Variable.LocalTemplate, temcode, "2", ref copies);
                 Dictionary<string, string> paralist = new Dictionary<string, string>();
                 string printname = Configure.GetPrintername(temcode, "2");
-                // Nothing is printed unless the template lookup returns a positive direct-print
-                // flag.
-                if (isdirect > 0)
+                // Nothing is printed unless the template lookup returns a positive print
+                // count.
+                if (copies > 0)
                 {
                     paralist.Clear();
                     paralist.Add("@moid", _moid);
                     paralist.Add("@boco", boco);
                     paralist.Add("@dety", cboSocoType.SelectedValue.ToTrimString());
 
-                    InvokeReport.Print("2", temname, isdirect, printname, paralist);
+                    InvokeReport.Print("2", temname, copies, printname, paralist);
                 }
             }
             catch (Exception ex)

@@ -743,19 +743,19 @@ namespace Calnoro.WMS.CS.UI.Plan
             try
             {
                 string table_name = "TranIn";
-                int templenateid = 0;
-                // Template lookup for the "TranIn" table with print type "2"; a template id of 0
+                int copies = 0;
+                // Template lookup for the "TranIn" table with print type "2"; a print count of 0
                 // means none is set up, and nothing is printed or reported.
-                string reportname = Configure.GetTemplateCode(Variable.LocalTemplate, table_name, "2", ref templenateid);
+                string reportname = Configure.GetTemplateCode(Variable.LocalTemplate, table_name, "2", ref copies);
                 Dictionary<string, string> dwparam = new Dictionary<string, string>();
                 string printname = Configure.GetPrintername(table_name,"2");
-                if (templenateid > 0)
+                if (copies > 0)
                 {
                     dwparam.Clear();
                     dwparam.Add("@moid", _moid);
                     dwparam.Add("@boco", boco);
                     dwparam.Add("@dety", string.Empty);        
-                    InvokeReport.Print("2", reportname, templenateid,printname,dwparam);
+                    InvokeReport.Print("2", reportname, copies,printname,dwparam);
                 }
             }
             catch (Exception ex)

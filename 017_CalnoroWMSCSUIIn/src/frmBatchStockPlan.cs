@@ -585,7 +585,7 @@ namespace Calnoro.WMS.CS.UI.In
                         {
                             #region 获取打印模板
                             lpco = ConvertExt.ToTrimString(item["lpco"]);
-                            int Order = 1;
+                            int copies = 1;
                             // Each carrier is resolved only once. A carrier with no thermal
                             // template aborts the run before any worker starts, so the workers can
                             // index tplcDictRM without a miss.
@@ -596,7 +596,7 @@ namespace Calnoro.WMS.CS.UI.In
                             //快递信息
                             if (!tplcDictRM.ContainsKey(lpco))
                             {
-                                string templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, lpco, "1", ref Order);
+                                string templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, lpco, "1", ref copies);
                                 if (string.IsNullOrEmpty(templateCode))
                                 {
                                     MessageBoxExt.Error("未设置" + lpco + "快递公司的模板！");
@@ -630,8 +630,8 @@ namespace Calnoro.WMS.CS.UI.In
                                 }
                                 if (!tplcDict.ContainsKey(lpcoblfs))
                                 {
-                                    int Order = 1;
-                                    string templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, lpcoblfs, "3", ref Order);
+                                    int copies = 1;
+                                    string templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, lpcoblfs, "3", ref copies);
                                     if (string.IsNullOrEmpty(templateCode))
                                     {
                                         MessageBoxExt.Error("未设置" + lpcoblfs + "店铺的模板！");
@@ -673,8 +673,8 @@ namespace Calnoro.WMS.CS.UI.In
                                 }
                                 if (!tplcDict.ContainsKey(lpcoInvoiveType))
                                 {
-                                    int Order = 1;
-                                    string templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, lpcoInvoiveType, "2", ref Order);
+                                    int copies = 1;
+                                    string templateCode = Configure.GetTemplateCode(Variable.LocalTemplate, lpcoInvoiveType, "2", ref copies);
                                     if (string.IsNullOrEmpty(templateCode))
                                     {
                                         MessageBoxExt.Error("未设置" + lpcoInvoiveType + "发货单的模板！");
@@ -699,10 +699,10 @@ namespace Calnoro.WMS.CS.UI.In
                     {
                         #region 获取汇总单/店铺打印模板
                         //汇总单模板设置
-                        int Order = 0;
+                        int copies = 0;
                         // The summary sheet uses one template and one printer for the whole run,
                         // kept in fields for the summary worker.
-                        tplcoSummy = Configure.GetTemplateCode(Variable.LocalTemplate, "Summary", "2", ref Order);
+                        tplcoSummy = Configure.GetTemplateCode(Variable.LocalTemplate, "Summary", "2", ref copies);
                         if (string.IsNullOrEmpty(tplcoSummy))
                         {
                             MessageBoxExt.Error("未设置汇总单的模板！");

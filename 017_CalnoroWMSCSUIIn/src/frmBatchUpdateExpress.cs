@@ -544,8 +544,8 @@ namespace Calnoro.WMS.CS.UI.In
                             }
 
                             string strPrintCopy = Configure.GetPrintername(strPrinterName, "0");
-                            int intSpece = 1;
-                            string strTemplatName = Configure.GetTemplateCode(Variable.LocalTemplate, strPrinterName, "0", ref intSpece);
+                            int copies = 1;
+                            string strTemplatName = Configure.GetTemplateCode(Variable.LocalTemplate, strPrinterName, "0", ref copies);
                             // If no template is found for a key, the code falls through to the
                             // "template not found" message. When printing succeeds or throws,
                             // continue skips that message.
@@ -556,7 +556,7 @@ namespace Calnoro.WMS.CS.UI.In
                                     Dictionary<string, string> objParam = new Dictionary<string, string>();
                                     objParam.Add("@param", strWareID);
                                     objParam.Add("@biids", strBigCodes);
-                                    int intTemp = InvokeReport.Print("0", strTemplatName, intSpece, strPrintCopy, objParam);
+                                    int intTemp = InvokeReport.Print("0", strTemplatName, copies, strPrintCopy, objParam);
 
                                     intPrint += intTemp;
                                     continue;

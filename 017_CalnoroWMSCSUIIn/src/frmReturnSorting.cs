@@ -264,13 +264,13 @@ namespace Calnoro.WMS.CS.UI.In
             try
             {
                 string docType = "ReturnSorting";//打印类型：打印事务代码
-                int freportID = 0;
-                // freportID is filled in by reference. If it stays at 0, no template is configured
+                int copies = 0;
+                // copies is filled in by reference. If it stays at 0, no template is configured
                 // for "ReturnSorting", and nothing is printed, silently.
-                string ReportFileName = Configure.GetTemplateCode(Variable.LocalTemplate, docType, "2", ref freportID);
+                string ReportFileName = Configure.GetTemplateCode(Variable.LocalTemplate, docType, "2", ref copies);
                 Dictionary<string, string> parameters = new Dictionary<string, string>();
                 string printerFriendlyName = Configure.GetPrintername(docType, "2");//打印机名称
-                if (freportID > 0)
+                if (copies > 0)
                 {
                     parameters.Clear();
                     parameters.Add("@whco", whco);
@@ -280,7 +280,7 @@ namespace Calnoro.WMS.CS.UI.In
                     parameters.Add("@bxfl", _bxfl);
                     parameters.Add("@owco", owco);
                     //加载并执行报表打印程序
-                    InvokeReport.Print("2", ReportFileName, freportID, printerFriendlyName, parameters);
+                    InvokeReport.Print("2", ReportFileName, copies, printerFriendlyName, parameters);
                 }
             }
             catch (Exception ex)

@@ -1106,10 +1106,10 @@ namespace Calnoro.WMS.CS.UI.In
                     string pLpCode = dr["lpcocode"].ToTrimString().ToUpper();
 
                     PrintNum = 0;
-                    int PrintPageSize = 1;
+                    int copies = 1;
                     string pPrinterName = dicPrintName[sLpco][0].ToTrimString();
 
-                    string pTemplatePath = Configure.GetTemplateCode(Variable.LocalTemplate, pLpCode, "1", ref PrintPageSize);
+                    string pTemplatePath = Configure.GetTemplateCode(Variable.LocalTemplate, pLpCode, "1", ref copies);
                     if (!string.IsNullOrEmpty(pTemplatePath))
                     {
                         Dictionary<string, string> dicParams = new Dictionary<string, string>();
@@ -1132,12 +1132,12 @@ namespace Calnoro.WMS.CS.UI.In
                             }
                             else
                             {
-                                PrintNum = Calnoro.WMS.CS.UI.Utils.NPrint.CreateInstance().Print(pPrinterName, "1", PrintPageSize, pTemplatePath, "", dicParams);
+                                PrintNum = Calnoro.WMS.CS.UI.Utils.NPrint.CreateInstance().Print(pPrinterName, "1", copies, pTemplatePath, "", dicParams);
                             }
                         }
                         else
                         {
-                            PrintNum = Calnoro.WMS.CS.UI.Utils.NPrint.CreateInstance().Print(pPrinterName, "1", PrintPageSize, pTemplatePath, "", dicParams);
+                            PrintNum = Calnoro.WMS.CS.UI.Utils.NPrint.CreateInstance().Print(pPrinterName, "1", copies, pTemplatePath, "", dicParams);
                         }
 
                     }
@@ -1254,8 +1254,8 @@ namespace Calnoro.WMS.CS.UI.In
                 }
 
                 //获取模板名称
-                int PrintPageSize = 1;
-                string filepath = Configure.GetTemplateCode(Variable.LocalTemplate, expresscode, tplcotype, ref PrintPageSize);
+                int copies = 1;
+                string filepath = Configure.GetTemplateCode(Variable.LocalTemplate, expresscode, tplcotype, ref copies);
 
                 if (!string.IsNullOrEmpty(filepath))
                 {
@@ -1313,12 +1313,12 @@ namespace Calnoro.WMS.CS.UI.In
                             }
                             else
                             {
-                                print = Calnoro.WMS.CS.UI.Utils.NPrint.CreateInstance().Print(printername, tplcotype, PrintPageSize, filepath, "", dicParams);
+                                print = Calnoro.WMS.CS.UI.Utils.NPrint.CreateInstance().Print(printername, tplcotype, copies, filepath, "", dicParams);
                             }
                         }
                         else
                         {
-                            print = Calnoro.WMS.CS.UI.Utils.NPrint.CreateInstance().Print(printername, tplcotype, PrintPageSize, filepath, "", dicParams);
+                            print = Calnoro.WMS.CS.UI.Utils.NPrint.CreateInstance().Print(printername, tplcotype, copies, filepath, "", dicParams);
                         }
 
                         // The plan status only changes when the print call reports more than zero.
