@@ -530,12 +530,12 @@ namespace Calnoro.WMS.CS.UI.In
                     if (objDic.Count > 0)
                     {
                         int intPrint = 0;
-                        // Despite its name, strPrinterName holds each dictionary key, and each key
-                        // is printed as one batch with its own template.
-                        foreach (string strPrinterName in objDic.Keys)
+                        // Each dictionary key is a carrier code (strLpco), and each key is
+                        // printed as one batch with its own template.
+                        foreach (string strLpco in objDic.Keys)
                         {
 
-                            string strBigCodes = ConvertExt.ToTrimString(objDic[strPrinterName]);
+                            string strBigCodes = ConvertExt.ToTrimString(objDic[strLpco]);
                             // The trailing character of the joined value is dropped before it is
                             // passed as @biids. A value of length 1 is kept as it is.
                             if (strBigCodes.Length > 1)
@@ -543,9 +543,9 @@ namespace Calnoro.WMS.CS.UI.In
                                 strBigCodes = strBigCodes.Substring(0, strBigCodes.Length - 1);
                             }
 
-                            string strPrintCopy = Configure.GetPrintername(strPrinterName, "0");
+                            string strPrinterName = Configure.GetPrintername(strLpco, "0");
                             int copies = 1;
-                            string strTemplatName = Configure.GetTemplateCode(Variable.LocalTemplate, strPrinterName, "0", ref copies);
+                            string strTemplatName = Configure.GetTemplateCode(Variable.LocalTemplate, strLpco, "0", ref copies);
                             // If no template is found for a key, the code falls through to the
                             // "template not found" message. When printing succeeds or throws,
                             // continue skips that message.
@@ -556,7 +556,7 @@ namespace Calnoro.WMS.CS.UI.In
                                     Dictionary<string, string> objParam = new Dictionary<string, string>();
                                     objParam.Add("@param", strWareID);
                                     objParam.Add("@biids", strBigCodes);
-                                    int intTemp = InvokeReport.Print("0", strTemplatName, copies, strPrintCopy, objParam);
+                                    int intTemp = InvokeReport.Print("0", strTemplatName, copies, strPrinterName, objParam);
 
                                     intPrint += intTemp;
                                     continue;
@@ -569,12 +569,12 @@ namespace Calnoro.WMS.CS.UI.In
                                     else
                                         strError = ex.Message;
 
-                                    MessageBoxExt.Information(strPrinterName + "打印失败：" + strError);
+                                    MessageBoxExt.Information(strLpco + "打印失败：" + strError);
                                     continue;
                                 }
                             }
 
-                            MessageBoxExt.Information(strPrinterName + "打印失败：" + "未找到模板！");
+                            MessageBoxExt.Information(strLpco + "打印失败：" + "未找到模板！");
                         }
 
                         // strPrints is never filled in this method, so the first message is never
