@@ -23,7 +23,7 @@ namespace Calnoro.WMS.CS.UI.Main
         internal static ApplicationContext context;
         [DllImport("User32.dll")]
         private static extern bool ShowWindowAsync(IntPtr hWnd, int cmdShow);[DllImport("User32.dll")]
-        private static extern bool SetForegroundWindow(IntPtr hWnd);private const int SW_SHOWNOMAL = 1;
+        private static extern bool SetForegroundWindow(IntPtr hWnd);private const int SW_SHOWNORMAL = 1;
         [STAThread]
         static void Main(string[] Args)
         {
@@ -170,7 +170,7 @@ namespace Calnoro.WMS.CS.UI.Main
         }
         static void HandleRunningInstance(Process instance)
         {
-            ShowWindowAsync(instance.MainWindowHandle, SW_SHOWNOMAL);
+            ShowWindowAsync(instance.MainWindowHandle, SW_SHOWNORMAL);
             SetForegroundWindow(instance.MainWindowHandle);
         }
         /// <summary>
