@@ -16,7 +16,7 @@ using static Calnoro.WMS.Tests.Ui;
 namespace Calnoro.WMS.Tests
 {
     /// <summary>
-    /// Step 9 screens of UI.In (stock-up and outbound plans, batch printing, express numbers, shelving, sorting, scan printing)
+    /// Screens of UI.In (stock-up and outbound plans, batch printing, express numbers, shelving, sorting, scan printing)
     /// driven through their handlers against the stand-in.
     /// </summary>
     public class InScreenTests : ScreenTest

@@ -17,7 +17,7 @@ using static Calnoro.WMS.Tests.Ui;
 namespace Calnoro.WMS.Tests
 {
     /// <summary>
-    /// Step 8 screens of UI.Out (packing, split parcels, reprint, loading) driven through their handlers against the stand-in.
+    /// Screens of UI.Out (packing, split parcels, reprint, loading) driven through their handlers against the stand-in.
     /// </summary>
     public class PackScreenTests : ScreenTest
     {

@@ -18,7 +18,7 @@ using static Calnoro.WMS.Tests.Ui;
 namespace Calnoro.WMS.Tests
 {
     /// <summary>
-    /// Step 10 screens (UI.Plan receiving, returns, transfers; UI.Stock weighing) driven through their handlers against the stand-in.
+    /// Screens (UI.Plan receiving, returns, transfers; UI.Stock weighing) driven through their handlers against the stand-in.
     /// </summary>
     public class PlanScreenTests : ScreenTest
     {
@@ -31,7 +31,7 @@ namespace Calnoro.WMS.Tests
             Variable.PortName = "NOCOM";
             Variable.BxflTable = BuiltInDataTable.GetBxflType();
             Variable.LocalTemplate = BuiltInDataTable.LocalTemplateStruct();
-            new LpinBLL().SyncTemplate(true, Path.Combine(Path.GetTempPath(), "template-step10.xml"));
+            new LpinBLL().SyncTemplate(true, Path.Combine(Path.GetTempPath(), "template-plan.xml"));
             Variable.LocalPrinter = BuiltInDataTable.LocalPrinterStruct();
             foreach (DataRow t in Variable.LocalTemplate.Rows)
             {

@@ -15,7 +15,7 @@ using static Calnoro.WMS.Tests.Ui;
 namespace Calnoro.WMS.Tests
 {
     /// <summary>
-    /// Step 7 screens of UI.Out (outbound recheck and its dialogs) driven through their handlers against the stand-in.
+    /// Screens of UI.Out (outbound recheck and its dialogs) driven through their handlers against the stand-in.
     /// </summary>
     public class RecheckScreenTests : ScreenTest
     {

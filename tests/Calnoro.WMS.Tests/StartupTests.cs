@@ -17,7 +17,7 @@ using Xunit;
 namespace Calnoro.WMS.Tests
 {
     /// <summary>
-    /// Step 5: the start of the program against the stand-in (address dialog, login, main window and its menu).
+    /// The start of the program against the stand-in (address dialog, login, main window and its menu).
     /// </summary>
     public class StartupTests
     {

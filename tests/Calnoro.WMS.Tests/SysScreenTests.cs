@@ -22,7 +22,7 @@ using static Calnoro.WMS.Tests.Ui;
 namespace Calnoro.WMS.Tests
 {
     /// <summary>
-    /// Step 6 screens (UI.Sys settings, users, templates and barcodes; UI.Report template design) driven through their handlers against the stand-in.
+    /// Screens (UI.Sys settings, users, templates and barcodes; UI.Report template design) driven through their handlers against the stand-in.
     /// </summary>
     public class SysScreenTests : ScreenTest
     {
