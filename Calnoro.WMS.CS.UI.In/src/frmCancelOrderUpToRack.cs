@@ -174,13 +174,13 @@ namespace Calnoro.WMS.CS.UI.In
 
                     // The selected scan mode is passed as the barcode type. Only when nothing is
                     // selected does the type come from the product code itself.
-                    string _globalbaco = Convert.ToString(cbobxfl.SelectedValue);
-                    if (string.IsNullOrEmpty(_globalbaco))
+                    string bxfl = Convert.ToString(cbobxfl.SelectedValue);
+                    if (string.IsNullOrEmpty(bxfl))
                     {
-                        _globalbaco = objBxinBLL.GetBacoType(_productcode);
+                        bxfl = objBxinBLL.GetBacoType(_productcode);
                     }
                     //添加取消上架单据明细
-                    if (objCbmaBLL.AddDetailCancelBack(_cancelBackNo, _ordercode, _productcode, _globalbaco))
+                    if (objCbmaBLL.AddDetailCancelBack(_cancelBackNo, _ordercode, _productcode, bxfl))
                     {
                         MessageBoxExt.Success("添加明细成功。");
                         // Reloading after each added line refreshes the grid and enables Finish

@@ -1266,17 +1266,17 @@ namespace Calnoro.WMS.CS.UI.Out
         {
             try
             {
-                string SEGT = this.cbobxfl.SelectedValue.ToTrimString();
+                string bxfl = this.cbobxfl.SelectedValue.ToTrimString();
                 string sengcode = ConvertExt.ToReplaceString(this.txtProductCode.Text);
                 // With no category selected, it is looked up from the scanned code. When both are
                 // empty, nothing is recorded.
-                if (string.IsNullOrEmpty(SEGT))
+                if (string.IsNullOrEmpty(bxfl))
                 {
-                    SEGT = objBxinBLL.GetBacoType(sengcode);
+                    bxfl = objBxinBLL.GetBacoType(sengcode);
                 }
 
 
-                if (string.IsNullOrEmpty(SEGT))
+                if (string.IsNullOrEmpty(bxfl))
                 {
                     MessageBoxExt.Information("条码类型错误, 找不到对应的商品！");
                 }
@@ -1300,7 +1300,7 @@ namespace Calnoro.WMS.CS.UI.Out
                     string bot = this.txtBoco.Text.ToReplaceSpecial();
                     if (this.chkDelete.Checked)
                     {
-                        objJITBoxBLL.DeleteBoxDetail(this.cboType.SelectedValue.ToTrimString(), this.txtOrderNo.Text.ToReplaceSpecial(), sengcode, bot, SEGT, this._onlyBaco);
+                        objJITBoxBLL.DeleteBoxDetail(this.cboType.SelectedValue.ToTrimString(), this.txtOrderNo.Text.ToReplaceSpecial(), sengcode, bot, bxfl, this._onlyBaco);
                         this.BindingDataGridView();
 
                     }
@@ -1317,11 +1317,11 @@ namespace Calnoro.WMS.CS.UI.Out
                         // current box.
                         if (!this.cbobxfl.SelectedValue.Equals("02"))
                         {
-                            dtBoinc = objJITBoxBLL.AddReCheckBillDetailJIT(this.cboType.SelectedValue.ToTrimString(), this.txtOrderNo.Text.ToReplaceSpecial(), sengcode, qty, bot, SEGT, this._onlyBaco, isintercpt);
+                            dtBoinc = objJITBoxBLL.AddReCheckBillDetailJIT(this.cboType.SelectedValue.ToTrimString(), this.txtOrderNo.Text.ToReplaceSpecial(), sengcode, qty, bot, bxfl, this._onlyBaco, isintercpt);
                         }
                         else
                         {
-                            dtBoinc = objJITBoxBLL.AddReCheckBillDetailJIT(this.cboType.SelectedValue.ToTrimString(), this.txtOrderNo.Text.ToReplaceSpecial(), string.Empty, qty, sengcode, SEGT, this._onlyBaco, isintercpt);
+                            dtBoinc = objJITBoxBLL.AddReCheckBillDetailJIT(this.cboType.SelectedValue.ToTrimString(), this.txtOrderNo.Text.ToReplaceSpecial(), string.Empty, qty, sengcode, bxfl, this._onlyBaco, isintercpt);
                         }
 
                         // The server returns the box code and box number. A new box is created on
@@ -1341,7 +1341,7 @@ namespace Calnoro.WMS.CS.UI.Out
                         // The recommended packaging is applied automatically only for category
                         // "02", when no packaging is listed yet and the box count is still "0". It
                         // is skipped when packaging is forbidden (type 3).
-                        if (SEGT == "02" && this.SuppliesIsEmpty(1) && this.proInfo.InfoItem["箱复核数"].Value == "0")
+                        if (bxfl == "02" && this.SuppliesIsEmpty(1) && this.proInfo.InfoItem["箱复核数"].Value == "0")
                         {
                             DataTable dt = objBxinBLL.GetBacoInfo(this.txtProductCode.Text);
                             if (dt != null && dt.Rows.Count > 0 && this._addPackboxType != 3)
@@ -1366,7 +1366,7 @@ namespace Calnoro.WMS.CS.UI.Out
                         BindingDataGridView();
                         // With auto-pack on, a category "02" scan closes the box immediately.
                         // Printing then follows the mixed-box setting.
-                        if (this.chkAotuPack.Checked && SEGT == "02")
+                        if (this.chkAotuPack.Checked && bxfl == "02")
                         {
                             Packet(Variable.MixedBoxesPrint);
                         }

@@ -742,16 +742,16 @@ namespace Calnoro.WMS.CS.UI.Out
             {
                 // The barcode type comes from _bxfl, which is set to "04" in this class. The
                 // lookup by scanned code is used only when that value is empty.
-                string bocoand = this._bxfl;
+                string bxfl = this._bxfl;
                 string backp = ConvertExt.ToReplaceString(this.txtProductCode.Text);
 
-                if (string.IsNullOrEmpty(bocoand))
+                if (string.IsNullOrEmpty(bxfl))
                 {
                     //获取条码类型
-                    bocoand = this.objBxinBLL.GetBacoType(backp);
+                    bxfl = this.objBxinBLL.GetBacoType(backp);
                 }
 
-                if (string.IsNullOrEmpty(bocoand))
+                if (string.IsNullOrEmpty(bxfl))
                 {
                     MessageBoxExt.Information("条码类型错误, 找不到对应的商品！");
                     return;
@@ -781,14 +781,14 @@ namespace Calnoro.WMS.CS.UI.Out
                 // The last argument is "1" for express sales orders and "0" otherwise. This
                 // differs from the "2" that GetBocoInfo sends.
                 this.objJITBoxBLL.AddReCheckBillDetailJIT(ConvertExt.ToTrimString(this.cboType.SelectedValue), ConvertExt.ToReplaceSpecial(this.txtOrderNo.Text),
-                                                backp, num, boco, bocoand, this._onlyBaco, ConvertExt.ToTrimString(this.cboType.Text) == "销售订单(快递单)" ? "1" : "0");
+                                                backp, num, boco, bxfl, this._onlyBaco, ConvertExt.ToTrimString(this.cboType.Text) == "销售订单(快递单)" ? "1" : "0");
 
 
 
                 // On the first item of a type 02 box that has no pack code, the box's default pack
                 // code and gross weight are filled in. Weight is filled only when empty, so a
                 // scale reading is kept.
-                if (bocoand == "02"
+                if (bxfl == "02"
                     && string.IsNullOrEmpty(this.txtPackCode.Text) && this.lblBoxIncoNum.Text.Trim() == "0")
                 {
                     DataTable dt = this.objBxinBLL.GetBacoInfo(boco);

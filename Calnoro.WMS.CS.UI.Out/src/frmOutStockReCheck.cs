@@ -1240,23 +1240,23 @@ namespace Calnoro.WMS.CS.UI.Out
         {
             try
             {
-                string boxType = ConvertExt.ToTrimString(cbobxfl.SelectedValue);
+                string bxfl = ConvertExt.ToTrimString(cbobxfl.SelectedValue);
                 string innerCode = ConvertExt.ToReplaceString(txtProductCode.Text);
                 // With no code type selected, the type is looked up from the barcode. If it still
                 // cannot be found, the scan is rejected.
-                if (string.IsNullOrEmpty(boxType))
+                if (string.IsNullOrEmpty(bxfl))
                 {
                     //根据条码 获取条码类型
-                    boxType = objBxinBLL.GetBacoType(ConvertExt.ToReplaceString(txtProductCode.Text));
+                    bxfl = objBxinBLL.GetBacoType(ConvertExt.ToReplaceString(txtProductCode.Text));
                 }
-                if (string.IsNullOrEmpty(boxType))
+                if (string.IsNullOrEmpty(bxfl))
                 {
                     MessageBoxExt.Warning(@"条码类型错误, 找不到对应的商品！");
                     return;
                 }
                 string snoPlus = string.Empty;
 
-                string snManageType = objInveBLL.GetSNManageType(innerCode, boxType, lblmidowco.Text.Trim());
+                string snManageType = objInveBLL.GetSNManageType(innerCode, bxfl, lblmidowco.Text.Trim());
                 // Types "1", "3" and "5" ask for one serial number. If the dialog is not confirmed
                 // with Yes, an empty serial is sent.
                 if (snManageType == "1" || snManageType == "3" || snManageType == "5")
@@ -1273,7 +1273,7 @@ namespace Calnoro.WMS.CS.UI.Out
 
                 // A false result clears the scan without reloading. Success reloads both grids,
                 // and the reload may auto-approve.
-                if (!objOutStockReCheckBLL.AddReCheckOrderDetail(_reCheckNo, ConvertExt.ToReplaceString(txtProductCode.Text), ConvertExt.ToInt32(txtQty.Text, 0), boxType, snoPlus, _onlyBaco))
+                if (!objOutStockReCheckBLL.AddReCheckOrderDetail(_reCheckNo, ConvertExt.ToReplaceString(txtProductCode.Text), ConvertExt.ToInt32(txtQty.Text, 0), bxfl, snoPlus, _onlyBaco))
                 {
                     txtProductCode.Text = string.Empty;
                     txtProductCode.Focus();

@@ -146,17 +146,17 @@ namespace Calnoro.WMS.CS.UI.Out {
                 }
                 // An empty combo selection falls back to detecting the barcode type from the
                 // scanned code. When no type is found, nothing is added.
-                string baco = this.cbobxfl.SelectedValue.ToTrimString();
-                if (string.IsNullOrEmpty(baco)) {
-                    if (string.IsNullOrEmpty(baco)) {
-                        baco = this.objBxinBLL.GetBacoType(this.txtProductCode.Text.ToReplaceString());
+                string bxfl = this.cbobxfl.SelectedValue.ToTrimString();
+                if (string.IsNullOrEmpty(bxfl)) {
+                    if (string.IsNullOrEmpty(bxfl)) {
+                        bxfl = this.objBxinBLL.GetBacoType(this.txtProductCode.Text.ToReplaceString());
                     }
-                    if (string.IsNullOrEmpty(baco)) {
+                    if (string.IsNullOrEmpty(bxfl)) {
                         MessageBoxExt.Information("条码类型错误, 找不到对应的商品！");
                         return;
                     }
                 }
-                this.objOltmBLL.AddPackDetail(this.txtOrderNo.Text.ToTrimString(), this.txtNewExpressNo.Text.ToTrimString(), this.txtExpressNo.Text.ToTrimString(), this.txtProductCode.Text.ToReplaceString(), baco, this.lblpacknum.Text.ToTrimString(), qty.ToTrimString(), this._getType.ToTrimString());
+                this.objOltmBLL.AddPackDetail(this.txtOrderNo.Text.ToTrimString(), this.txtNewExpressNo.Text.ToTrimString(), this.txtExpressNo.Text.ToTrimString(), this.txtProductCode.Text.ToReplaceString(), bxfl, this.lblpacknum.Text.ToTrimString(), qty.ToTrimString(), this._getType.ToTrimString());
                 this.LoadData();
             }
             catch (Exception exception) {

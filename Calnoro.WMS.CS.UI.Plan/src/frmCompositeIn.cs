@@ -555,15 +555,15 @@ namespace Calnoro.WMS.CS.UI.Plan
             try
             {
                 //操作类型
-                string boxt = _bxfl;
+                string bxfl = _bxfl;
                 //条码
                 string barCode = ConvertExt.ToReplaceString(txtProductCode.Text);
                 //判断是否为入库操作
-                if (string.IsNullOrEmpty(boxt))
+                if (string.IsNullOrEmpty(bxfl))
                 {
-                    boxt = objBxinBLL.GetBacoType(barCode);
+                    bxfl = objBxinBLL.GetBacoType(barCode);
                 }
-                if (string.IsNullOrEmpty(boxt))
+                if (string.IsNullOrEmpty(bxfl))
                 {
                     MessageBoxExt.Error("条码类型错误, 找不到对应的商品！");
                     txtProductCode.SelectAll();
@@ -597,7 +597,7 @@ namespace Calnoro.WMS.CS.UI.Plan
                 }
                 else
                 {
-                    objPsmaBLL.AddPoinDetail(this._moid, this.txtOperationNo.Text, boxt, barCode, Qty, ConvertExt.ToTrimString(txtWhid.Text), this._onlyBaco);
+                    objPsmaBLL.AddPoinDetail(this._moid, this.txtOperationNo.Text, bxfl, barCode, Qty, ConvertExt.ToTrimString(txtWhid.Text), this._onlyBaco);
                 }
 
                 // The grid and the scanned total are reloaded from the server after every add or

@@ -822,15 +822,15 @@ namespace Calnoro.WMS.CS.UI.Plan
         {
             try
             {
-                string bltype = this._bxfl;
+                string bxfl = this._bxfl;
                 string incoORserial = txtProductCode.Text.ToReplaceString();
                 // Because _bxfl is initialised to "04" and never cleared here, GetBacoType is only
                 // reached if that field is changed.
-                if (string.IsNullOrEmpty(bltype))
+                if (string.IsNullOrEmpty(bxfl))
                 {
-                    bltype = objBxinBLL.GetBacoType(incoORserial);
+                    bxfl = objBxinBLL.GetBacoType(incoORserial);
                 }
-                if (string.IsNullOrEmpty(bltype))
+                if (string.IsNullOrEmpty(bxfl))
                 {
                     MessageBoxExt.Error("条码类型错误, 找不到对应的商品！");
                     return;
@@ -862,7 +862,7 @@ namespace Calnoro.WMS.CS.UI.Plan
                 }
                 else//增加扫描数量
                 {
-                    objProcedureBLL.AddPlanBoxDetail(_moid, this.txtOperationNo.Text, Boco, incoORserial, qty, this.txtWhid.Text.ToTrimString(), bltype, _onlyBaco);
+                    objProcedureBLL.AddPlanBoxDetail(_moid, this.txtOperationNo.Text, Boco, incoORserial, qty, this.txtWhid.Text.ToTrimString(), bxfl, _onlyBaco);
                 }
 
                 //刷新

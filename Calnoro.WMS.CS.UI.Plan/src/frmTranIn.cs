@@ -555,16 +555,16 @@ namespace Calnoro.WMS.CS.UI.Plan
         {
             try
             {
-                string typename = ConvertExt.ToTrimString(this.cbobxfl.SelectedValue);
+                string bxfl = ConvertExt.ToTrimString(this.cbobxfl.SelectedValue);
                 string procode = ConvertExt.ToReplaceString(this.txtProductCode.Text);
                 // When no code type is selected, the type is taken from the barcode itself; if
                 // that also fails, nothing is posted.
-                if (string.IsNullOrEmpty(typename))
+                if (string.IsNullOrEmpty(bxfl))
                 {
-                    typename = objBxinBLL.GetBacoType(procode);
+                    bxfl = objBxinBLL.GetBacoType(procode);
                 }
 
-                if (string.IsNullOrEmpty(typename))
+                if (string.IsNullOrEmpty(bxfl))
                 {
                     MessageBoxExt.Error("条码类型错误, 找不到对应的商品！");
                     return;
@@ -596,10 +596,10 @@ namespace Calnoro.WMS.CS.UI.Plan
                 }
                 else
                 {
-                    objProcedureBLL.AddPlanBoxDetail(_moid, this.txtOperationNo.Text, string.Empty, procode, tmpQty, ConvertExt.ToTrimString(this.txtWhid.Text), typename, _onlyBaco);
+                    objProcedureBLL.AddPlanBoxDetail(_moid, this.txtOperationNo.Text, string.Empty, procode, tmpQty, ConvertExt.ToTrimString(this.txtWhid.Text), bxfl, _onlyBaco);
                     // Type "02" is treated as a box code: adding it packs a box at once, so the
                     // boxed grid is refreshed too.
-                    if (typename == "02")
+                    if (bxfl == "02")
                     {
                         MessageBoxExt.Success("箱码 【" + procode + "】装箱成功。");
                         //刷新已装箱箱码
