@@ -735,10 +735,10 @@ namespace Calnoro.WMS.CS.UI.Out
                         txtProductCode.Focus();
                         return;
                     }
-                    string sengcode = ConvertExt.ToReplaceSpecial(txtProductCode.Text);
+                    string productCode = ConvertExt.ToReplaceSpecial(txtProductCode.Text);
                     // The goods type decides the route. "B" and "C" go to the packing-material
                     // list, and any other type is treated as a product to check.
-                    string incotype = objInveBLL.GetInveType(sengcode);
+                    string incotype = objInveBLL.GetInveType(productCode);
 
                     //包材
                     if (incotype == "B" || incotype == "C")
@@ -761,12 +761,12 @@ namespace Calnoro.WMS.CS.UI.Out
                             MessageBoxExt.Warning("箱码不存在，请先生成箱码！");
                             return;
                         }
-                        objConsBLL.AddCons("PackBox", this.txtOrderNo.Text.ToReplaceSpecial(), sengcode, this.txtBoco.Text.ToReplaceSpecial());
+                        objConsBLL.AddCons("PackBox", this.txtOrderNo.Text.ToReplaceSpecial(), productCode, this.txtBoco.Text.ToReplaceSpecial());
                         this.BindSupplies();
                         if (incotype == "B")
                         {
                             // Only packaging ("B"), not supplies, is shown as the packing code.
-                            this.txtPackCode.Text = sengcode;
+                            this.txtPackCode.Text = productCode;
                         }
                         this.txtProductCode.Text = string.Empty;
                         this.txtProductCode.Focus();
@@ -775,7 +775,7 @@ namespace Calnoro.WMS.CS.UI.Out
                     //商品对应多颜色尺码
                     if (Variable.ISBNCheck.Equals("1") && this.cbobxfl.SelectedValue.ToTrimString().Equals("04"))
                     {
-                        DataTable dtIncos = objInveBLL.GetIncoInfoByISBN(sengcode);
+                        DataTable dtIncos = objInveBLL.GetIncoInfoByISBN(productCode);
                         if (dtIncos.Rows.Count > 1)
                         {
                             using (frmSelectISBNInfo frm = new frmSelectISBNInfo())
@@ -787,15 +787,15 @@ namespace Calnoro.WMS.CS.UI.Out
                                 if (frm.SelectDataRow != null)
                                 {
                                     DataRow dr = frm.SelectDataRow;
-                                    sengcode = Convert.ToString(dr["inco"]);
-                                    txtProductCode.Text = sengcode;
+                                    productCode = Convert.ToString(dr["inco"]);
+                                    txtProductCode.Text = productCode;
                                 }
                             }
                         }
                         else if (dtIncos.Rows.Count == 1)
                         {
-                            sengcode = Convert.ToString(dtIncos.Rows[0]["inco"]);
-                            txtProductCode.Text = sengcode;
+                            productCode = Convert.ToString(dtIncos.Rows[0]["inco"]);
+                            txtProductCode.Text = productCode;
                         }
                     }
 
@@ -803,11 +803,11 @@ namespace Calnoro.WMS.CS.UI.Out
                     // Cleared before every scan, so a unique barcode from the previous item is
                     // never reused. CheckBarcode is expected to throw on a bad code, which ends
                     // the scan in the catch below.
-                    objSyscBLL.CheckBarcode(sengcode, this._owco);
+                    objSyscBLL.CheckBarcode(productCode, this._owco);
 
                     if (this.cbobxfl.SelectedValue.ToTrimString() == "04" && Variable.BarCodeManage > 0)
                     {
-                        DataTable dt = objSyscBLL.GetSKUByIDCode(sengcode, this._cotl, ref this._onlyBaco, this.cboType.SelectedValue.ToTrimString());
+                        DataTable dt = objSyscBLL.GetSKUByIDCode(productCode, this._cotl, ref this._onlyBaco, this.cboType.SelectedValue.ToTrimString());
                         // Assumes the lookup returns at least one row. An empty table throws and
                         // is reported as an error.
                         string skuCode = ConvertExt.ToTrimString(dt.Rows[0]["code"].ToString());
@@ -825,7 +825,7 @@ namespace Calnoro.WMS.CS.UI.Out
 
                     }
                     //重新保存输入商品条码
-                    sengcode = ConvertExt.ToReplaceSpecial(txtProductCode.Text);
+                    productCode = ConvertExt.ToReplaceSpecial(txtProductCode.Text);
 
                     #region 删除商品
                     if (this.chkDelete.Checked)
@@ -870,7 +870,7 @@ namespace Calnoro.WMS.CS.UI.Out
                         ReCheck();
                     }
                     // Moves the grid to the scanned product's row when it has one.
-                    this.dgvWaitReCheck.GetRowIndex("dgvtxtinco", sengcode);
+                    this.dgvWaitReCheck.GetRowIndex("dgvtxtinco", productCode);
                 }
             }
             catch (Exception ex)
@@ -1267,12 +1267,12 @@ namespace Calnoro.WMS.CS.UI.Out
             try
             {
                 string bxfl = this.cbobxfl.SelectedValue.ToTrimString();
-                string sengcode = ConvertExt.ToReplaceString(this.txtProductCode.Text);
+                string productCode = ConvertExt.ToReplaceString(this.txtProductCode.Text);
                 // With no category selected, it is looked up from the scanned code. When both are
                 // empty, nothing is recorded.
                 if (string.IsNullOrEmpty(bxfl))
                 {
-                    bxfl = objBxinBLL.GetBacoType(sengcode);
+                    bxfl = objBxinBLL.GetBacoType(productCode);
                 }
 
 
@@ -1300,7 +1300,7 @@ namespace Calnoro.WMS.CS.UI.Out
                     string bot = this.txtBoco.Text.ToReplaceSpecial();
                     if (this.chkDelete.Checked)
                     {
-                        objJITBoxBLL.DeleteBoxDetail(this.cboType.SelectedValue.ToTrimString(), this.txtOrderNo.Text.ToReplaceSpecial(), sengcode, bot, bxfl, this._onlyBaco);
+                        objJITBoxBLL.DeleteBoxDetail(this.cboType.SelectedValue.ToTrimString(), this.txtOrderNo.Text.ToReplaceSpecial(), productCode, bot, bxfl, this._onlyBaco);
                         this.BindingDataGridView();
 
                     }
@@ -1317,11 +1317,11 @@ namespace Calnoro.WMS.CS.UI.Out
                         // current box.
                         if (!this.cbobxfl.SelectedValue.Equals("02"))
                         {
-                            dtBoinc = objJITBoxBLL.AddReCheckBillDetailJIT(this.cboType.SelectedValue.ToTrimString(), this.txtOrderNo.Text.ToReplaceSpecial(), sengcode, qty, bot, bxfl, this._onlyBaco, isintercpt);
+                            dtBoinc = objJITBoxBLL.AddReCheckBillDetailJIT(this.cboType.SelectedValue.ToTrimString(), this.txtOrderNo.Text.ToReplaceSpecial(), productCode, qty, bot, bxfl, this._onlyBaco, isintercpt);
                         }
                         else
                         {
-                            dtBoinc = objJITBoxBLL.AddReCheckBillDetailJIT(this.cboType.SelectedValue.ToTrimString(), this.txtOrderNo.Text.ToReplaceSpecial(), string.Empty, qty, sengcode, bxfl, this._onlyBaco, isintercpt);
+                            dtBoinc = objJITBoxBLL.AddReCheckBillDetailJIT(this.cboType.SelectedValue.ToTrimString(), this.txtOrderNo.Text.ToReplaceSpecial(), string.Empty, qty, productCode, bxfl, this._onlyBaco, isintercpt);
                         }
 
                         // The server returns the box code and box number. A new box is created on

@@ -743,12 +743,12 @@ namespace Calnoro.WMS.CS.UI.Out
                 // The barcode type comes from _bxfl, which is set to "04" in this class. The
                 // lookup by scanned code is used only when that value is empty.
                 string bxfl = this._bxfl;
-                string backp = ConvertExt.ToReplaceString(this.txtProductCode.Text);
+                string productCode = ConvertExt.ToReplaceString(this.txtProductCode.Text);
 
                 if (string.IsNullOrEmpty(bxfl))
                 {
                     //获取条码类型
-                    bxfl = this.objBxinBLL.GetBacoType(backp);
+                    bxfl = this.objBxinBLL.GetBacoType(productCode);
                 }
 
                 if (string.IsNullOrEmpty(bxfl))
@@ -781,7 +781,7 @@ namespace Calnoro.WMS.CS.UI.Out
                 // The last argument is "1" for express sales orders and "0" otherwise. This
                 // differs from the "2" that GetBocoInfo sends.
                 this.objJITBoxBLL.AddReCheckBillDetailJIT(ConvertExt.ToTrimString(this.cboType.SelectedValue), ConvertExt.ToReplaceSpecial(this.txtOrderNo.Text),
-                                                backp, num, boco, bxfl, this._onlyBaco, ConvertExt.ToTrimString(this.cboType.Text) == "销售订单(快递单)" ? "1" : "0");
+                                                productCode, num, boco, bxfl, this._onlyBaco, ConvertExt.ToTrimString(this.cboType.Text) == "销售订单(快递单)" ? "1" : "0");
 
 
 

@@ -223,7 +223,7 @@ namespace Calnoro.WMS.CS.UI.Out
             {
                 try
                 {
-                    // The emptiness check and the barcode lookup use the cleaned text, while essr
+                    // The emptiness check and the barcode lookup use the cleaned text, while inco
                     // starts from the raw text box value.
                     string code = txtinco.Text.ToReplaceSpecial();
                     if (string.IsNullOrEmpty(code))
@@ -234,13 +234,13 @@ namespace Calnoro.WMS.CS.UI.Out
                     }
 
                     //inco或isbn
-                    string essr = txtinco.Text;
+                    string inco = txtinco.Text;
                     // With ISBN checking on, several matches open a picker. If the picker is
                     // closed without a choice, or if there are no matches, the scanned text is
                     // kept as the product code.
                     if (Variable.ISBNCheck.Equals("1"))
                     {
-                        DataTable dt = objInveBLL.GetIncoInfoByISBN(essr);
+                        DataTable dt = objInveBLL.GetIncoInfoByISBN(inco);
                         if (dt.Rows.Count > 1)
                         {
                             using (frmSelectISBNInfo form = new frmSelectISBNInfo())
@@ -250,15 +250,15 @@ namespace Calnoro.WMS.CS.UI.Out
                                 if (form.SelectDataRow != null)
                                 {
                                     DataRow dr = form.SelectDataRow;
-                                    essr = Convert.ToString(dr["inco"]);
-                                    txtinco.Text = essr;
+                                    inco = Convert.ToString(dr["inco"]);
+                                    txtinco.Text = inco;
                                 }
                             }
                         }
                         else if (dt.Rows.Count == 1)
                         {
-                            essr = Convert.ToString(dt.Rows[0]["inco"]);
-                            txtinco.Text = essr;
+                            inco = Convert.ToString(dt.Rows[0]["inco"]);
+                            txtinco.Text = inco;
                         }
                     }
 
@@ -277,12 +277,12 @@ namespace Calnoro.WMS.CS.UI.Out
                         if (!string.IsNullOrEmpty(newString))
                         {
                             txtinco.Text = newString;
-                            essr = newString;
+                            inco = newString;
                         }
                     }
 
                     // A null or empty result leaves the screen unchanged and shows no message.
-                    DataTable dtCheck = objRemaBLL.AddReCheckByorder(essr, cboLpco.SelectedValue.ToTrimString(),_onlyBaco, _cotl);
+                    DataTable dtCheck = objRemaBLL.AddReCheckByorder(inco, cboLpco.SelectedValue.ToTrimString(),_onlyBaco, _cotl);
                     if (dtCheck != null && dtCheck.Rows.Count > 0)
                     {
                         txtOrderNo.Text = dtCheck.Rows[0]["biid"].ToTrimString();
