@@ -217,13 +217,13 @@ namespace Calnoro.WMS.CS.BLL.Sys
             {
                 object[] objArray = (object[])arg;
                 string httpResponse = objArray[0].ToTrimString();
-                string zdorc = objArray[1].ToTrimString();
+                string extraText = objArray[1].ToTrimString();
                 string oucd = objArray[2].ToTrimString();
 
                 LogBLL.GetInstance().WriteAutoGetErrLog("OUTORDER", oucd, httpResponse);
-                if (!string.IsNullOrEmpty(zdorc))
+                if (!string.IsNullOrEmpty(extraText))
                 {
-                    LogBLL.GetInstance().WriteAutoGetErrLog("OUTORDER", oucd, zdorc);
+                    LogBLL.GetInstance().WriteAutoGetErrLog("OUTORDER", oucd, extraText);
                 }
             }
             catch
