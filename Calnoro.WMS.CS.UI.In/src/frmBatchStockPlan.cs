@@ -638,8 +638,8 @@ namespace Calnoro.WMS.CS.UI.In
                                         btnPrint.Enabled = true;
                                         return;
                                     }
-                                    string lpcooubina = Configure.GetPrintername(lpcoblfs, "3");
-                                    if (string.IsNullOrEmpty(lpcooubina))
+                                    string printername = Configure.GetPrintername(lpcoblfs, "3");
+                                    if (string.IsNullOrEmpty(printername))
                                     {
                                         MessageBoxExt.Error("未设置" + lpcoblfs + "店铺模板打印机！");
                                         btnPrint.Enabled = true;
@@ -650,11 +650,11 @@ namespace Calnoro.WMS.CS.UI.In
                                     // different one aborts the run.
                                     if (string.IsNullOrEmpty(storePrintname))
                                     {
-                                        storePrintname = lpcooubina;
+                                        storePrintname = printername;
                                     }
                                     else
                                     {
-                                        if (storePrintname != lpcooubina)
+                                        if (storePrintname != printername)
                                         {
                                             MessageBoxExt.Error("设置店铺模板打印机不一致！");
                                             btnPrint.Enabled = true;

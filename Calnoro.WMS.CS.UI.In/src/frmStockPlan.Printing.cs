@@ -265,7 +265,7 @@ namespace Calnoro.WMS.CS.UI.In
                         return;
                     }
                     //校验模板信息是否设置
-                    string _lpcocode, _tempcotype, _strtempco, _printername, _tempcotype2, _strtempco2, _goType, _softName, _sfName, _sftempco, _strtempsf;
+                    string _lpcocode, _tempcotype, _strtempco, _printername, _tempcotype2, _invoicePrintername, _goType, _softName, _sfName, _sftempco, _storePrintername;
                     foreach (DataGridViewRow row in dgvDetail.Rows)
                     {
                         _lpcocode = ConvertExt.ToTrimString(row.Cells["dgvcbolpcocode"].Value);
@@ -309,9 +309,9 @@ namespace Calnoro.WMS.CS.UI.In
                                 MessageBoxExt.Error("未设置" + _goType + "发货单的模板！");
                                 return;
                             }
-                            _strtempco2 = string.Empty;
-                            _strtempco2 = Configure.GetPrintername(_goType, "2");
-                            if (string.IsNullOrEmpty(_strtempco2))
+                            _invoicePrintername = string.Empty;
+                            _invoicePrintername = Configure.GetPrintername(_goType, "2");
+                            if (string.IsNullOrEmpty(_invoicePrintername))
                             {
                                 MessageBoxExt.Error("未设置发货单模板打印机");
                                 return;
@@ -327,8 +327,8 @@ namespace Calnoro.WMS.CS.UI.In
                                 MessageBoxExt.Error("未设置" + _sfName + "店铺的模板！");
                                 return;
                             }
-                            _strtempsf = Configure.GetPrintername(_sfName, "3");
-                            if (string.IsNullOrEmpty(_strtempsf))
+                            _storePrintername = Configure.GetPrintername(_sfName, "3");
+                            if (string.IsNullOrEmpty(_storePrintername))
                             {
                                 MessageBoxExt.Error("未设置" + _sfName + "店铺模板打印机！");
                                 return;

@@ -243,7 +243,7 @@ namespace Calnoro.WMS.CS.UI.Sys
                 this.printTable.Clear();//清空上次打印数据
 
                 //取打印模板
-                string paperRule = Configure.GetPrintername("WHBarcode", "5");
+                string printername = Configure.GetPrintername("WHBarcode", "5");
                 string tplfna = string.Empty;
                 if (templTable != null && templTable.Rows.Count > 0)
                 {
@@ -296,7 +296,7 @@ namespace Calnoro.WMS.CS.UI.Sys
                     // report.
                     printTable.AcceptChanges();
                     //打印
-                    InvokeReport.Print(tplfna, 1, paperRule, printTable);
+                    InvokeReport.Print(tplfna, 1, printername, printTable);
                 }
                 else
                 {
