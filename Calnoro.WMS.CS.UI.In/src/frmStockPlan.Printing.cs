@@ -141,10 +141,10 @@ namespace Calnoro.WMS.CS.UI.In
                     String _sourceids = ConvertExt.ToStringByList(DataGridViewDefault.GetSelectCellRowsValue(dgvDetail, "dgvtxtsoid"));
                     // The earlier print time is looked up for all selected orders as one
                     // comma-joined list.
-                    String _curdate = objPrctBLL.GetLastPrintTimeUser("发货单", "0", _obmaIds);
-                    if (!string.IsNullOrEmpty(_curdate))
+                    String lastTimeAndUser = objPrctBLL.GetLastPrintTimeUser("发货单", "0", _obmaIds);
+                    if (!string.IsNullOrEmpty(lastTimeAndUser))
                     {
-                        if (MessageBoxExt.QuestionYesNo("该备货计划单【" + _planNo + "】" + _curdate + "，是否进行再次打印？") != DialogResult.Yes)
+                        if (MessageBoxExt.QuestionYesNo("该备货计划单【" + _planNo + "】" + lastTimeAndUser + "，是否进行再次打印？") != DialogResult.Yes)
                         {
                             return;
                         }
@@ -246,13 +246,13 @@ namespace Calnoro.WMS.CS.UI.In
                     List<string> _objOrderIds = DataGridViewDefault.GetSelectCellRowsValue(dgvDetail, "dgvtxtoubi");
                     String _obmaIds = ConvertExt.ToStringByList(_objOrderIds);
                     //校验是否进行再次打印
-                    String _curdate = objPrctBLL.GetLastPrintTimeUser("热敏单", "1", _obmaIds);
-                    String _curdate2 = objPrctBLL.GetLastPrintTimeUser("发货单", "0", _obmaIds);
+                    String labelLastTimeAndUser = objPrctBLL.GetLastPrintTimeUser("热敏单", "1", _obmaIds);
+                    String invoiceLastTimeAndUser = objPrctBLL.GetLastPrintTimeUser("发货单", "0", _obmaIds);
                     // Either an earlier courier-label print or an earlier invoice print triggers
                     // one combined reprint question. Both timestamps are placed in the message.
-                    if (!string.IsNullOrEmpty(_curdate2) || !string.IsNullOrEmpty(_curdate))
+                    if (!string.IsNullOrEmpty(invoiceLastTimeAndUser) || !string.IsNullOrEmpty(labelLastTimeAndUser))
                     {
-                        if (MessageBoxExt.QuestionYesNo("该备货计划单【" + planno + "】" + _curdate + _curdate2 + "，是否进行再次打印？") != DialogResult.Yes)
+                        if (MessageBoxExt.QuestionYesNo("该备货计划单【" + planno + "】" + labelLastTimeAndUser + invoiceLastTimeAndUser + "，是否进行再次打印？") != DialogResult.Yes)
                         {
                             return;
                         }
