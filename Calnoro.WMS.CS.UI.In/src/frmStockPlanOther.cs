@@ -467,8 +467,8 @@ namespace Calnoro.WMS.CS.UI.In
         {
             try
             {
-                List<string> ExprNoS = DataGridViewDefault.GetSelectCellRowsValue(dgvDetail, "dgvtxtoubi", "dgvtxtprfl", "已取消");
-                if (ExprNoS.Count == 0)
+                List<string> oubilist = DataGridViewDefault.GetSelectCellRowsValue(dgvDetail, "dgvtxtoubi", "dgvtxtprfl", "已取消");
+                if (oubilist.Count == 0)
                 {
                     MessageBoxExt.Information("请勾选要清空的物流单。");
                     return;
@@ -476,7 +476,7 @@ namespace Calnoro.WMS.CS.UI.In
                 //清空物流单
                 if (MessageBoxExt.QuestionYesNo("您确实要清空勾选的物流单吗？") == DialogResult.Yes)
                 {
-                    objBilpBLL.ClearExpressNo(ExprNoS);
+                    objBilpBLL.ClearExpressNo(oubilist);
                     // Reload the detail rows for the still-selected plan so the cleared numbers
                     // show.
                     string planno = dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value.ToTrimString();

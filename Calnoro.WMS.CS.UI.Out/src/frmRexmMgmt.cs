@@ -252,12 +252,12 @@ namespace Calnoro.WMS.CS.UI.Out
             {
                 if (this.dgvDetail.RowCount > 0)
                 {
-                    List<String> civi = DataGridViewDefault.GetSelectCellRowsValue(this.dgvDetail, "dgvtxtsoco"); //选择行的所有计划管理单号
-                    String eroo = string.Empty;
+                    List<String> socoList = DataGridViewDefault.GetSelectCellRowsValue(this.dgvDetail, "dgvtxtsoco"); //选择行的所有计划管理单号
+                    String biid = string.Empty;
                     bool brfo = false;
                     // This stops the print when the selected rows do not all share one stock plan.
                     // Because of this check, every later step can use just the first plan number.
-                    if (DataGridViewDefault.NotMatchingSelectRowCellValueUnity(this.dgvDetail, "dgvtxtsoco", "dgvtxtbiid", ref eroo))
+                    if (DataGridViewDefault.NotMatchingSelectRowCellValueUnity(this.dgvDetail, "dgvtxtsoco", "dgvtxtbiid", ref biid))
                     {
                         brfo = true;   //计划不满足一个订单
                     }
@@ -267,14 +267,14 @@ namespace Calnoro.WMS.CS.UI.Out
                         return;
                     }
 
-                    if (civi.Count == 0)
+                    if (socoList.Count == 0)
                     {
                         MessageBoxExt.Information("请选择打印的单据。");
                         return;
                     }
                     // All selected rows share this plan, so the first value stands for all of
                     // them.
-                    string _soco = ConvertExt.ToTrimString(civi[0]);
+                    string _soco = ConvertExt.ToTrimString(socoList[0]);
                     bool _StoreFlag = false;
                     string _soty = "Invoice";
                     string _fsid = string.Empty;
