@@ -421,9 +421,9 @@ namespace Calnoro.WMS.CS.UI.Sys
                     if (Variable.BarCodeManage > 0)
                     {
                         //获取商品的编码
-                        string strmsg = string.Empty;
+                        string onlyBaco = string.Empty;
                         //根据识别码获取商品编码
-                        DataTable temptable = objSyscBLL.GetSKUByIDCode(this.txtinco.Text, Convert.ToString(cboWhco.SelectedValue), ref strmsg, string.Empty);
+                        DataTable temptable = objSyscBLL.GetSKUByIDCode(this.txtinco.Text, Convert.ToString(cboWhco.SelectedValue), ref onlyBaco, string.Empty);
 
                         string tempStr = temptable.Rows[0]["code"].ToString().ToTrimString();
                         if (!string.IsNullOrEmpty(tempStr))
