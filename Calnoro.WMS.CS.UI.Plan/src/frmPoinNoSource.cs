@@ -539,15 +539,8 @@ namespace Calnoro.WMS.CS.UI.Plan
                 //是否已经生成了操作单号
                 if (string.IsNullOrEmpty(txtOperationNo.Text))
                 {
-                    if (string.IsNullOrEmpty(this.txtsupplier.Text)
-                        || string.IsNullOrEmpty(this.txttime.Text)
-                        || string.IsNullOrEmpty(this.txtBrand.Text)
-                        || string.IsNullOrEmpty(this.txtowcoNa.Text))
-                    {
-                        MessageBoxExt.Error("请选择入库来源！");
-                        return;
-                    }
-                    CreateNoSoureBiid();
+                    // The create button's checks of the source and warehouse apply here too.
+                    btnCreatBiid_Click(null, null);
                 }
                 this.txtProductCode.SelectAll();
                 this.txtProductCode.Focus(); 

@@ -358,8 +358,13 @@ namespace Calnoro.WMS.Tests
         public void PoinNoSourceNeedsASourceBeforeAnOperationNumber()
         {
             Suppliers("     ");
-            List<string> texts = Ui.Run(() => Ui.Call(Open<frmPoinNoSource>(), "btnCreatBiid_Click", null, EventArgs.Empty));
-            Assert.Equal(new[] { "请选择入库来源！" }, texts);
+            List<string> texts = Ui.Run(() =>
+            {
+                var f = Open<frmPoinNoSource>();
+                Ui.Call(f, "btnCreatBiid_Click", null, EventArgs.Empty);
+                Enter(f, "txtWhid", "A10-02");
+            });
+            Assert.Equal(new[] { "请选择入库来源！", "请选择入库来源！" }, texts);
             Assert.DoesNotContain(Calls, c => c.StartsWith("Psma.AddPoinBillNoSou "));
         }
 
