@@ -214,6 +214,21 @@ namespace Calnoro.WMS.CS.UI.Report
                     }
                    
 
+                    // Copy mode only: the file name is forced to end in ".frx". A name with dots
+                    // keeps only its first segment, so "a.b.txt" becomes "a.frx". This runs before
+                    // the existence and same-name checks, so those checks see the name that is
+                    // copied to.
+                    if (!txttplfna.Text.ToReplaceString().EndsWith(".frx"))
+                    {
+                        if (txttplfna.Text.Contains("."))
+                        {
+                            txttplfna.Text = txttplfna.Text.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries)[0] + ".frx";
+                        }
+                        else {
+                            txttplfna.Text = txttplfna.Text  + ".frx";
+                        }
+                    }
+
                     //是否已存在此文件
                     if (objTmplBLL.IsFileExist( txttplfna.Text)) {
                        MessageBoxExt.Information( "模板文件已存在，请使用其它名称。");
@@ -227,21 +242,6 @@ namespace Calnoro.WMS.CS.UI.Report
                     {
                         MessageBoxExt.Information( "模板文件名不能与原文件名一样，且不能命名已存在的文件名。");
                         return;
-                    }
-
-                    // Copy mode only: the file name is forced to end in ".frx". A name with dots
-                    // keeps only its first segment, so "a.b.txt" becomes "a.frx". This runs after
-                    // the existence and same-name checks, so those checks see the name as typed,
-                    // not the rewritten one.
-                    if (!txttplfna.Text.ToReplaceString().EndsWith(".frx"))
-                    {
-                        if (txttplfna.Text.Contains("."))
-                        {
-                            txttplfna.Text = txttplfna.Text.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries)[0] + ".frx";
-                        }
-                        else {
-                            txttplfna.Text = txttplfna.Text  + ".frx";
-                        }
                     }
 
                     // The return value of CopyTemplate is not read. The success message is shown

@@ -439,6 +439,7 @@ namespace Calnoro.WMS.Tests
                             Button(d, "btnSave_Click");
                             Get<TextBox>(d, "txttplco").Text = "T-GB04";
                             Press(d, "txttplfna", "T-GB02.frx", "btnSave_Click");
+                            Press(d, "txttplfna", "T-GB02", "btnSave_Click");
                             Press(d, "txttplfna", "T-GB04", "btnSave_Click");
                             Button(d, "btnCencel_Click");
                         },
@@ -464,7 +465,7 @@ namespace Calnoro.WMS.Tests
                     Button(f, "btnSetTop_Click");
                     pinned = Column(f, "dgvMaster", "dgvtxttplco");
                 });
-                Assert.Equal(new[] { "编码不允许以CN-或UCN-开头，是菜鸟模板使用的！", "模板添加成功。", "模板修改成功。", "模板编码不能与原编码一样，且不能命名已存在的编码。", "模板文件已存在，请使用其它名称。", "模板复制成功。", "模板成功。",
+                Assert.Equal(new[] { "编码不允许以CN-或UCN-开头，是菜鸟模板使用的！", "模板添加成功。", "模板修改成功。", "模板编码不能与原编码一样，且不能命名已存在的编码。", "模板文件已存在，请使用其它名称。", "模板文件已存在，请使用其它名称。", "模板复制成功。", "模板成功。",
                     "确定隐藏所选的模板项？", "设置启用模板成功。", "确定将所选的模板项置顶显示？", "设置启用模板成功。" }, texts);
                 Assert.Equal(new[] { "T-GB01", "T-GB03", "T-GB04" }, shown);
                 Assert.Equal(new[] { "T-GB02" }, hidden);
