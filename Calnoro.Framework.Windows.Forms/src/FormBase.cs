@@ -404,7 +404,10 @@ namespace Calnoro.Framework.Windows.Forms
                 // Mono 在可见的父窗口里建子窗口时后建的压在先建的上面：按控件顺序重排一次层次（索引 0 在最上）
                 foreach (Control child in this.Controls.Cast<Control>().Reverse().ToList()) child.BringToFront();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Application.OnThreadException(ex);
+            }
         }
         protected override void OnSizeChanged(EventArgs e)
         {
@@ -433,7 +436,10 @@ namespace Calnoro.Framework.Windows.Forms
                         break;
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Application.OnThreadException(ex);
+            }
 
         }
         protected override void OnMouseMove(MouseEventArgs e)
@@ -615,10 +621,11 @@ namespace Calnoro.Framework.Windows.Forms
             try
             {
                 // The screen point is packed into lParam with x in the low word and y in the high
-                // word, and it must be turned into client coordinates before it is compared with
-                // the edges.
-                int lParam = m.LParam.ToInt32();
-                Point pos = new Point(RenderExt.LOWORD(lParam), RenderExt.HIWORD(lParam));
+                // word, both signed (a monitor left of or above the primary gives negative ones),
+                // and it must be turned into client coordinates before it is compared with the
+                // edges.
+                int lParam = unchecked((int)m.LParam.ToInt64());
+                Point pos = new Point((short)RenderExt.LOWORD(lParam), RenderExt.HIWORD(lParam));
                 pos = this.PointToClient(pos);
                 // Resize zones apply only when resizing is allowed and the window is not
                 // maximised. Corners are tested first with a 5 pixel square so that they win over
@@ -803,6 +810,8 @@ namespace Calnoro.Framework.Windows.Forms
                         // empty or duplicate entries.
                         this.BuildCondition(ctlTemp as Control, ref dictCondition);
                     }
+                    if (ctlTemp.Name.Length < 3)
+                        continue;
                     string columnName = ctlTemp.Name.Substring(3);
                     switch (ctlTemp.GetType().Name)
                     {
