@@ -81,6 +81,8 @@ namespace Calnoro.Framework.Windows.Forms
                 if (_FontColor != value)
                 {
                     _FontColor = value;
+                    // The text is drawn in ForeColor, so the colour set here is handed to it.
+                    this.ForeColor = value;
                     this.Invalidate();
                 }
             }

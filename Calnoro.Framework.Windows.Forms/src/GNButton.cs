@@ -87,6 +87,20 @@ namespace Calnoro.Framework.Windows.Forms
         }
 
         /// <summary>
+        /// Like Button, a click hands the button's DialogResult to its form before the Click
+        /// handlers run.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = this.FindForm();
+            if (form != null)
+            {
+                form.DialogResult = this.DialogResult;
+            }
+            base.OnClick(e);
+        }
+
+        /// <summary>
         /// 通知控件模拟了一个鼠标单击
         /// </summary>
         public void PerformClick()
@@ -245,8 +259,9 @@ namespace Calnoro.Framework.Windows.Forms
                 {
                     PerformClick();
                 }
-                // Every key-down is also reported as handled, whichever key it was.
-                return true;
+                // Space and Enter are reported as handled; any other key-down (Tab, for one) goes
+                // on to the base preprocessing.
+                return (int)msg.WParam == 0x20 || (int)msg.WParam == 13 || base.PreProcessMessage(ref msg);
             }
             return base.PreProcessMessage(ref msg);
         }

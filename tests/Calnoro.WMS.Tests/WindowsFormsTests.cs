@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Calnoro.Framework.Windows.Forms;
 using Xunit;
@@ -52,6 +55,61 @@ namespace Calnoro.WMS.Tests
                 Assert.True(loaded);
                 Assert.NotNull(form.Icon);
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void FormBaseReportsHandlerErrorsAndSkipsUnnamedFields()
+        {
+            var thrown = new List<string>();
+            ThreadExceptionEventHandler seen = (s, e) => thrown.Add(e.Exception.Message);
+            Application.ThreadException += seen;
+            try
+            {
+                using (var form = new FormBase { Size = new Size(600, 400) })
+                {
+                    var search = new Panel { Name = "pnlSearch" };
+                    search.Controls.AddRange(new Control[] { new TextBox { Name = "txtinco", Text = "G6001" }, new Label { Text = "商品" } });
+                    form.Controls.Add(search);
+                    form.Load += delegate { throw new InvalidOperationException("载入失败"); };
+                    form.FormClosing += delegate { throw new InvalidOperationException("关闭失败"); };
+                    form.Show();
+                    Application.DoEvents();
+
+                    var conditions = new Dictionary<string, string>();
+                    form.BuildCondition(form, ref conditions);
+                    Assert.Equal("inco=G6001", string.Join(",", conditions.Select(c => c.Key + "=" + c.Value)));
+                    form.Close();
+                }
+                Assert.Equal(new[] { "载入失败", "关闭失败" }, thrown);
+            }
+            finally
+            {
+                Application.ThreadException -= seen;
+            }
+        }
+
+        [Fact]
+        public void ButtonsDrawTheirFontColorPassTheirDialogResultAndLetTabThrough()
+        {
+            using (var button = new GButton { Text = "确定", Size = new Size(80, 30), Font = new Font("微软雅黑", 16F), FontColor = Color.Red })
+            using (var picture = new Bitmap(80, 30))
+            {
+                button.DrawToBitmap(picture, new Rectangle(0, 0, 80, 30));
+                Assert.Contains(Enumerable.Range(0, 80 * 30).Select(i => picture.GetPixel(i % 80, i / 80)), p => p.R > 200 && p.G < 80 && p.B < 80);
+            }
+            using (var dialog = new Form())
+            {
+                var ok = new GNButton { DialogResult = DialogResult.OK };
+                var box = new TextBox();
+                dialog.Controls.AddRange(new Control[] { ok, box });
+                dialog.Show();
+                ok.Focus();
+                Message tab = Message.Create(ok.Handle, 0x100, (IntPtr)9, IntPtr.Zero);
+                ok.PreProcessMessage(ref tab);
+                Assert.True(box.Focused);
+                ok.PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
             }
         }
 
