@@ -995,11 +995,11 @@ namespace Calnoro.WMS.CS.UI.In
                                     if (string.IsNullOrEmpty(blfsPrint))
                                     {
                                         blfsPrint = invType;
-                                        printername = Configure.GetPrintername(blfsPrint, "3");
+                                        printername = Configure.GetPrintername(blfsPrint, "2");
                                     }
                                     else
                                     {
-                                        printername = Configure.GetPrintername(invType, "2");
+                                        printername = Configure.GetPrintername(blfsPrint, "3");
                                     }
                                     Dictionary<string, string> photoData = new Dictionary<string, string>();
                                     string oubi = ConvertExt.ToTrimString(rows[j]["oubi"]);

@@ -26,6 +26,7 @@ namespace Calnoro.WMS.Tests
             Variable.StockplanOptCrossUser = "0";
             Variable.GetExpressNumberThreadCount = 2;
             Variable.SacnPortName = "NOCOM";
+            Variable.UseStoreInvoice = false;
             Variable.GetExpressInfoServiceAdress = WcfApiContext.URL + "Express/";
             Variable.ExpressInfoNameTable = new LpinBLL().GetExpressInfoNameData();
             Variable.LocalPrinter = BuiltInDataTable.LocalPrinterStruct();
@@ -163,6 +164,30 @@ namespace Calnoro.WMS.Tests
             Assert.True(Printed("P9-A4", "SO9003\t吴三\tG9003\t纯棉T恤\t1\tA-02-01"));
             Assert.True(Printed("P9-A4", "PL9002\tG9003\t纯棉T恤\t1\tA-02-01"));
             Assert.DoesNotContain(Rows("Ltde.GetStockPlanDt", "sType"), s => s != "51");
+        }
+
+        [Fact]
+        public void BatchPrintSendsTheInvoicesOfSeveralStoresToTheStorePrinter()
+        {
+            foreach (DataRow r in StandIn.Table("Ltde.GetPlanDetailDt").Rows) r["fsid"] = r["biid"].ToString() == "PL9001" ? "ST1" : "ST2";
+            foreach (string s in new[] { "ST1", "ST2" }) Printer(s, "3", "T-INV701", "P9-Store");
+            DataTable templates = StandIn.Table("Tplin.GetTemplateData");
+            templates.Rows.Add(templates.Select("tplco='T-INV701'")[0].ItemArray)["tpltp"] = "3";
+            Variable.UseStoreInvoice = true;
+            Ui.Run(() =>
+            {
+                var f = Open<frmBatchStockPlan>();
+                foreach (string c in new[] { "chkPrintRM", "chkPrintSingle", "chkSummy" }) Ui.Get<CheckBox>(f, c).Checked = c == "chkPrintSingle";
+                foreach (DataGridViewRow r in Ui.Get<DataGridView>(f, "dgvMaster").Rows) r.Cells[0].Value = true;
+                Ui.Call(f, "btnPrint_Click", null, EventArgs.Empty);
+                for (int i = 0; i < 300 && Rows("Ltde.GetStockPlanDt", "sType").Count(s => s == "51") < 11; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            });
+            Assert.True(Printed("P9-Store", "SO9001\t陈一"));
+            Assert.True(Printed("P9-Store", "SO9003\t吴三"));
         }
 
         [Fact]
