@@ -889,13 +889,17 @@ namespace Calnoro.WMS.CS.UI.In
 
                     }
                     // Marks that this worker has finished the plan; the callbacks read this count.
-                    if (printTypeQty.ContainsKey(biid))
+                    // The lock keeps the other workers' updates of the same plan from being lost.
+                    lock (printTypeQty)
                     {
-                        printTypeQty[biid] += 1;
-                    }
-                    else
-                    {
-                        printTypeQty.Add(biid, 1);
+                        if (printTypeQty.ContainsKey(biid))
+                        {
+                            printTypeQty[biid] += 1;
+                        }
+                        else
+                        {
+                            printTypeQty.Add(biid, 1);
+                        }
                     }
 
                 }
@@ -1041,13 +1045,16 @@ namespace Calnoro.WMS.CS.UI.In
                             NPrint.CreateInstance().Print(printername, "2", 1, ConvertExt.ToTrimString(tplcDict[ConvertExt.ToTrimString(invType)]), "", photoData);
                         }
                     }
-                    if (printTypeQty.ContainsKey(biid))
+                    lock (printTypeQty)
                     {
-                        printTypeQty[biid] += 1;
-                    }
-                    else
-                    {
-                        printTypeQty.Add(biid, 1);
+                        if (printTypeQty.ContainsKey(biid))
+                        {
+                            printTypeQty[biid] += 1;
+                        }
+                        else
+                        {
+                            printTypeQty.Add(biid, 1);
+                        }
                     }
                 }
             }
@@ -1093,13 +1100,16 @@ namespace Calnoro.WMS.CS.UI.In
                     NPrint.CreateInstance().Print(printer, "2", 1, tplcoSummy, "", photoData);
 
                     #endregion
-                    if (printTypeQty.ContainsKey(biid))
+                    lock (printTypeQty)
                     {
-                        printTypeQty[biid] += 1;
-                    }
-                    else
-                    {
-                        printTypeQty.Add(biid, 1);
+                        if (printTypeQty.ContainsKey(biid))
+                        {
+                            printTypeQty[biid] += 1;
+                        }
+                        else
+                        {
+                            printTypeQty.Add(biid, 1);
+                        }
                     }
                 }
             }
@@ -1132,20 +1142,24 @@ namespace Calnoro.WMS.CS.UI.In
                 // runs after the last worker sees full counts for all of them.
                 string checkstat = string.Empty;
                 // The keys are copied first so the loop indexes a fixed list while it reads the
-                // dictionary by key.
-                List<string> fdList = new List<string>(printTypeQty.Keys);
-                //检查打印记录是否打印完成
-                for (int i = 0; i < printTypeQty.Count; i++)
+                // dictionary by key. The lock keeps the workers' updates out while it reads.
+                lock (printTypeQty)
                 {
-                    string biid = ConvertExt.ToTrimString(fdList[i]);
-                    int printqty = ConvertExt.ToInt32(printTypeQty[biid]);
-                    // A plan is confirmed only when every selected document type has printed it
-                    // once. For example, with thermal and summary checked, checkqty is 2. A plan
-                    // still at 1 means one worker has not finished it yet, or stopped on an error.
-                    if (checkqty == printqty)
+                    List<string> fdList = new List<string>(printTypeQty.Keys);
+                    //检查打印记录是否打印完成
+                    for (int i = 0; i < printTypeQty.Count; i++)
                     {
-                        objLtdeBLL.SureStat(biid, ConvertExt.ToReplaceSpecial(confirmType), string.Empty, "1");
-                        Finishorder++;
+                        string biid = ConvertExt.ToTrimString(fdList[i]);
+                        int printqty = ConvertExt.ToInt32(printTypeQty[biid]);
+                        // A plan is confirmed only when every selected document type has printed
+                        // it once. For example, with thermal and summary checked, checkqty is 2. A
+                        // plan still at 1 means one worker has not finished it yet, or stopped on
+                        // an error.
+                        if (checkqty == printqty)
+                        {
+                            objLtdeBLL.SureStat(biid, ConvertExt.ToReplaceSpecial(confirmType), string.Empty, "1");
+                            Finishorder++;
+                        }
                     }
                 }
                 // The grid reloads only when every selected plan reached the required count. If
@@ -1174,16 +1188,19 @@ namespace Calnoro.WMS.CS.UI.In
                 string confirmType = ConvertExt.ToTrimString(cboconfirm.SelectedValue);
                 int Finishorder = 0;
                 string checkstat = string.Empty;
-                List<string> fdList = new List<string>(printTypeQty.Keys);
-                //检查打印记录是否打印完成
-                for (int i = 0; i < printTypeQty.Count; i++)
+                lock (printTypeQty)
                 {
-                    string biid = ConvertExt.ToTrimString(fdList[i]);
-                    int printqty = ConvertExt.ToInt32(printTypeQty[biid]);
-                    if (checkqty == printqty)
+                    List<string> fdList = new List<string>(printTypeQty.Keys);
+                    //检查打印记录是否打印完成
+                    for (int i = 0; i < printTypeQty.Count; i++)
                     {
-                        objLtdeBLL.SureStat(biid, ConvertExt.ToReplaceSpecial(confirmType), string.Empty, "1");
-                        Finishorder++;
+                        string biid = ConvertExt.ToTrimString(fdList[i]);
+                        int printqty = ConvertExt.ToInt32(printTypeQty[biid]);
+                        if (checkqty == printqty)
+                        {
+                            objLtdeBLL.SureStat(biid, ConvertExt.ToReplaceSpecial(confirmType), string.Empty, "1");
+                            Finishorder++;
+                        }
                     }
                 }
                 if (Finishorder == printOrderNo)
@@ -1207,16 +1224,19 @@ namespace Calnoro.WMS.CS.UI.In
                 string confirmType = ConvertExt.ToTrimString(cboconfirm.SelectedValue);
                 int Finishorder = 0;
                 string checkstat = string.Empty;
-                List<string> fdList = new List<string>(printTypeQty.Keys);
-                //检查打印记录是否打印完成
-                for (int i = 0; i < printTypeQty.Count; i++)
+                lock (printTypeQty)
                 {
-                    string biid = ConvertExt.ToTrimString(fdList[i]);
-                    int printqty = ConvertExt.ToInt32(printTypeQty[biid]);
-                    if (checkqty == printqty)
+                    List<string> fdList = new List<string>(printTypeQty.Keys);
+                    //检查打印记录是否打印完成
+                    for (int i = 0; i < printTypeQty.Count; i++)
                     {
-                        objLtdeBLL.SureStat(biid, ConvertExt.ToReplaceSpecial(confirmType), string.Empty, "1");
-                        Finishorder++;
+                        string biid = ConvertExt.ToTrimString(fdList[i]);
+                        int printqty = ConvertExt.ToInt32(printTypeQty[biid]);
+                        if (checkqty == printqty)
+                        {
+                            objLtdeBLL.SureStat(biid, ConvertExt.ToReplaceSpecial(confirmType), string.Empty, "1");
+                            Finishorder++;
+                        }
                     }
                 }
                 if (Finishorder == printOrderNo)

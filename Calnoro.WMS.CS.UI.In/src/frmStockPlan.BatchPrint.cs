@@ -101,7 +101,7 @@ namespace Calnoro.WMS.CS.UI.In
                 {
                     PlanPrint("2", pakcno, _value, _inttype);
                 }
-                printsumqty = printsumqty + 1;
+                System.Threading.Interlocked.Increment(ref printsumqty);
             }
             catch (Exception ex)
             {
@@ -132,7 +132,7 @@ namespace Calnoro.WMS.CS.UI.In
 
                 // The plan status changes only after Print returns without throwing.
                 objLtdeBLL.UpdPlanStat("51", pakcno, "0");
-                printsumqty = printsumqty + 1;
+                System.Threading.Interlocked.Increment(ref printsumqty);
             }
             catch (Exception ex)
             {

@@ -833,7 +833,7 @@ namespace Calnoro.WMS.CS.UI.In
                     PlanPrint("1", planno, _obmaIds, lpcocode);
                 }
                 // Counted even after a failed print, because the catch comes after this line.
-                printsumqty = printsumqty + 1;
+                System.Threading.Interlocked.Increment(ref printsumqty);
             }
             catch (Exception ex)
             {
