@@ -1526,12 +1526,16 @@ namespace Calnoro.WMS.CS.UI.In
                     {
                         Application.DoEvents();
                         // _finishOrder is shared by all threads. An order already taken is skipped
-                        // so it is fetched once per run.
-                        if (_finishOrder.Contains(key))
+                        // so it is fetched once per run. The check and the Add are made under one
+                        // lock, so two threads cannot both take the same order.
+                        lock (_finishOrder)
                         {
-                            continue;
+                            if (_finishOrder.Contains(key))
+                            {
+                                continue;
+                            }
+                            _finishOrder.Add(key);
                         }
-                        _finishOrder.Add(key);
                         // entryway picks the channel ("WLB", "zy", "XGB" or "JD_WLB"). Any text
                         // returned in jsonstr is treated as an error.
                         objObmaBLL.UpdAutoGetExpressNO(key, foundationData[key], entryway, ref jsonstr);

@@ -630,11 +630,19 @@ namespace Calnoro.WMS.CS.UI.In
                     {
                         Application.DoEvents();
                         // _finishOrder is shared by all workers, so an order is claimed before its
-                        // number is requested. This check and the Add that follows it are two
-                        // separate steps with no lock.
-                        if (!_finishOrder.Contains(k))
+                        // number is requested. The check and the Add are made under one lock, so
+                        // two workers cannot both claim the same order.
+                        bool claimed = false;
+                        lock (_finishOrder)
                         {
-                            _finishOrder.Add(k);
+                            if (!_finishOrder.Contains(k))
+                            {
+                                _finishOrder.Add(k);
+                                claimed = true;
+                            }
+                        }
+                        if (claimed)
+                        {
                             // The carrier code stored as the dictionary value is passed along with
                             // entryway, the source chosen by the button. entryway is a form field,
                             // so a later run overwrites it for every thread.
