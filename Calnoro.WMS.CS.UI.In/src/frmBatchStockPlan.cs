@@ -731,7 +731,8 @@ namespace Calnoro.WMS.CS.UI.In
                 if (this.chkPrintRM.Checked)
                 {
                     // Each checked type runs on its own thread-pool worker through BeginInvoke.
-                    // Its callback runs on that worker's thread after the worker returns.
+                    // Its callback starts on that worker's thread after the worker returns, and
+                    // passes itself to the UI thread.
                     AsyncLocalInitializationDataHandler batchThreadPrintRM = new AsyncLocalInitializationDataHandler(BatchThreadPrintRM);
                     batchThreadPrintRM.BeginInvoke(new AsyncCallback(LocalCallbackRM), null);
 
@@ -1130,6 +1131,13 @@ namespace Calnoro.WMS.CS.UI.In
         {
             try
             {
+                // The callback starts on the worker's pool thread. Its work with the grid, the
+                // combo box and the button is handed to the UI thread that owns them.
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new AsyncCallback(LocalCallbackRM), result);
+                    return;
+                }
                 //调用AsyncCallback检索异步操作的结果
                 AsyncLocalInitializationDataHandler deleg = (AsyncLocalInitializationDataHandler)((System.Runtime.Remoting.Messaging.AsyncResult)result).AsyncDelegate;
                 // EndInvoke rethrows any exception from the worker. Each worker catches its own,
@@ -1182,6 +1190,11 @@ namespace Calnoro.WMS.CS.UI.In
         {
             try
             {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new AsyncCallback(LocalCallbackInv), result);
+                    return;
+                }
                 //调用AsyncCallback检索异步操作的结果
                 AsyncLocalInitializationDataHandler deleg = (AsyncLocalInitializationDataHandler)((System.Runtime.Remoting.Messaging.AsyncResult)result).AsyncDelegate;
                 deleg.EndInvoke(result);
@@ -1218,6 +1231,11 @@ namespace Calnoro.WMS.CS.UI.In
         {
             try
             {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new AsyncCallback(LocalCallbackSum), result);
+                    return;
+                }
                 //调用AsyncCallback检索异步操作的结果
                 AsyncLocalInitializationDataHandler deleg = (AsyncLocalInitializationDataHandler)((System.Runtime.Remoting.Messaging.AsyncResult)result).AsyncDelegate;
                 deleg.EndInvoke(result);

@@ -250,9 +250,15 @@ namespace Calnoro.WMS.CS.UI.In
         public delegate void AsyncLocalInitializationDataHandler();
         private void LocalCallbackRM(IAsyncResult result)
         {
-            // Async-delegate callback. EndInvoke completes the call. A count of 3 means the
-            // invoice, summary and RM jobs have all counted themselves, so the grid reloads in
-            // list mode.
+            // Async-delegate callback. It starts on the job's pool thread and passes itself to
+            // the UI thread, which owns the grids. EndInvoke completes the call. A count of 3
+            // means the invoice, summary and RM jobs have all counted themselves, so the grid
+            // reloads in list mode.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new AsyncCallback(LocalCallbackRM), result);
+                return;
+            }
             AsyncLocalInitializationDataHandler handler = (AsyncLocalInitializationDataHandler)((System.Runtime.Remoting.Messaging.AsyncResult)result).AsyncDelegate;
             handler.EndInvoke(result);
             if (printsumqty == 3)
@@ -264,6 +270,11 @@ namespace Calnoro.WMS.CS.UI.In
 
         private void LocalCallbackInv(IAsyncResult result)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new AsyncCallback(LocalCallbackInv), result);
+                return;
+            }
             AsyncLocalInitializationDataHandler handler = (AsyncLocalInitializationDataHandler)((System.Runtime.Remoting.Messaging.AsyncResult)result).AsyncDelegate;
             handler.EndInvoke(result);
             if (printsumqty == 3)
@@ -275,6 +286,11 @@ namespace Calnoro.WMS.CS.UI.In
 
         private void LocalCallbackSum(IAsyncResult result)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new AsyncCallback(LocalCallbackSum), result);
+                return;
+            }
             AsyncLocalInitializationDataHandler handler = (AsyncLocalInitializationDataHandler)((System.Runtime.Remoting.Messaging.AsyncResult)result).AsyncDelegate;
             handler.EndInvoke(result);
             if (printsumqty == 3)
