@@ -840,11 +840,11 @@ namespace Calnoro.WMS.CS.UI.In
                             // end.
                             if (tplstrt.Length > 3 && (tplstrt.Substring(0, 3).ToUpper() == "CN-" || tplstrt.Substring(0, 4).ToUpper() == "UCN-"))
                             {
-                                Calnoro.Framework.CaiNiao.CNWebPrinter.CreateInstance().Print(Convert.ToString(this.cboPrinter.SelectedValue), "9", 1, tplstrt, "", photoData);
+                                Calnoro.Framework.CaiNiao.CNWebPrinter.CreateInstance().Print(ReadOnUiThread(() => Convert.ToString(this.cboPrinter.SelectedValue)), "9", 1, tplstrt, "", photoData);
                             }
                             else
                             {
-                                NPrint.CreateInstance().Print(Convert.ToString(this.cboPrinter.SelectedValue), "1", 1, tplstrt, "", photoData);
+                                NPrint.CreateInstance().Print(ReadOnUiThread(() => Convert.ToString(this.cboPrinter.SelectedValue)), "1", 1, tplstrt, "", photoData);
                             }
 
                             #endregion
@@ -874,13 +874,13 @@ namespace Calnoro.WMS.CS.UI.In
                                 {
                                     if (tplstrt.Substring(0, 3).ToUpper() == "CN-" || tplstrt.Substring(0, 4).ToUpper() == "UCN-")
                                     {
-                                        Calnoro.Framework.CaiNiao.CNWebPrinter.CreateInstance().Print(Convert.ToString(this.cboPrinter.SelectedValue), "9", 1, tplstrt, "", photoData);
+                                        Calnoro.Framework.CaiNiao.CNWebPrinter.CreateInstance().Print(ReadOnUiThread(() => Convert.ToString(this.cboPrinter.SelectedValue)), "9", 1, tplstrt, "", photoData);
                                         // continue skips the NPrint call, so each row prints
                                         // through exactly one printer.
                                         continue;
                                     }
                                 }
-                                NPrint.CreateInstance().Print(Convert.ToString(this.cboPrinter.SelectedValue), "1", 1, tplstrt, "", photoData);
+                                NPrint.CreateInstance().Print(ReadOnUiThread(() => Convert.ToString(this.cboPrinter.SelectedValue)), "1", 1, tplstrt, "", photoData);
                             }
                             // In split mode the plan status is written once, after all of its rows
                             // have printed.
@@ -910,11 +910,11 @@ namespace Calnoro.WMS.CS.UI.In
                 printRMErrorstat = true;
                 if (ex.InnerException != null)
                 {
-                    MessageBoxExt.Error(ex.InnerException.Message);
+                    ShowErrorOnUiThread(ex.InnerException.Message);
                 }
                 else
                 {
-                    MessageBoxExt.Error(ex.Message);
+                    ShowErrorOnUiThread(ex.Message);
                 }
             }
         }
@@ -1064,11 +1064,11 @@ namespace Calnoro.WMS.CS.UI.In
                 printInvErrorstat = true;
                 if (ex.InnerException != null)
                 {
-                    MessageBoxExt.Error(ex.InnerException.Message);
+                    ShowErrorOnUiThread(ex.InnerException.Message);
                 }
                 else
                 {
-                    MessageBoxExt.Error(ex.Message);
+                    ShowErrorOnUiThread(ex.Message);
                 }
             }
         }
@@ -1119,13 +1119,34 @@ namespace Calnoro.WMS.CS.UI.In
                 printSumErrorstat = true;
                 if (ex.InnerException != null)
                 {
-                    MessageBoxExt.Error(ex.InnerException.Message);
+                    ShowErrorOnUiThread(ex.InnerException.Message);
                 }
                 else
                 {
-                    MessageBoxExt.Error(ex.Message);
+                    ShowErrorOnUiThread(ex.Message);
                 }
             }
+        }
+        /// <summary>
+        /// 打印线程经此在界面线程上读取控件
+        /// </summary>
+        private T ReadOnUiThread<T>(Func<T> read)
+        {
+            return (T)this.Invoke(read);
+        }
+        /// <summary>
+        /// 打印线程的错误提示经此在界面线程上弹出
+        /// </summary>
+        // MessageBoxExt takes the calling class's name for its per-form show time, so the box is
+        // raised from this form's own method rather than from a lambda.
+        private void ShowErrorOnUiThread(string message)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<string>(ShowErrorOnUiThread), message);
+                return;
+            }
+            MessageBoxExt.Error(message);
         }
         private void LocalCallbackRM(IAsyncResult result)
         {

@@ -9,6 +9,7 @@ using Calnoro.WMS.CS.UI.Utils;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Calnoro.Framework.Video;
 using Calnoro.Framework.CaiNiao;
@@ -33,11 +34,11 @@ namespace Calnoro.WMS.CS.UI.In
             // without throwing, so a failure here stops the shared callbacks from reloading.
             try
             {
-                string pakcno = dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value.ToTrimString();
+                string pakcno = ReadOnUiThread(() => dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value.ToTrimString());
                 // The first detail row's invoice type picks the generic template for the whole
                 // plan: "线上订单" maps to "Invoice" and anything else to "Invoiceoffline". With no
                 // detail rows this throws and the catch reports it.
-                string _inttype = dgvDetail.Rows[0].Cells["dgvtxtInvoiveType"].Value.ToTrimString();
+                string _inttype = ReadOnUiThread(() => dgvDetail.Rows[0].Cells["dgvtxtInvoiveType"].Value.ToTrimString());
                 if (_inttype == "线上订单")
                 {
                     _inttype = "Invoice";
@@ -50,12 +51,12 @@ namespace Calnoro.WMS.CS.UI.In
                 bool bl = false;
                 // All selected order numbers travel as one @biids value. PlanPrint splits it on
                 // commas and checks only the first entry for CaiNiao routing.
-                List<string> _list = DataGridViewDefault.GetSelectCellRowsValue(dgvDetail, "dgvtxtoubi");
+                List<string> _list = ReadOnUiThread(() => DataGridViewDefault.GetSelectCellRowsValue(dgvDetail, "dgvtxtoubi"));
                 string _value = _list.ToStringByList();
 
                 if (Variable.UseStoreInvoice)
                 {
-                    bl = DataGridViewDefault.NotMatchingSelectRowCellValueUnity(dgvDetail, "dgvtxtfsid", "dgvtxtfsid", ref _fsid);
+                    bl = ReadOnUiThread(() => DataGridViewDefault.NotMatchingSelectRowCellValueUnity(dgvDetail, "dgvtxtfsid", "dgvtxtfsid", ref _fsid));
                 }
                 if (Variable.UseStoreInvoice)
                 {
@@ -63,15 +64,16 @@ namespace Calnoro.WMS.CS.UI.In
                     // template. Otherwise the selected orders share the single _fsid.
                     if (bl)
                     {
-                        // This walks every detail row and prints only the selected ones.
-                        foreach (System.Windows.Forms.DataGridViewRow row in dgvDetail.Rows)
+                        // This walks every detail row and prints only the selected ones. The rows
+                        // and their cells are read on the UI thread.
+                        foreach (System.Windows.Forms.DataGridViewRow row in ReadOnUiThread(() => dgvDetail.Rows.Cast<DataGridViewRow>().ToList()))
                         {
-                            string _ouno = row.Cells["dgvtxtoubi"].Value.ToTrimString();
+                            string _ouno = ReadOnUiThread(() => row.Cells["dgvtxtoubi"].Value.ToTrimString());
                             if (!_list.Contains(_ouno))
                             {
                                 continue;
                             }
-                            string _newfsid = row.Cells["dgvtxtfsid"].Value.ToTrimString();
+                            string _newfsid = ReadOnUiThread(() => row.Cells["dgvtxtfsid"].Value.ToTrimString());
                             string printType = "3";
                             // A row with no store template falls back to the generic invoice
                             // template as type 2.
@@ -105,7 +107,7 @@ namespace Calnoro.WMS.CS.UI.In
             }
             catch (Exception ex)
             {
-                MessageBoxExt.Error(ex);
+                ShowErrorOnUiThread(ex);
             }
         }
 
@@ -118,7 +120,7 @@ namespace Calnoro.WMS.CS.UI.In
             // number is the only parameter.
             try
             {
-                string pakcno = dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value.ToTrimString();
+                string pakcno = ReadOnUiThread(() => dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value.ToTrimString());
                 string printername = string.Empty;
                 printername = Configure.GetPrintername("Summary", "2");
                 string tplCode = tplcDict["Summary"].ToTrimString();
@@ -136,7 +138,7 @@ namespace Calnoro.WMS.CS.UI.In
             }
             catch (Exception ex)
             {
-                MessageBoxExt.Error(ex);
+                ShowErrorOnUiThread(ex);
             }
         }
 
@@ -236,14 +238,14 @@ namespace Calnoro.WMS.CS.UI.In
                         {
                             message = _ex.Message;
                         }
-                        MessageBoxExt.Error("【" + expresscode + "】打印失败：" + message);
+                        ShowErrorOnUiThread("【" + expresscode + "】打印失败：" + message);
                     }
                 }
             }
             catch (Exception _es)
             {
                 // This covers failures before printing, such as the printer or template lookup.
-                MessageBoxExt.Error("【" + expresscode + "】打印失败：" + _es.Message);
+                ShowErrorOnUiThread("【" + expresscode + "】打印失败：" + _es.Message);
             }
         }
 

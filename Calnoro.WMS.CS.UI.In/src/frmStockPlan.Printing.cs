@@ -772,20 +772,20 @@ namespace Calnoro.WMS.CS.UI.In
         {
             try
             {
-                // This runs on a worker thread but reads the grids directly, and it needs a
-                // selected master row.
-                string planno = ConvertExt.ToTrimString(dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value);
+                // This runs on a worker thread, so it reads the grids on the UI thread, and it
+                // needs a selected master row.
+                string planno = ReadOnUiThread(() => ConvertExt.ToTrimString(dgvMaster.SelectedRows[0].Cells["dgvtxtbiid"].Value));
                 string oubi = string.Empty, lpcocode = string.Empty, objPrinter = string.Empty;
                 //选择单据
-                List<string> _objOrderIds = DataGridViewDefault.GetSelectCellRowsValue(dgvDetail, "dgvtxtoubi");
+                List<string> _objOrderIds = ReadOnUiThread(() => DataGridViewDefault.GetSelectCellRowsValue(dgvDetail, "dgvtxtoubi"));
                 String _obmaIds = ConvertExt.ToStringByList(_objOrderIds);
                 // When all selected rows share one courier, each detail row is printed separately
                 // with its own template. Otherwise the whole selection goes to PlanPrint, using
                 // the courier of the first selected row.
-                if (DataGridViewDefault.NotMatchingSelectRowCellValueUnity(dgvDetail, "dgvcbolpcocode", "dgvtxtoubi", ref oubi))
+                if (ReadOnUiThread(() => DataGridViewDefault.NotMatchingSelectRowCellValueUnity(dgvDetail, "dgvcbolpcocode", "dgvtxtoubi", ref oubi)))
                 {
                     //批量打印
-                    DataTable dt = this.GetStockPlanDetailData(false);
+                    DataTable dt = ReadOnUiThread(() => this.GetStockPlanDetailData(false));
                     foreach (DataRow row in dt.Rows)
                     {
                         string _bagnum = ConvertExt.ToTrimString(row["oubi"]);
@@ -829,7 +829,7 @@ namespace Calnoro.WMS.CS.UI.In
                 else
                 {
                     //云栈打印
-                    lpcocode = DataGridViewDefault.GetSelectCellFirstRowValue(dgvDetail, "dgvcbolpcocode");
+                    lpcocode = ReadOnUiThread(() => DataGridViewDefault.GetSelectCellFirstRowValue(dgvDetail, "dgvcbolpcocode"));
                     PlanPrint("1", planno, _obmaIds, lpcocode);
                 }
                 // Counted even after a failed print, because the catch comes after this line.
@@ -837,8 +837,41 @@ namespace Calnoro.WMS.CS.UI.In
             }
             catch (Exception ex)
             {
-                MessageBoxExt.Error(ex);
+                ShowErrorOnUiThread(ex);
             }
+        }
+
+        /// <summary>
+        /// 打印线程经此在界面线程上读取控件
+        /// </summary>
+        private T ReadOnUiThread<T>(Func<T> read)
+        {
+            return (T)this.Invoke(read);
+        }
+
+        /// <summary>
+        /// 打印线程的错误提示经此在界面线程上弹出
+        /// </summary>
+        // MessageBoxExt takes the calling class's name for its per-form show time, so the box is
+        // raised from this form's own method rather than from a lambda.
+        private void ShowErrorOnUiThread(Exception ex)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<Exception>(ShowErrorOnUiThread), ex);
+                return;
+            }
+            MessageBoxExt.Error(ex);
+        }
+
+        private void ShowErrorOnUiThread(string message)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<string>(ShowErrorOnUiThread), message);
+                return;
+            }
+            MessageBoxExt.Error(message);
         }
         #endregion
     }
