@@ -80,6 +80,10 @@ namespace Calnoro.WMS.CS.UI.In
         /// </summary>
         private int checkqty = 0;
         /// <summary>
+        /// 尚未回调的打印线程数量
+        /// </summary>
+        private int printWorkerNum = 0;
+        /// <summary>
         /// 打印的计划单数量
         /// </summary>
         private int printOrderNo = 0;
@@ -728,6 +732,9 @@ namespace Calnoro.WMS.CS.UI.In
                     btnPrint.Enabled = true;
                     return;
                 }
+                // One worker starts per checked type. The print button comes back only when the
+                // last of them has called back, so a new run cannot reset what they still read.
+                printWorkerNum = checkqty;
                 if (this.chkPrintRM.Checked)
                 {
                     // Each checked type runs on its own thread-pool worker through BeginInvoke.
@@ -1198,9 +1205,12 @@ namespace Calnoro.WMS.CS.UI.In
                 {
                     this.OnMasterBusinessData();
                 }
-                // The print button comes back as each callback runs, so it may be enabled again
-                // before the other workers finish.
-                btnPrint.Enabled = true;
+                // The print button comes back only with the last callback, after every worker
+                // has finished.
+                if (--printWorkerNum == 0)
+                {
+                    btnPrint.Enabled = true;
+                }
             }
             catch
             {
@@ -1241,7 +1251,10 @@ namespace Calnoro.WMS.CS.UI.In
                 {
                     this.OnMasterBusinessData();
                 }
-                btnPrint.Enabled = true;
+                if (--printWorkerNum == 0)
+                {
+                    btnPrint.Enabled = true;
+                }
             }
             catch
             {
@@ -1282,7 +1295,10 @@ namespace Calnoro.WMS.CS.UI.In
                 {
                     this.OnMasterBusinessData();
                 }
-                btnPrint.Enabled = true;
+                if (--printWorkerNum == 0)
+                {
+                    btnPrint.Enabled = true;
+                }
             }
             catch
             {

@@ -147,19 +147,24 @@ namespace Calnoro.WMS.Tests
         [Fact]
         public void BatchPrintPrintsTheCheckedPlansTakesSlotsAndConfirmsThem()
         {
+            var printOnAtReload = new List<bool>();
             Ui.Run(() =>
             {
                 var f = Open<frmBatchStockPlan>();
+                Control print = Ui.Get<Control>(f, "btnPrint");
+                Ui.Get<DataGridView>(f, "dgvMaster").DataSourceChanged += delegate { printOnAtReload.Add(print.Enabled); };
                 Ui.Get<ComboBox>(f, "cboPrinter").DataSource = new List<string> { "P9-Label" };
                 foreach (string c in new[] { "chkPrintRM", "chkPrintSingle", "chkSummy" }) Ui.Get<CheckBox>(f, c).Checked = c != "chkPrintRM";
                 foreach (DataGridViewRow r in Ui.Get<DataGridView>(f, "dgvMaster").Rows) r.Cells[0].Value = true;
                 Ui.Call(f, "btnPrint_Click", null, EventArgs.Empty);
-                for (int i = 0; i < 300 && Rows("Ltde.GetStockPlanDt", "sType").Count(s => s == "51") < 11; i++)
+                for (int i = 0; i < 300 && (Rows("Ltde.GetStockPlanDt", "sType").Count(s => s == "51") < 11 || !print.Enabled); i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(20);
                 }
+                Assert.True(print.Enabled);
             });
+            Assert.Equal(new[] { false }, printOnAtReload.Distinct());
             Assert.Equal(new[] { "PL9001 W01", "PL9002 W02" }, Rows("Ltde.GetStockPlanDt", "biid", "FieldValue").Take(2));
             Assert.True(Printed("P9-A4", "SO9003\t吴三\tG9003\t纯棉T恤\t1\tA-02-01"));
             Assert.True(Printed("P9-A4", "PL9002\tG9003\t纯棉T恤\t1\tA-02-01"));
