@@ -80,6 +80,10 @@ namespace Calnoro.WMS.CS.UI.In
         /// </summary>
         private int checkqty = 0;
         /// <summary>
+        /// 尚未回调的打印线程数量
+        /// </summary>
+        private int printWorkerNum = 0;
+        /// <summary>
         /// 打印的计划单数量
         /// </summary>
         private int printOrderNo = 0;
@@ -728,10 +732,14 @@ namespace Calnoro.WMS.CS.UI.In
                     btnPrint.Enabled = true;
                     return;
                 }
+                // One worker starts per checked type. The print button comes back only when the
+                // last of them has called back, so a new run cannot reset what they still read.
+                printWorkerNum = checkqty;
                 if (this.chkPrintRM.Checked)
                 {
                     // Each checked type runs on its own thread-pool worker through BeginInvoke.
-                    // Its callback runs on that worker's thread after the worker returns.
+                    // Its callback starts on that worker's thread after the worker returns, and
+                    // passes itself to the UI thread.
                     AsyncLocalInitializationDataHandler batchThreadPrintRM = new AsyncLocalInitializationDataHandler(BatchThreadPrintRM);
                     batchThreadPrintRM.BeginInvoke(new AsyncCallback(LocalCallbackRM), null);
 
@@ -839,11 +847,11 @@ namespace Calnoro.WMS.CS.UI.In
                             // end.
                             if (tplstrt.Length > 3 && (tplstrt.Substring(0, 3).ToUpper() == "CN-" || tplstrt.Substring(0, 4).ToUpper() == "UCN-"))
                             {
-                                Calnoro.Framework.CaiNiao.CNWebPrinter.CreateInstance().Print(Convert.ToString(this.cboPrinter.SelectedValue), "9", 1, tplstrt, "", photoData);
+                                Calnoro.Framework.CaiNiao.CNWebPrinter.CreateInstance().Print(ReadOnUiThread(() => Convert.ToString(this.cboPrinter.SelectedValue)), "9", 1, tplstrt, "", photoData);
                             }
                             else
                             {
-                                NPrint.CreateInstance().Print(Convert.ToString(this.cboPrinter.SelectedValue), "1", 1, tplstrt, "", photoData);
+                                NPrint.CreateInstance().Print(ReadOnUiThread(() => Convert.ToString(this.cboPrinter.SelectedValue)), "1", 1, tplstrt, "", photoData);
                             }
 
                             #endregion
@@ -873,13 +881,13 @@ namespace Calnoro.WMS.CS.UI.In
                                 {
                                     if (tplstrt.Substring(0, 3).ToUpper() == "CN-" || tplstrt.Substring(0, 4).ToUpper() == "UCN-")
                                     {
-                                        Calnoro.Framework.CaiNiao.CNWebPrinter.CreateInstance().Print(Convert.ToString(this.cboPrinter.SelectedValue), "9", 1, tplstrt, "", photoData);
+                                        Calnoro.Framework.CaiNiao.CNWebPrinter.CreateInstance().Print(ReadOnUiThread(() => Convert.ToString(this.cboPrinter.SelectedValue)), "9", 1, tplstrt, "", photoData);
                                         // continue skips the NPrint call, so each row prints
                                         // through exactly one printer.
                                         continue;
                                     }
                                 }
-                                NPrint.CreateInstance().Print(Convert.ToString(this.cboPrinter.SelectedValue), "1", 1, tplstrt, "", photoData);
+                                NPrint.CreateInstance().Print(ReadOnUiThread(() => Convert.ToString(this.cboPrinter.SelectedValue)), "1", 1, tplstrt, "", photoData);
                             }
                             // In split mode the plan status is written once, after all of its rows
                             // have printed.
@@ -889,13 +897,17 @@ namespace Calnoro.WMS.CS.UI.In
 
                     }
                     // Marks that this worker has finished the plan; the callbacks read this count.
-                    if (printTypeQty.ContainsKey(biid))
+                    // The lock keeps the other workers' updates of the same plan from being lost.
+                    lock (printTypeQty)
                     {
-                        printTypeQty[biid] += 1;
-                    }
-                    else
-                    {
-                        printTypeQty.Add(biid, 1);
+                        if (printTypeQty.ContainsKey(biid))
+                        {
+                            printTypeQty[biid] += 1;
+                        }
+                        else
+                        {
+                            printTypeQty.Add(biid, 1);
+                        }
                     }
 
                 }
@@ -905,11 +917,11 @@ namespace Calnoro.WMS.CS.UI.In
                 printRMErrorstat = true;
                 if (ex.InnerException != null)
                 {
-                    MessageBoxExt.Error(ex.InnerException.Message);
+                    ShowErrorOnUiThread(ex.InnerException.Message);
                 }
                 else
                 {
-                    MessageBoxExt.Error(ex.Message);
+                    ShowErrorOnUiThread(ex.Message);
                 }
             }
         }
@@ -995,11 +1007,11 @@ namespace Calnoro.WMS.CS.UI.In
                                     if (string.IsNullOrEmpty(blfsPrint))
                                     {
                                         blfsPrint = invType;
-                                        printername = Configure.GetPrintername(blfsPrint, "3");
+                                        printername = Configure.GetPrintername(blfsPrint, "2");
                                     }
                                     else
                                     {
-                                        printername = Configure.GetPrintername(invType, "2");
+                                        printername = Configure.GetPrintername(blfsPrint, "3");
                                     }
                                     Dictionary<string, string> photoData = new Dictionary<string, string>();
                                     string oubi = ConvertExt.ToTrimString(rows[j]["oubi"]);
@@ -1041,13 +1053,16 @@ namespace Calnoro.WMS.CS.UI.In
                             NPrint.CreateInstance().Print(printername, "2", 1, ConvertExt.ToTrimString(tplcDict[ConvertExt.ToTrimString(invType)]), "", photoData);
                         }
                     }
-                    if (printTypeQty.ContainsKey(biid))
+                    lock (printTypeQty)
                     {
-                        printTypeQty[biid] += 1;
-                    }
-                    else
-                    {
-                        printTypeQty.Add(biid, 1);
+                        if (printTypeQty.ContainsKey(biid))
+                        {
+                            printTypeQty[biid] += 1;
+                        }
+                        else
+                        {
+                            printTypeQty.Add(biid, 1);
+                        }
                     }
                 }
             }
@@ -1056,11 +1071,11 @@ namespace Calnoro.WMS.CS.UI.In
                 printInvErrorstat = true;
                 if (ex.InnerException != null)
                 {
-                    MessageBoxExt.Error(ex.InnerException.Message);
+                    ShowErrorOnUiThread(ex.InnerException.Message);
                 }
                 else
                 {
-                    MessageBoxExt.Error(ex.Message);
+                    ShowErrorOnUiThread(ex.Message);
                 }
             }
         }
@@ -1093,13 +1108,16 @@ namespace Calnoro.WMS.CS.UI.In
                     NPrint.CreateInstance().Print(printer, "2", 1, tplcoSummy, "", photoData);
 
                     #endregion
-                    if (printTypeQty.ContainsKey(biid))
+                    lock (printTypeQty)
                     {
-                        printTypeQty[biid] += 1;
-                    }
-                    else
-                    {
-                        printTypeQty.Add(biid, 1);
+                        if (printTypeQty.ContainsKey(biid))
+                        {
+                            printTypeQty[biid] += 1;
+                        }
+                        else
+                        {
+                            printTypeQty.Add(biid, 1);
+                        }
                     }
                 }
             }
@@ -1108,18 +1126,46 @@ namespace Calnoro.WMS.CS.UI.In
                 printSumErrorstat = true;
                 if (ex.InnerException != null)
                 {
-                    MessageBoxExt.Error(ex.InnerException.Message);
+                    ShowErrorOnUiThread(ex.InnerException.Message);
                 }
                 else
                 {
-                    MessageBoxExt.Error(ex.Message);
+                    ShowErrorOnUiThread(ex.Message);
                 }
             }
+        }
+        /// <summary>
+        /// 打印线程经此在界面线程上读取控件
+        /// </summary>
+        private T ReadOnUiThread<T>(Func<T> read)
+        {
+            return (T)this.Invoke(read);
+        }
+        /// <summary>
+        /// 打印线程的错误提示经此在界面线程上弹出
+        /// </summary>
+        // MessageBoxExt takes the calling class's name for its per-form show time, so the box is
+        // raised from this form's own method rather than from a lambda.
+        private void ShowErrorOnUiThread(string message)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<string>(ShowErrorOnUiThread), message);
+                return;
+            }
+            MessageBoxExt.Error(message);
         }
         private void LocalCallbackRM(IAsyncResult result)
         {
             try
             {
+                // The callback starts on the worker's pool thread. Its work with the grid, the
+                // combo box and the button is handed to the UI thread that owns them.
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new AsyncCallback(LocalCallbackRM), result);
+                    return;
+                }
                 //调用AsyncCallback检索异步操作的结果
                 AsyncLocalInitializationDataHandler deleg = (AsyncLocalInitializationDataHandler)((System.Runtime.Remoting.Messaging.AsyncResult)result).AsyncDelegate;
                 // EndInvoke rethrows any exception from the worker. Each worker catches its own,
@@ -1132,20 +1178,24 @@ namespace Calnoro.WMS.CS.UI.In
                 // runs after the last worker sees full counts for all of them.
                 string checkstat = string.Empty;
                 // The keys are copied first so the loop indexes a fixed list while it reads the
-                // dictionary by key.
-                List<string> fdList = new List<string>(printTypeQty.Keys);
-                //检查打印记录是否打印完成
-                for (int i = 0; i < printTypeQty.Count; i++)
+                // dictionary by key. The lock keeps the workers' updates out while it reads.
+                lock (printTypeQty)
                 {
-                    string biid = ConvertExt.ToTrimString(fdList[i]);
-                    int printqty = ConvertExt.ToInt32(printTypeQty[biid]);
-                    // A plan is confirmed only when every selected document type has printed it
-                    // once. For example, with thermal and summary checked, checkqty is 2. A plan
-                    // still at 1 means one worker has not finished it yet, or stopped on an error.
-                    if (checkqty == printqty)
+                    List<string> fdList = new List<string>(printTypeQty.Keys);
+                    //检查打印记录是否打印完成
+                    for (int i = 0; i < printTypeQty.Count; i++)
                     {
-                        objLtdeBLL.SureStat(biid, ConvertExt.ToReplaceSpecial(confirmType), string.Empty, "1");
-                        Finishorder++;
+                        string biid = ConvertExt.ToTrimString(fdList[i]);
+                        int printqty = ConvertExt.ToInt32(printTypeQty[biid]);
+                        // A plan is confirmed only when every selected document type has printed
+                        // it once. For example, with thermal and summary checked, checkqty is 2. A
+                        // plan still at 1 means one worker has not finished it yet, or stopped on
+                        // an error.
+                        if (checkqty == printqty)
+                        {
+                            objLtdeBLL.SureStat(biid, ConvertExt.ToReplaceSpecial(confirmType), string.Empty, "1");
+                            Finishorder++;
+                        }
                     }
                 }
                 // The grid reloads only when every selected plan reached the required count. If
@@ -1155,9 +1205,12 @@ namespace Calnoro.WMS.CS.UI.In
                 {
                     this.OnMasterBusinessData();
                 }
-                // The print button comes back as each callback runs, so it may be enabled again
-                // before the other workers finish.
-                btnPrint.Enabled = true;
+                // The print button comes back only with the last callback, after every worker
+                // has finished.
+                if (--printWorkerNum == 0)
+                {
+                    btnPrint.Enabled = true;
+                }
             }
             catch
             {
@@ -1168,29 +1221,40 @@ namespace Calnoro.WMS.CS.UI.In
         {
             try
             {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new AsyncCallback(LocalCallbackInv), result);
+                    return;
+                }
                 //调用AsyncCallback检索异步操作的结果
                 AsyncLocalInitializationDataHandler deleg = (AsyncLocalInitializationDataHandler)((System.Runtime.Remoting.Messaging.AsyncResult)result).AsyncDelegate;
                 deleg.EndInvoke(result);
                 string confirmType = ConvertExt.ToTrimString(cboconfirm.SelectedValue);
                 int Finishorder = 0;
                 string checkstat = string.Empty;
-                List<string> fdList = new List<string>(printTypeQty.Keys);
-                //检查打印记录是否打印完成
-                for (int i = 0; i < printTypeQty.Count; i++)
+                lock (printTypeQty)
                 {
-                    string biid = ConvertExt.ToTrimString(fdList[i]);
-                    int printqty = ConvertExt.ToInt32(printTypeQty[biid]);
-                    if (checkqty == printqty)
+                    List<string> fdList = new List<string>(printTypeQty.Keys);
+                    //检查打印记录是否打印完成
+                    for (int i = 0; i < printTypeQty.Count; i++)
                     {
-                        objLtdeBLL.SureStat(biid, ConvertExt.ToReplaceSpecial(confirmType), string.Empty, "1");
-                        Finishorder++;
+                        string biid = ConvertExt.ToTrimString(fdList[i]);
+                        int printqty = ConvertExt.ToInt32(printTypeQty[biid]);
+                        if (checkqty == printqty)
+                        {
+                            objLtdeBLL.SureStat(biid, ConvertExt.ToReplaceSpecial(confirmType), string.Empty, "1");
+                            Finishorder++;
+                        }
                     }
                 }
                 if (Finishorder == printOrderNo)
                 {
                     this.OnMasterBusinessData();
                 }
-                btnPrint.Enabled = true;
+                if (--printWorkerNum == 0)
+                {
+                    btnPrint.Enabled = true;
+                }
             }
             catch
             {
@@ -1201,29 +1265,40 @@ namespace Calnoro.WMS.CS.UI.In
         {
             try
             {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new AsyncCallback(LocalCallbackSum), result);
+                    return;
+                }
                 //调用AsyncCallback检索异步操作的结果
                 AsyncLocalInitializationDataHandler deleg = (AsyncLocalInitializationDataHandler)((System.Runtime.Remoting.Messaging.AsyncResult)result).AsyncDelegate;
                 deleg.EndInvoke(result);
                 string confirmType = ConvertExt.ToTrimString(cboconfirm.SelectedValue);
                 int Finishorder = 0;
                 string checkstat = string.Empty;
-                List<string> fdList = new List<string>(printTypeQty.Keys);
-                //检查打印记录是否打印完成
-                for (int i = 0; i < printTypeQty.Count; i++)
+                lock (printTypeQty)
                 {
-                    string biid = ConvertExt.ToTrimString(fdList[i]);
-                    int printqty = ConvertExt.ToInt32(printTypeQty[biid]);
-                    if (checkqty == printqty)
+                    List<string> fdList = new List<string>(printTypeQty.Keys);
+                    //检查打印记录是否打印完成
+                    for (int i = 0; i < printTypeQty.Count; i++)
                     {
-                        objLtdeBLL.SureStat(biid, ConvertExt.ToReplaceSpecial(confirmType), string.Empty, "1");
-                        Finishorder++;
+                        string biid = ConvertExt.ToTrimString(fdList[i]);
+                        int printqty = ConvertExt.ToInt32(printTypeQty[biid]);
+                        if (checkqty == printqty)
+                        {
+                            objLtdeBLL.SureStat(biid, ConvertExt.ToReplaceSpecial(confirmType), string.Empty, "1");
+                            Finishorder++;
+                        }
                     }
                 }
                 if (Finishorder == printOrderNo)
                 {
                     this.OnMasterBusinessData();
                 }
-                btnPrint.Enabled = true;
+                if (--printWorkerNum == 0)
+                {
+                    btnPrint.Enabled = true;
+                }
             }
             catch
             {
@@ -1506,12 +1581,16 @@ namespace Calnoro.WMS.CS.UI.In
                     {
                         Application.DoEvents();
                         // _finishOrder is shared by all threads. An order already taken is skipped
-                        // so it is fetched once per run.
-                        if (_finishOrder.Contains(key))
+                        // so it is fetched once per run. The check and the Add are made under one
+                        // lock, so two threads cannot both take the same order.
+                        lock (_finishOrder)
                         {
-                            continue;
+                            if (_finishOrder.Contains(key))
+                            {
+                                continue;
+                            }
+                            _finishOrder.Add(key);
                         }
-                        _finishOrder.Add(key);
                         // entryway picks the channel ("WLB", "zy", "XGB" or "JD_WLB"). Any text
                         // returned in jsonstr is treated as an error.
                         objObmaBLL.UpdAutoGetExpressNO(key, foundationData[key], entryway, ref jsonstr);
